@@ -1,0 +1,19 @@
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+namespace Raltatix.Web
+{
+    /// <summary>
+    /// SysConfiguration 的摘要说明
+    /// </summary>
+    public class SysConfiguration
+    {
+        public SysConfiguration()
+        { }
+
+    }
+}

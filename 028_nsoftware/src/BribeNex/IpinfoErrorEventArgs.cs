@@ -1,0 +1,17 @@
+using System;
+namespace nsoftware.BribeNex {
+	/// <summary>
+	/// Event data for Ipinfo errors, carrying the code and its text.
+	/// </summary>
+	public class IpinfoErrorEventArgs : EventArgs {
+		public int ErrorCode {
+			get { return _ErrorCode; }
+		}
+		internal int _ErrorCode = 0;
+
+		public string Description {
+			get { return _Description; }
+		}
+		internal string _Description = null;
+	}
+}
