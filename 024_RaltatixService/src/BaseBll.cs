@@ -23,7 +23,7 @@ namespace Raltatix.Service
             string result = "";
             if (null != dataRowView)
             {
-                result = dataRowView[field].GetStringByObject();
+                result = Format.GetStringByObject(dataRowView[field]);
             }
             return result;
         }
@@ -55,7 +55,7 @@ namespace Raltatix.Service
             {
                 // The row must exist here, but an unknown field name is not checked and is still
                 // passed to the indexer.
-                result = dv[rowIndex][field].GetStringByObject();
+                result = Format.GetStringByObject(dv[rowIndex][field]);
             }
             return result;
         }

@@ -2772,7 +2772,7 @@ namespace Raltatix.Service
         {
             Table_Insert obj = new Table_Insert();
             int newID = 0;
-            bool operationReuslt = obj.InsertByText(sql,ref newID);
+            bool operationReuslt = obj.InsertByText(sql,out newID);
             return newID;
         }
         #endregion

@@ -145,7 +145,7 @@ namespace Raltatix.Data
         /// </summary>
         /// <param name="tran">The tran.</param>
         /// <returns></returns>
-        public int Insert(IDbTransaction tran)
+        public int Insert(IDbTransaction tran = null)
         {
             string spName = "SP_Sys_IncreaseNumbers_Insert";
 
@@ -156,7 +156,7 @@ namespace Raltatix.Data
         /// <summary>
         /// 通过类型和公司代码删除数据，存储过程名：SP_Sys_IncreaseNumbers_DeleteByTypeAndCompanyID。
         /// </summary>
-        public bool DeleteByTypeAndCompanyID(IDbTransaction tran)
+        public bool DeleteByTypeAndCompanyID(IDbTransaction tran = null)
         {
             string sp = "SP_Sys_IncreaseNumbers_DeleteByTypeAndCompanyID";
 

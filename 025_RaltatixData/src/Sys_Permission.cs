@@ -165,7 +165,7 @@ namespace Raltatix.Data
 		/// </summary>
 		/// <param name="tran">事物</param>
 		/// <returns>成功：true 失败：false</returns>
-		public bool DeleteByPermissionId(IDbTransaction tran)
+		public bool DeleteByPermissionId(IDbTransaction tran = null)
 		{
 			string strSql="SP_Sys_Permission_DeleteByPermissionId";
 			// The row is matched by PermissionId alone, not by ID.
@@ -181,7 +181,7 @@ namespace Raltatix.Data
 		/// </summary>
 		/// <param name="tran">事物</param>
 		/// <returns>成功返回ID,不成功返回0</returns>
-		public int ModifyByPermissionId(IDbTransaction tran)
+		public int ModifyByPermissionId(IDbTransaction tran = null)
 		{
 			string strSql="SP_Sys_Permission_ModifyByPermissionId";
 			// Whatever the call returns replaces ID, including 0, so the earlier ID is lost either
@@ -195,7 +195,7 @@ namespace Raltatix.Data
 		/// </summary>
 		/// <param name="tran">事物</param>
 		/// <returns>成功返回ID,不成功返回0</returns>
-		public int Insert(IDbTransaction tran)
+		public int Insert(IDbTransaction tran = null)
 		{
 			string strSql="SP_Sys_Permission_Insert";
 			// The returned value overwrites ID, so after this call ID holds the result, not the

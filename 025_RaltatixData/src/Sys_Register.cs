@@ -162,7 +162,7 @@ namespace Raltatix.Data
 		/// <summary>
 		/// 按Key删除一行记录
 		/// </summary>
-		public bool DeleteByPK(IDbTransaction tran)
+		public bool DeleteByPK(IDbTransaction tran = null)
 		{
 			string strProName = "SP_Sys_Register_DeleteByPK";
 			// Runs on the caller's transaction.
@@ -176,7 +176,7 @@ namespace Raltatix.Data
         /// <summary>
         /// insert
         /// </summary>
-        public int Insert(IDbTransaction tran)
+        public int Insert(IDbTransaction tran = null)
         {
             string strProName = "SP_Sys_Register_Insert";
             // Stores the new key so Update and DeleteByPK on this object address the inserted row.
@@ -192,7 +192,7 @@ namespace Raltatix.Data
 		/// <summary>
 		/// update
 		/// </summary>
-		public bool Update(IDbTransaction tran)
+		public bool Update(IDbTransaction tran = null)
 		{
 			string strProName = "SP_Sys_Register_Update";
 			return Update(tran, strProName);

@@ -83,7 +83,7 @@ namespace Raltatix.Data
         ///<summary>
         ///通过roleid删除
         ///</summary>
-        public bool DeleteByRoleID(IDbTransaction tran)
+        public bool DeleteByRoleID(IDbTransaction tran = null)
         {
             string proName = "SP_Sys_RoleAndPermission_DeleteByRoleID";
             SqlParameter[] pram ={ 
@@ -95,7 +95,7 @@ namespace Raltatix.Data
         /// <summary>
         /// 增加一条数据
         /// </summary>
-        public int Insert(IDbTransaction tran)
+        public int Insert(IDbTransaction tran = null)
         {
             string proName = "SP_Sys_RoleAndPermission_Insert";
             this.ID = this.Insert(tran, proName);

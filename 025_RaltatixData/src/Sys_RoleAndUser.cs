@@ -102,7 +102,7 @@ namespace Raltatix.Data
         /// 通过角色表主键删除角色下的用户数据，存储过程名：SP_Sys_RoleAndUser_DeleteByRoleID
         /// </summary>
         /// <param name="tran">事物对象。</param>
-        public bool DeleteByRoleID(IDbTransaction tran)
+        public bool DeleteByRoleID(IDbTransaction tran = null)
         {
             string sp = "SP_Sys_RoleAndUser_DeleteByRoleID";
 
@@ -116,7 +116,7 @@ namespace Raltatix.Data
         /// 通过用户表主键删除用户下的角色数据，存储过程名：SP_Sys_RoleAndUser_DeleteByUserID
         /// </summary>
         /// <param name="tran">事物对象。</param>
-        public bool DeleteByUserID(IDbTransaction tran)
+        public bool DeleteByUserID(IDbTransaction tran = null)
         {
             string sp = "SP_Sys_RoleAndUser_DeleteByUserID";
 
@@ -148,7 +148,7 @@ namespace Raltatix.Data
         /// 插入数据，存储过程名：SP_Sys_RoleAndUser_Insert。
         /// </summary>
         /// <param name="tran">事物对象。</param>
-        public int Insert(IDbTransaction tran)
+        public int Insert(IDbTransaction tran = null)
         {
             string sp = "SP_Sys_RoleAndUser_Insert";
 

@@ -114,7 +114,7 @@ namespace Raltatix.Data
 		/// <summary>
 		/// 按Key删除一行记录
 		/// </summary>
-		public bool DeleteByPK(IDbTransaction tran)
+		public bool DeleteByPK(IDbTransaction tran = null)
 		{
 			string strProName = "SP_Sys_Roles_DeleteByPK";
 			SqlParameter[] parameter = new SqlParameter[] { new SqlParameter("@ID", this.ID)};
@@ -128,7 +128,7 @@ namespace Raltatix.Data
         /// <summary>
         /// insert
         /// </summary>
-        public int Insert(IDbTransaction tran)
+        public int Insert(IDbTransaction tran = null)
         {
             string strProName = "SP_Sys_Roles_Insert";
             // The new key replaces ID, so Update and DeleteByPK on this object target the inserted
@@ -145,7 +145,7 @@ namespace Raltatix.Data
 		/// <summary>
 		/// update
 		/// </summary>
-		public bool Update(IDbTransaction tran)
+		public bool Update(IDbTransaction tran = null)
 		{
 			string strProName = "SP_Sys_Roles_Update";
 			return Update(tran, strProName);

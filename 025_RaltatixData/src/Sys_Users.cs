@@ -709,7 +709,7 @@ namespace Raltatix.Data
           return this.SelectByParameter(storedProcedure, paras);
 
       }
-      public bool DeleteByPK(IDbTransaction tran)
+      public bool DeleteByPK(IDbTransaction tran = null)
       {
           // Returns true whenever the procedure ran without an exception, whether or not a row
           // with this ID existed.
@@ -722,7 +722,7 @@ namespace Raltatix.Data
           return DeleteByParameter(tran, storedProcedure, paras);
 
       }
-      public int Insert(IDbTransaction tran)
+      public int Insert(IDbTransaction tran = null)
       {
           string storedProcedure = "SP_Sys_Users_Insert";
           
@@ -732,7 +732,7 @@ namespace Raltatix.Data
           return ID;
 
       }
-      public bool Update(IDbTransaction tran)
+      public bool Update(IDbTransaction tran = null)
       {
           string storedProcedure = "SP_Sys_Users_Update";
           // Sends every field from GetParameter. A negative value written back to @ID makes this
@@ -741,7 +741,7 @@ namespace Raltatix.Data
           return base.Update(tran, storedProcedure);
       }
 
-      public bool UpdateActiveByLoginName(IDbTransaction tran)
+      public bool UpdateActiveByLoginName(IDbTransaction tran = null)
       {
           // The row is chosen by LoginName and CompanyID, not by ID. IsActive is the only other
           // value sent.
@@ -756,7 +756,7 @@ namespace Raltatix.Data
           // True when no exception occurred, regardless of rows affected.
           return this.Execute(tran, storedProcedure, paras);
       }
-      public bool UpdateTypeByPK(IDbTransaction tran)
+      public bool UpdateTypeByPK(IDbTransaction tran = null)
       {
           // Only Type and ID are sent.
           string storedProcedure = "SP_Sys_Users_UpdateTypeByPK";
@@ -769,7 +769,7 @@ namespace Raltatix.Data
           return this.Execute(tran, storedProcedure, paras);
       }
 
-      public bool ChangePassword(IDbTransaction tran)
+      public bool ChangePassword(IDbTransaction tran = null)
       {
           string storedProcedure = "SP_Sys_Users_ChangePassword";
           // Only ID and LoginPassword are sent, and the password goes exactly as it stands on the
