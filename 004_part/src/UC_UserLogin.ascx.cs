@@ -147,7 +147,7 @@ public partial class UserControls_UC_UserLogin : BasePage
         string strLoginName = txtLoginName.Text.Trim().ToLower();
         string strLoginPassword = StringSecurity.EncryptString(txtLoginPassword.Text);
 
-        User myUser = new User();
+        Raltatix.Web.User myUser = new Raltatix.Web.User();
         int iSystemLanguageID = 1;
         bool result = myUser.Login(strLoginName, strLoginPassword, iSystemLanguageID);
         if (result)

@@ -115,7 +115,7 @@ public partial class RegisterUser : System.Web.UI.Page
                 if (iID > 0)
                 {
                     //设置用户角色
-                    Web_Sys_Users.SetRole(iID, PublicData.DefaultRoles.Administrator.ToString(), PublicData.companyID);
+                    Web_Sys_Users.SetRole(iID, PublicData.DefaultRoles.EnterpriseDBA.ToString(), PublicData.companyID);
                     {
                         txtLoginName.ReadOnly = true;
                         txtLoginName.CssClass = "noninput";

@@ -1,0 +1,2 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="UserControls_Bottom" %>
+<div class="bottom">DBA Wallet</div>
