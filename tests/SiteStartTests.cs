@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using Raltatix.Data;
+using Raltatix.Tool;
+using Xunit;
+
+namespace Raltatix.Tests
+{
+    /// <summary>The site's start as a new install meets it: first run, log in, frame, menu, home, log out.</summary>
+    [Collection("Site")]
+    public class SiteStartTests
+    {
+        private readonly SiteFixture site;
+
+        public SiteStartTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void AnEmptyDatabaseSendsTheFirstVisitorToRegisterTheAdministrator()
+        {
+            Assert.True(site.SentToRegisterUser);
+            Assert.Contains("Success: Added.", site.RegisterPage);
+        }
+
+        [Fact]
+        public void TheLoginPageShowsTheTrialDaysLeft()
+        {
+            var browser = new SiteClient();
+            browser.Get("Login.aspx");
+            Assert.Contains(browser.Alerts(), a => a.StartsWith("This is a trial copy of DBA Wallet: 3") && a.EndsWith(" days left."));
+        }
+
+        [Fact]
+        public void AWrongPasswordIsRefused()
+        {
+            var browser = new SiteClient();
+            Assert.False(browser.Login(SiteFixture.Admin, "wrong"));
+            Assert.Contains("Error: Incorrect Login Id or Password.", browser.Alerts());
+        }
+
+        [Fact]
+        public void TheRightPasswordOpensTheFrameWithTheMenuAndTheHomePage()
+        {
+            var browser = site.AdminBrowser();
+            Assert.Contains("src=\"Left.aspx\"", browser.Html);
+            Assert.Contains("Content.aspx?Page=Licenses/UC_LicenseModelList", browser.Get("Left.aspx"));
+            Assert.Contains("Ada", browser.Html);
+            Assert.Contains("My Databases", browser.Get("Content.aspx"));
+        }
+
+        [Fact]
+        public void LogoutLeadsToTimeoutAndBackToLogin()
+        {
+            var browser = site.AdminBrowser();
+            browser.Get("Logout.aspx");
+            browser.Post("cmdLogout");
+            Assert.EndsWith("/Timeout.aspx", browser.Url.AbsolutePath);
+            Assert.Contains("href=\"Login.aspx\"", browser.Html);
+            browser.Get("Content.aspx");
+            Assert.EndsWith("/Timeout.aspx", browser.Url.AbsolutePath);
+        }
+    
+        [Fact]
+        public void AnExpiredTrialClosesTheLogin()
+        {
+            var svc = new Service.Service();
+            DataRow row = svc.Sys_Register_SelectAll().Tables[0].Rows[0];
+            var register = new Sys_Register
+            {
+                ID = (int)row["ID"],
+                CreatedDate = StringSecurity.EncryptString(DateTime.Now.AddDays(-40).ToString("yyyyMMddHHmmss")),
+                Days = (string)row["Days"]
+            };
+            string started = (string)row["CreatedDate"];
+            Assert.True(svc.Sys_Register_Update(register));
+            try
+            {
+                var browser = new SiteClient();
+                browser.Get("Login.aspx");
+                Assert.Contains("The trial period of DBA Wallet is over. Please register the product.", browser.Alerts());
+                Assert.Matches("name=\"UC_UserLogin1\\$cmdStore\"[^>]*disabled", browser.Html);
+            }
+            finally
+            {
+                register.CreatedDate = started;
+                svc.Sys_Register_Update(register);
+            }
+        }
+    }
+}
