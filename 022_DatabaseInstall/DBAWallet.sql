@@ -103,15 +103,17 @@ END;;
 CREATE PROCEDURE SP_Table_Update(OUT ReturnValue INT, IN `Table` TEXT, IN Content TEXT, IN `Condition` TEXT)
 BEGIN
   SET @sql = CONCAT('UPDATE ', `Table`, ' SET ', Content, IF(TRIM(IFNULL(`Condition`, '')) = '', '', CONCAT(' WHERE ', `Condition`)));
-  PREPARE stmt FROM @sql; EXECUTE stmt; DEALLOCATE PREPARE stmt;
+  PREPARE stmt FROM @sql; EXECUTE stmt;
   SET ReturnValue = ROW_COUNT();
+  DEALLOCATE PREPARE stmt;
 END;;
 
 CREATE PROCEDURE SP_Table_Delete(OUT ReturnValue INT, IN `Table` TEXT, IN `Condition` TEXT)
 BEGIN
   SET @sql = CONCAT('DELETE FROM ', `Table`, IF(TRIM(IFNULL(`Condition`, '')) = '', '', CONCAT(' WHERE ', `Condition`)));
-  PREPARE stmt FROM @sql; EXECUTE stmt; DEALLOCATE PREPARE stmt;
+  PREPARE stmt FROM @sql; EXECUTE stmt;
   SET ReturnValue = ROW_COUNT();
+  DEALLOCATE PREPARE stmt;
 END;;
 
 -- One page (1-based PageIndex) of a table or view; OrderType true = descending.
