@@ -672,9 +672,9 @@ namespace Raltatix.Web
 
         {
 
-            bool isDelete;
+            bool isDelete = false;
 
-            IsPermissionToVisit(pmsName, null, out isDelete);
+            IsPermissionToVisit(pmsName, null, ref isDelete);
 
         }
 
@@ -692,9 +692,9 @@ namespace Raltatix.Web
 
         {
 
-            bool isDelete;
+            bool isDelete = false;
 
-            IsPermissionToVisit(pmsName, cmdAdd, out isDelete);
+            IsPermissionToVisit(pmsName, cmdAdd, ref isDelete);
 
         }
 
@@ -735,7 +735,7 @@ namespace Raltatix.Web
 
         /// <param name="cmdAdd"></param>
 
-        protected void IsPermissionToVisit(string pmsName, Button cmdAdd, out bool isDelete)
+        protected void IsPermissionToVisit(string pmsName, Button cmdAdd, ref bool isDelete)
 
         {
 
