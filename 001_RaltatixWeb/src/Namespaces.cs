@@ -6,3 +6,4 @@ namespace Raltatix.Bll.Licenses { }
 namespace Raltatix.Bll.Contract { }
 namespace Raltatix.DBUtility { }
 namespace Raltatix.Web.UserControls { }
+namespace Raltatix.Tool.Validator { }
