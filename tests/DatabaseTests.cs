@@ -15,6 +15,7 @@ namespace Raltatix.Tests
     /// The database as the pages reach it: Raltatix.Service over the SQL Server stand-in and the
     /// MariaDB schema (scripts/test loads 022_DatabaseInstall/DBAWallet.sql into DBAWallet_test).
     /// </summary>
+    [Collection("Site")]
     public class DatabaseTests
     {
         private readonly Service.Service svc = new Service.Service();
