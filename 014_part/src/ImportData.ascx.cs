@@ -356,7 +356,7 @@ public partial class UserControls_DataCapture_ImportData : BasePage
         }
         else
         {
-            ret = PublicData.ImportingDataResult.Pass.ToString();
+            ret = PublicData.ImportingDataResult.Pending.ToString();
             isupload = true;
         }
 
@@ -507,7 +507,7 @@ public partial class UserControls_DataCapture_ImportData : BasePage
                 {
                     if (Format.GetStringByObject(dv[i]["isUploadofImportdata"]).Equals("false", StringComparison.OrdinalIgnoreCase))
                     {
-                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.NotUpload.ToString();
+                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.Bad_Data.ToString();
                         badRecords++;
                     }
                     else
@@ -691,12 +691,12 @@ public partial class UserControls_DataCapture_ImportData : BasePage
                                     {
                                         blnIsSuccess = true;
                                         updateRecords++;
-                                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.ImportSuccess.ToString();
+                                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.Updated.ToString();
                                     }
                                     else
                                     {
                                         badRecords++;
-                                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.Fail.ToString();
+                                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.Failed.ToString();
                                     }
                                 }
                                 else
@@ -711,12 +711,12 @@ public partial class UserControls_DataCapture_ImportData : BasePage
                                     {
                                         blnIsSuccess = true;
                                         insertRecords++;
-                                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.InsertSuccess.ToString();
+                                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.Inserted.ToString();
                                     }
                                     else
                                     {
                                         badRecords++;
-                                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.Fail.ToString();
+                                        dv[i]["resultofimportdata"] = PublicData.ImportingDataResult.Failed.ToString();
                                     }
                                 }
                             }

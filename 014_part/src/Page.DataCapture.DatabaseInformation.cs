@@ -56,7 +56,7 @@ public partial class UserControls_DataCapture_DatabaseInformation : BasePage
     #region Get Database
     protected void cmdGet_Click(object sender, EventArgs e)
     {
-        if (this.IsValid)
+        if (this.Page.IsValid)
         {
             lblErrorMessage.Text = string.Empty;
             string login = txtLogin.Text.Trim();
@@ -94,13 +94,13 @@ public partial class UserControls_DataCapture_DatabaseInformation : BasePage
                                 Regex reg = new Regex(@"^Microsoft\s+SQL\s+Server\s+2000.*");
                                 PublicData.MSSQLVersion msSQLVersion;
                                 if (reg.IsMatch(Format.GetStringByObject(dvVersion[0][0])))
-                                { msSQLVersion = PublicData.MSSQLVersion.MSSQL2000; }
+                                { msSQLVersion = PublicData.MSSQLVersion.SQL2000; }
                                 else
-                                { msSQLVersion = PublicData.MSSQLVersion.MSSQL2005; }
+                                { msSQLVersion = PublicData.MSSQLVersion.SQL2005; }
 
                                 switch (msSQLVersion)
                                 {
-                                    case PublicData.MSSQLVersion.MSSQL2005: {
+                                    case PublicData.MSSQLVersion.SQL2005: {
                                         sqlDatabase = @"select [name] from sys.databases";
                                         sqlDatabaseDetail = @"
 SELECT  
@@ -114,7 +114,7 @@ SERVERPROPERTY ('edition') DatabaseEdition,
 SERVERPROPERTY ('productlevel') PatchLevel
 "; }
                                         break;
-                                    case PublicData.MSSQLVersion.MSSQL2000: {
+                                    case PublicData.MSSQLVersion.SQL2000: {
                                         sqlDatabase = @"select name from sysdatabases";
                                         sqlDatabaseDetail = @"
 SELECT  

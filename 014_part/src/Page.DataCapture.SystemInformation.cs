@@ -89,7 +89,7 @@ public partial class UserControls_DataCapture_SystemInformation : BasePage
     /// </summary>
     protected void cmdGet_Click(object sender, EventArgs e)
     {
-        if (this.IsValid)
+        if (this.Page.IsValid)
         {
             //* User, Password.
             String Username = txtUserName.Text.Trim();

@@ -49,3 +49,9 @@ function CheckPassword(source, args) {
     var confirm = document.getElementById('txtConfirmPassword');
     args.IsValid = !confirm || confirm.value == args.Value;
 }
+
+// ImportData: the chosen data file is sent as soon as it is picked.
+function FileUpload(file) {
+    if (file.value) file.form.submit();
+    return true;
+}
