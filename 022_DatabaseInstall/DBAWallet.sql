@@ -1099,8 +1099,12 @@ BEGIN
   LEFT JOIN App_LicenseModelType t ON t.TypeId = m.ModelTypeID WHERE m.LicenseModelID = LicenseModelID;
 END;;
 
+-- The list warns that a model's licences, renewals and usage go with it.
 CREATE PROCEDURE SP_App_LicenseModels_Delete(IN LicenseModelID INT)
 BEGIN
+  DELETE FROM APP_Licenses WHERE APP_Licenses.LicenseModelID = LicenseModelID;
+  DELETE FROM APP_LicenseRenewals WHERE APP_LicenseRenewals.LicenseModelID = LicenseModelID;
+  DELETE FROM APP_LicenseUsage WHERE APP_LicenseUsage.LicenseModelID = LicenseModelID;
   DELETE FROM App_LicenseModels WHERE App_LicenseModels.LicenseModelID = LicenseModelID;
 END;;
 

@@ -33,7 +33,7 @@ public partial class UserControls_Licenses_UC_LicenseModelEdit : BasePage
     //绑定代码
     private void BindVendor()
     {
-        Web_COContactors.BindDropDownList(ddlVendor,(int)Raltatix.Web.COContactor.Vendor);
+        Web_COContactors.BindDropDownList(ddlVendor,(int)PublicData.ContactorType.Vendor);
     }
 
     //绑定函数
@@ -81,7 +81,7 @@ public partial class UserControls_Licenses_UC_LicenseModelEdit : BasePage
                 cmdReturn.Attributes.Add("onclick", "self.close();");
             }
             #region  //供应商添加
-            Web_COContactors.BindDropDownList(ddlVendor, (int)Raltatix.Web.COContactor.Vendor);
+            Web_COContactors.BindDropDownList(ddlVendor, (int)PublicData.ContactorType.Vendor);
             BindProduct();
             BindModelType();
             #endregion

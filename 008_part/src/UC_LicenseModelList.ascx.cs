@@ -105,7 +105,7 @@ public partial class UserControls_Licenses_UC_LicenseModelList : BasePage {
 			e.Row.Attributes.Add( "onclick", "RowClickByMouse(this)" );
 			e.Row.Attributes.Add( "onmouseout", "RowOutByMouse(this)" );
 			e.Row.Attributes.Add( "onmouseover", "RowOverByMouse(this)" );
-			e.Row.Attributes.Add( "ondblclick ", string.Format( "RowDBClickByMouse('Content.aspx?page=Licenses/UC_LicenseModelEdit&amp;LicenseModelID={0}')", gvList.DataKeys[ e.Row.RowIndex ].Value ) );
+			e.Row.Attributes.Add( "ondblclick ", string.Format( "RowDBClickByMouse('Content.aspx?page=Licenses/UC_LicenseModelEdit&LicenseModelID={0}')", gvList.DataKeys[ e.Row.RowIndex ].Value ) );
 			if ( isDelete ) {
 				e.Row.Cells[ gvList.Columns.Count - 1 ].Attributes.Add( "onclick", "javascript:return confirm('Warning: Child Records Will Also Get Deleted.\\r\\nAre you sure to delete \"" + Format.GetStringByObject( ( (DataRowView)e.Row.DataItem )[ "ModelName" ] ) + "\"?')" );
 			}

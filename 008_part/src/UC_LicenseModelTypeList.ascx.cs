@@ -114,7 +114,7 @@ public partial class UserControls_Licenses_UC_LicenseModelTypeList : BasePage
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ",string.Format("RowDBClickByMouse('Content.aspx?page=Licenses/UC_LicenseModelTypeEdit&amp;LicenseModelTypeID={0}')", this.gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ",string.Format("RowDBClickByMouse('Content.aspx?page=Licenses/UC_LicenseModelTypeEdit&LicenseModelTypeID={0}')", this.gvList.DataKeys[e.Row.RowIndex].Value));
             if (isDelete)
             {
                 e.Row.Cells[this.gvList.Columns.Count - 1].Attributes.Add("onclick", "javascript:return confirm('Are you sure to delete \"" + e.Row.Cells[1].Text + "\"?')");

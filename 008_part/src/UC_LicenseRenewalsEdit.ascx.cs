@@ -81,7 +81,7 @@ public partial class UserControls_Licenses_UC_LicenseRenewalsEdit : BasePage
                 hlDocuments.Attributes.Add(
                     "onclick",
                     string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                     RenewalID, ((int)FoldType.LicenseRenewals).ToString(), "Manage License Renewals Documentations"));
+                     RenewalID, ((int)PublicData.FoldType.LicenseRenewals).ToString(), "Manage License Renewals Documentations"));
                 hlDocuments.Visible = true;
             }
         }
@@ -168,7 +168,7 @@ public partial class UserControls_Licenses_UC_LicenseRenewalsEdit : BasePage
                 hlDocuments.Attributes.Add(
                     "onclick",
                     string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                     RenewalID, ((int)FoldType.LicenseRenewals).ToString(), "Manage License Renewals Documentations"));
+                     RenewalID, ((int)PublicData.FoldType.LicenseRenewals).ToString(), "Manage License Renewals Documentations"));
                 hlDocuments.Visible = true;
             }
             else

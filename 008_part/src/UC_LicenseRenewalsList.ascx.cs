@@ -201,7 +201,7 @@ using Raltatix.Tool;
 
         protected string GetFoldType()
         {
-            return ((int)FoldType.AMModel).ToString();
+            return ((int)Raltatix.Web.PublicData.FoldType.LicenseRenewals).ToString();
         }
 
         #endregion

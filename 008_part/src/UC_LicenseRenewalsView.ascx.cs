@@ -34,9 +34,7 @@ using System.Data;
                 if (dv != null && dv.Count > 0)
                 {
                     txtRenewalID.Text = Format.GetStringByObject(dv[0]["RenewalID"]);
-                    // The vendor label is filled from ModelName, the same column as the model name
-                    // box.
-                    lblVendor.Text = Format.GetStringByObject(dv[0]["ModelName"]);
+                    lblVendor.Text = Format.GetStringByObject(dv[0]["OrganizationName"]);
                     lblProduct.Text = Format.GetStringByObject(dv[0]["ProductName"]);
                     this.txtLicenseModelName.Text = Format.GetStringByObject(dv[0]["ModelName"]);
                     this.lblModelType.Text = Format.GetStringByObject(dv[0]["Type"]);

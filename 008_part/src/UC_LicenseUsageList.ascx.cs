@@ -122,7 +122,7 @@ left join CL_ContactList tac on tac.ContactID = li.ITOwnerID
 			e.Row.Attributes.Add( "onclick", "RowClickByMouse(this)" );
 			e.Row.Attributes.Add( "onmouseout", "RowOutByMouse(this)" );
 			e.Row.Attributes.Add( "onmouseover", "RowOverByMouse(this)" );
-			e.Row.Attributes.Add( "ondblclick ", string.Format( "RowDBClickByMouse('Content.aspx?page=Licenses/UC_LicenseUsageEdit&amp;UsageID={0}')", gvList.DataKeys[ e.Row.RowIndex ].Value ) );
+			e.Row.Attributes.Add( "ondblclick ", string.Format( "RowDBClickByMouse('Content.aspx?page=Licenses/UC_LicenseUsageEdit&UsageID={0}')", gvList.DataKeys[ e.Row.RowIndex ].Value ) );
 			if ( isDelete ) {
 				e.Row.Cells[ gvList.Columns.Count - 1 ].Attributes.Add( "onclick", "javascript:return confirm('Are you sure to delete \"" + e.Row.Cells[ 1 ].Text + "\"?')" );
 			}

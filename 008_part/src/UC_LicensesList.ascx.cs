@@ -173,7 +173,7 @@ public partial class UserControls_Licenses_UC_LicensesList : BasePage
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?page=Licenses/UC_LicensesEdit&amp;LicenseID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?page=Licenses/UC_LicensesEdit&LicenseID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
 
             if (this.isDelete)
             {
@@ -205,7 +205,7 @@ public partial class UserControls_Licenses_UC_LicensesList : BasePage
 
     protected string GetFoldType()
     {
-        return ((int)FoldType.License).ToString();
+        return ((int)PublicData.FoldType.LicenseInventory).ToString();
     }
 
     protected string GetAgreement(object obj)

@@ -33,8 +33,7 @@ using System.Data;
                 if (dv != null && dv.Count > 0)
                 {
                     txtLicenseID.Text = Format.GetStringByObject(dv[0]["LicenseID"]);
-                    // The vendor label takes ModelName, the same column shown as the model name.
-                    lblVendor.Text = Format.GetStringByObject(dv[0]["ModelName"]);
+                    lblVendor.Text = Format.GetStringByObject(dv[0]["OrganizationName"]);
                     lblProduct.Text = Format.GetStringByObject(dv[0]["ProductName"]);
                     this.txtLicenseModelName.Text = Format.GetStringByObject(dv[0]["ModelName"]);
                     this.lblModelType.Text = Format.GetStringByObject(dv[0]["Type"]);

@@ -49,3 +49,6 @@ function CheckPassword(source, args) {
     var confirm = document.getElementById('txtConfirmPassword');
     args.IsValid = !confirm || confirm.value == args.Value;
 }
+
+// Edit forms: add a server in a pop-up.
+function AddServer() { OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
