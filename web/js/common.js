@@ -55,3 +55,5 @@ function FileUpload(file) {
     if (file.value) file.form.submit();
     return true;
 }
+// Edit forms: add a server in a pop-up.
+function AddServer() { OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
