@@ -44,6 +44,8 @@ public partial class UserControls_UC_Homepage : BasePage
             #region Set MyDatabase
             int iUserID = GetUserID();
             MyDatabaseByRole1.iUserID = iUserID;
+            MyDatabaseByCategory1.iUserID = iUserID;
+            MyDatabaseByPriority1.iUserID = iUserID;
             #endregion
             #region Set Projects
             DayOfWeek dw = DateTime.Now.DayOfWeek;

@@ -61,6 +61,24 @@
         protected global::Report_MyDatabaseByRole MyDatabaseByRole1;
         
         /// <summary>
+        /// MyDatabaseByCategory1 control.
+        /// </summary>
+        /// <remarks>
+        /// Auto-generated field.
+        /// To modify move field declaration from designer file to code-behind file.
+        /// </remarks>
+        protected global::UserControls_Report_MyDatabaseByCategory MyDatabaseByCategory1;
+        
+        /// <summary>
+        /// MyDatabaseByPriority1 control.
+        /// </summary>
+        /// <remarks>
+        /// Auto-generated field.
+        /// To modify move field declaration from designer file to code-behind file.
+        /// </remarks>
+        protected global::UserControls_Report_MyDatabaseByPriority MyDatabaseByPriority1;
+        
+        /// <summary>
         /// lblProjectActive control.
         /// </summary>
         /// <remarks>

@@ -210,7 +210,6 @@ where 1 = 1 {0} {1}
                 }
             }
 
-            // This summary is built but never added to ph, so it does not appear on the page.
             HtmlGenericControl divSummaryTotal = new HtmlGenericControl("div");
             divSummaryTotal.InnerHtml = string.Format("Total Licenses: <u>{0}</u>; Total Cost: <u>{1}</u>.",
                 total.ToString("f2"), totalCost.ToString("f2"));
@@ -221,6 +220,7 @@ where 1 = 1 {0} {1}
             report.dtReport = dvLicense.ToTable("APP_Licenses", false, "LicenseTerm", "PurchaseType", "PurchasedOn",
                 "Status", "TerminatedOn", "TotalLicenses", "MaintenanceSupportAgreement", "TotalCost");
             this.ph.Controls.Add(report);
+            this.ph.Controls.Add(divSummaryTotal);
         }
         else
         {

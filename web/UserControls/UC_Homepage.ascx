@@ -1,7 +1,11 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="UserControls_UC_Homepage" %>
 <%@ Register TagPrefix="uc" TagName="MyDatabaseByRole" Src="~/UserControls/Report/MyDatabaseByRole.ascx" %>
+<%@ Register TagPrefix="uc" TagName="MyDatabaseByCategory" Src="~/UserControls/Report/MyDatabaseByCategory.ascx" %>
+<%@ Register TagPrefix="uc" TagName="MyDatabaseByPriority" Src="~/UserControls/Report/MyDatabaseByPriority.ascx" %>
 <h3><asp:HyperLink ID="hlMyDatabase" runat="server" Text="My Databases"></asp:HyperLink></h3>
 <uc:MyDatabaseByRole ID="MyDatabaseByRole1" runat="server" />
+<uc:MyDatabaseByCategory ID="MyDatabaseByCategory1" runat="server" />
+<uc:MyDatabaseByPriority ID="MyDatabaseByPriority1" runat="server" />
 <h3><asp:HyperLink ID="hlMyProjects" runat="server" Text="My Projects"></asp:HyperLink></h3>
 <table class="grid">
     <tr><td>Active</td><td><asp:Label ID="lblProjectActive" runat="server"></asp:Label></td></tr>

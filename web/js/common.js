@@ -57,3 +57,21 @@ function FileUpload(file) {
 }
 // Edit forms: add a server in a pop-up.
 function AddServer() { OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
+
+// Report parameter pages: opens the report in WebReport.aspx with each parameter of fields
+// ('Key=ControlID&Key2=ControlID2') taken from the control of that ID; name names the exports.
+function OpenReport(page, fields) {
+    var url = 'WebReport.aspx?page=' + page + '&name=' + page.split('/').pop(), pairs = fields.split('&');
+    for (var i = 0; i < pairs.length; i++) {
+        var kv = pairs[i].split('='), e = document.getElementById(kv[1]) || document.querySelector('[id$="_' + kv[1] + '"]');
+        url += '&' + kv[0] + '=' + encodeURIComponent(e ? e.value : '');
+    }
+    return OpenUrl(url, 800, 600);
+}
+
+// Division, department and group lists hold one entry per business unit in the same order:
+// choosing in one chooses the same unit in the others.
+function ChangeUnit(list) {
+    var lists = document.querySelectorAll('select[onchange^="ChangeUnit"]');
+    for (var i = 0; i < lists.length; i++) lists[i].selectedIndex = list.selectedIndex;
+}

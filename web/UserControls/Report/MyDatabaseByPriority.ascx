@@ -1,0 +1,3 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="UserControls_Report_MyDatabaseByPriority" %>
+<%@ Register TagPrefix="rsweb" Namespace="Microsoft.Reporting.WebForms" Assembly="Raltatix.Web" %>
+<rsweb:ReportViewer ID="MyDatabase" runat="server"></rsweb:ReportViewer>
