@@ -1,0 +1,162 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Net.Http;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Raltatix.Tool;
+using Xunit;
+
+namespace Raltatix.Tests
+{
+    /// <summary>The reports as a user meets them: parameter page, report, exports, print, the home page charts.</summary>
+    [Collection("Site")]
+    public class ReportsTests
+    {
+        private const string P = "ctl03$";
+        private static readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+        private static readonly Lazy<Dictionary<string, int>> Ids = new Lazy<Dictionary<string, int>>(Seed);
+        private readonly SiteFixture site;
+
+        public ReportsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        private static int Add(string table, params object[] kv)
+        {
+            var ht = new Hashtable();
+            for (int i = 0; i < kv.Length; i += 2) ht[kv[i]] = kv[i + 1];
+            return new Service.Service().InsertByText(Sql.GetInsertSql(table, ht));
+        }
+
+        /// <summary>Inventory and licences of one product, each with an empty twin, as the other areas' pages write them.</summary>
+        private static Dictionary<string, int> Seed()
+        {
+            var svc = new Service.Service();
+            var d = new Dictionary<string, int>();
+            int admin = (int)svc.SelectByText("select ID from Sys_Users where LoginName = 'administrator'").Tables[0].Rows[0][0];
+            d["vendor"] = Add("CO_Contactor", "ContactorTypeID", 1, "OrganizationName", "Vendor " + Tag);
+            d["product"] = Add("CO_Products", "VendorID", d["vendor"], "ProductName", "Product " + Tag);
+            d["product0"] = Add("CO_Products", "VendorID", d["vendor"], "ProductName", "Product0 " + Tag);
+            d["unit"] = Add("DB_BusinessUnits", "Division", "Div " + Tag, "Department", "Dept", "Group", "Grp");
+            d["unit0"] = Add("DB_BusinessUnits", "Division", "Empty " + Tag, "Department", "Dept", "Group", "Grp");
+            d["server"] = Add("OS_Server", "ServerName", "srv-" + Tag, "OS", "OS " + Tag, "ServerArchitecture", "64-bit", "StorageType", "SAN", "BusinessUnitID", d["unit"]);
+            d["server0"] = Add("OS_Server", "ServerName", "srv0-" + Tag);
+            d["dbms"] = Add("DB_DBMSType", "DBVendor", "Vendor " + Tag, "DBMS", "DBMS " + Tag);
+            d["dbms0"] = Add("DB_DBMSType", "DBVendor", "Vendor " + Tag, "DBMS", "DBMS0 " + Tag);
+            d["app"] = Add("APP_Applications", "ApplicationName", "App " + Tag, "ProductID", d["product"], "BusinessUnitID", d["unit"]);
+            d["app0"] = Add("APP_Applications", "ApplicationName", "App0 " + Tag);
+            int owner = Add("CL_ContactList", "SystemUserID", admin, "FirstName", "Ada");
+            d["db1"] = Add("DB_DatabaseDetail", "DBMSTypeID", d["dbms"], "DatabaseName", "proddb-" + Tag, "ServerNameID", d["server"], "DatabaseSize", 50m,
+                "DatabaseCategory", "Production", "Priority", "High", "Status", "Active", "ITOwnerID", owner);
+            d["db2"] = Add("DB_DatabaseDetail", "DBMSTypeID", d["dbms"], "DatabaseName", "testdb-" + Tag, "ServerNameID", d["server"], "DatabaseSize", 5m,
+                "DatabaseCategory", "Cat " + Tag, "Priority", "Pri " + Tag, "Status", "Active", "ITOwnerID", owner, "ParentDatabase", d["db1"]);
+            Add("CO_DatabaseDetailAndApplications", "DatabaseDetailID", d["db1"], "ApplicationID", d["app"]);
+            Add("CO_DatabaseDetailAndApplications", "DatabaseDetailID", d["db2"], "ApplicationID", d["app"]);
+            Add("FZ_DataGrowthTracking", "DatabaseDetailID", d["db1"], "Date", "2009-03-15", "Time", "2009-03-15 10:30:00", "DatabaseTotalAllocatedSpace", 60m);
+            int model = Add("App_LicenseModels", "ModelName", "Model " + Tag, "ProductID", d["product"]);
+            Add("APP_Licenses", "LicenseModelID", model, "Status", "Active", "Unit", 4, "MultiplyingFactor", 2.5m, "AmountPaid", 1200m, "MaintenanceSupportCost", 300m);
+            Add("APP_LicenseRenewals", "LicenseModelID", model, "RenewedOn", "2009-03-15", "Amount", 400m);
+            Add("APP_LicenseUsage", "LicenseModelID", model, "ServerID", d["server"], "BusinessUnitID", d["unit"], "Status", "Active", "TotalLicenses", 3m, "InstallationType", "Production");
+            return d;
+        }
+
+        private static string Text(string html)
+        {
+            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", " ")), @"\s+", " ");
+        }
+
+        /// <summary>
+        /// Sets the parameter page's fields ("ddlX={id}&amp;txtY=..") and opens the report as its button does
+        /// (OpenReport in js/common.js); a chosen list value must be one the page offers.
+        /// </summary>
+        private static string Run(SiteClient b, string name, string values)
+        {
+            var set = values.Split('&').Select(kv => kv.Split('=')).ToDictionary(kv => kv[0], kv => Regex.Replace(kv[1], @"\{(\w+)\}", m => m.Groups[1].Value == "tag" ? Tag : Ids.Value[m.Groups[1].Value].ToString()));
+            b.Open("Report/" + name + "Parameter");
+            if (set.ContainsKey("ddlVendor"))
+                b.Post(null, new Dictionary<string, string> { { "__EVENTTARGET", P + "ddlVendor" }, { P + "ddlVendor", set["ddlVendor"] } });
+            Match open = Regex.Match(WebUtility.HtmlDecode(b.Html), @"OpenReport\('([^']*)', '([^']*)'\)");
+            Dictionary<string, string> form = SiteClient.FormFields(b.Html);
+            string url = "WebReport.aspx?page=" + open.Groups[1].Value + "&name=" + name + "Report";
+            foreach (string[] kv in open.Groups[2].Value.Split('&').Select(kv => kv.Split('=')))
+            {
+                string value = set.ContainsKey(kv[1]) ? set[kv[1]] : form[form.ContainsKey(P + kv[1]) ? P + kv[1] : kv[1]];
+                if (kv[1].StartsWith("ddl"))
+                    Assert.Matches("<option[^>]*value=\"" + Regex.Escape(value) + "\"", b.Html);
+                url += "&" + kv[0] + "=" + Uri.EscapeDataString(value);
+            }
+            return Text(b.Get(url));
+        }
+
+        [Theory]
+        [InlineData("ApplicationsUnit", "ddlGroup={unit}", "ddlGroup={unit0}", "App {tag}")]
+        [InlineData("DatabasesUnit", "ddlGroup={unit}", "ddlGroup={unit0}", "testdb-{tag}")]
+        [InlineData("ServersUnit", "ddlGroup={unit}", "ddlGroup={unit0}", "srv-{tag}")]
+        [InlineData("DatabaseApplication", "ddlApplication={app}", "ddlApplication={app0}", "testdb-{tag}")]
+        [InlineData("DatabaseCategory", "ddlCategory=Production", "ddlCategory=Peer", "proddb-{tag}")]
+        [InlineData("DatabaseGrowthTracking", "ddlDBVendor={dbms}", "ddlDBVendor={dbms0}", "03-15-2009 10:30:00")]
+        [InlineData("DatabasePriority", "ddlPriority=High", "ddlPriority=None", "proddb-{tag}")]
+        [InlineData("DatabaseProduction", "hidDatabaseDetailID={db1}", "hidDatabaseDetailID={db2}", "testdb-{tag}")]
+        [InlineData("DatabaseServerArchitecture", "ddlArchitecture=64-bit&txtOS=OS {tag}", "ddlArchitecture=32-bit&txtOS=OS {tag}", "testdb-{tag}")]
+        [InlineData("DatabaseServer", "ddlServer={server}", "ddlServer={server0}", "proddb-{tag}")]
+        [InlineData("DatabaseSize", "txtFrom=40&txtTo=60", "txtFrom=100000000&txtTo=", "proddb-{tag}")]
+        [InlineData("DatabaseStatus", "ddlStatus=Active", "ddlStatus=Archived", "proddb-{tag}")]
+        [InlineData("DatabaseStorageType", "ddlStorageType=SAN", "ddlStorageType=CIM", "proddb-{tag}")]
+        [InlineData("DatabaseVendor", "ddlDBVendor={dbms}", "ddlDBVendor={dbms0}", "proddb-{tag}")]
+        [InlineData("LicenseInstallation", "ddlVendor={vendor}&ddlProduct={product}&ddlInstallation=Production", "ddlVendor={vendor}&ddlProduct={product0}&ddlInstallation=Production", "Total Cost: 1500.00")]
+        [InlineData("LicenseRenewal", "ddlVendor={vendor}&ddlProduct={product}&txtFrom=03-01-2009&txtTo=03-31-2009", "ddlVendor={vendor}&ddlProduct={product}&txtFrom=04-01-2009&txtTo=04-30-2009", "Amount Paid to Renew Licenses: 400.00")]
+        [InlineData("LicenseServer", "ddlVendor={vendor}&ddlProduct={product}&ddlServer={server}", "ddlVendor={vendor}&ddlProduct={product}&ddlServer={server0}", "srv-{tag}")]
+        [InlineData("LicenseUnit", "ddlVendor={vendor}&ddlProduct={product}&ddlGroup={unit}", "ddlVendor={vendor}&ddlProduct={product}&ddlGroup={unit0}", "Div {tag}")]
+        [InlineData("LicenseVendor", "ddlVendor={vendor}&ddlProduct={product}", "ddlVendor={vendor}&ddlProduct={product0}", "Licenses Used: 3.00")]
+        public void EachReportOpensFromItsParameterPageWithRowsOrNone(string name, string rows, string none, string expected)
+        {
+            var b = site.AdminBrowser();
+            expected = expected.Replace("{tag}", Tag);
+            Assert.Contains(expected, Run(b, name, rows));
+            string text = Run(b, name, none);
+            Assert.Contains("No Data Found.", text);
+            Assert.DoesNotContain(expected, text);
+        }
+
+        [Fact]
+        public void AReportIsExportedToExcelHtmlAndWordAndPrinted()
+        {
+            var b = site.AdminBrowser();
+            Run(b, "DatabaseVendor", "ddlDBVendor={dbms}");
+            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
+            foreach (string[] export in new[] { new[] { "Excel", "application/vnd.ms-excel", ".xls" }, new[] { "HTML", "text/html", ".htm" }, new[] { "Word", "application/msword", ".doc" } })
+            {
+                string href = WebUtility.HtmlDecode(Regex.Match(b.Html, "href=\"([^\"]*)\">" + export[0] + "<").Groups[1].Value);
+                HttpResponseMessage r = http.GetAsync(new Uri(b.Url, href)).Result;
+                Assert.StartsWith(export[1], string.Join(";", r.Content.Headers.GetValues("Content-Type")));
+                Assert.Matches("attachment; ?filename=Report_DatabaseVendorReport_\\d{14}\\" + export[2], string.Join(";", r.Content.Headers.GetValues("Content-Disposition")));
+                Assert.Contains("<td>proddb-" + Tag + "</td>", r.Content.ReadAsStringAsync().Result);
+            }
+            string print = WebUtility.HtmlDecode(Regex.Match(b.Html, "href=\"([^\"]*)\"[^>]*>Print<").Groups[1].Value);
+            Assert.Contains("<td>proddb-" + Tag + "</td>", b.Get(print));
+            Assert.Contains("window.print()", b.Html);
+        }
+
+        [Fact]
+        public void LicenceReportsWithoutAProductGoToTheErrorPage()
+        {
+            var b = site.AdminBrowser();
+            b.Get("WebReport.aspx?page=Report/LicenseVendorReport&name=LicenseVendorReport&ProductID=");
+            Assert.EndsWith("/Error.aspx", b.Url.AbsolutePath);
+            Assert.Contains("Query string has error.", Text(b.Html));
+        }
+
+        [Fact]
+        public void TheHomePageChartsMyDatabasesByCategoryAndPriority()
+        {
+            Assert.True(Ids.Value.Count > 0);
+            string home = site.AdminBrowser().Open("UC_Homepage");
+            Assert.Contains("<td>Cat " + Tag + "</td><td>1</td>", home);
+            Assert.Contains("<td>Pri " + Tag + "</td><td>1</td>", home);
+        }
+    }
+}
