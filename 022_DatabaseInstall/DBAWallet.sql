@@ -132,7 +132,7 @@ BEGIN
 END;;
 
 -- One row describing the paging of a table: the columns are named after ParsePageInfo.Fields
--- (tableName, totalRows, totalPages, pageSize, condition), with PageCount and TotalSize as well.
+-- (tableName, totalRows, totalPages, pageSize, condition).
 CREATE PROCEDURE UP_GetInfoFromPage(IN tableName TEXT, IN PageSize INT, IN `Condition` TEXT)
 BEGIN
   SET @sql = CONCAT('SELECT COUNT(*) INTO @rows FROM ', tableName,
@@ -140,7 +140,7 @@ BEGIN
   PREPARE stmt FROM @sql; EXECUTE stmt; DEALLOCATE PREPARE stmt;
   SET @pages = IF(IFNULL(PageSize, 0) <= 0, 1, CEILING(@rows / PageSize));
   SELECT tableName AS tableName, CAST(@rows AS SIGNED) AS totalRows, CAST(@pages AS SIGNED) AS totalPages,
-    PageSize AS pageSize, `Condition` AS `condition`, CAST(@pages AS SIGNED) AS PageCount, CAST(@rows AS SIGNED) AS TotalSize;
+    PageSize AS pageSize, `Condition` AS `condition`;
 END;;
 
 -- Sys_Users. CreateDate, UpdateDate and DeleteDate are text: the creation time is kept as

@@ -183,9 +183,9 @@ public partial class UserControls_Common_PageButton : Raltatix.Web.BasePage
         // then written to the labels.
         DataView view = pagec.GetDataViewFromDataSet(pagec.GetPageInfo(tableName, pageSize, condition));
         Raltatix.Web.ParsePageInfo parse = new Raltatix.Web.ParsePageInfo(view);
-        PageCount = Raltatix.Tool.Format.GetIntByString(parse.GetValue(Raltatix.Web.ParsePageInfo.Fields.PageCount));
-        PageSize = Raltatix.Tool.Format.GetIntByString(parse.GetValue(Raltatix.Web.ParsePageInfo.Fields.PageSize));
-        TotalSize = Raltatix.Tool.Format.GetIntByString(parse.GetValue(Raltatix.Web.ParsePageInfo.Fields.TotalSize));
+        PageCount = Raltatix.Tool.Format.GetIntByString(parse.GetValue(Raltatix.Web.ParsePageInfo.Fields.totalPages));
+        PageSize = Raltatix.Tool.Format.GetIntByString(parse.GetValue(Raltatix.Web.ParsePageInfo.Fields.pageSize));
+        TotalSize = Raltatix.Tool.Format.GetIntByString(parse.GetValue(Raltatix.Web.ParsePageInfo.Fields.totalRows));
         // Must follow the three setters, since InitControl reads TotalSize and PageCount from the
         // labels.
         InitControl();

@@ -49,3 +49,29 @@ function CheckPassword(source, args) {
     var confirm = document.getElementById('txtConfirmPassword');
     args.IsValid = !confirm || confirm.value == args.Value;
 }
+
+// Paged pickers (Common/GetPageData): each row holds a radio button (one) or check box (more)
+// whose attributes carry the row's return values; a click on the row selects it.
+function RowSelectByMouse(row, inputId, multi) {
+    var input = document.getElementById(inputId);
+    if (input) input.checked = multi ? !input.checked : true;
+    RowClickByMouse(row);
+}
+function ClickRow(input, multi) {
+    if (window.event) window.event.stopPropagation();
+}
+function SelectAll(box) {
+    var inputs = document.getElementsByTagName('input');
+    for (var i = 0; i < inputs.length; i++)
+        if (inputs[i].type == 'checkbox' && inputs[i].getAttribute('strID') != null) inputs[i].checked = box.checked;
+}
+// Hands the chosen rows' values (attribute names, in order) to the opener: with several rows
+// each value is the rows' values joined by commas.
+function ReturnSelectedRows(names) {
+    var values = [], inputs = document.getElementsByTagName('input');
+    for (var i = 0; i < inputs.length; i++)
+        if (inputs[i].checked && inputs[i].getAttribute('strID') != null)
+            for (var j = 0; j < names.length; j++)
+                values[j] = (values[j] == null ? '' : values[j] + ',') + inputs[i].getAttribute(names[j]);
+    if (values.length > 0) { ReturnToParent.apply(null, values); CloseSelf(); }
+}
