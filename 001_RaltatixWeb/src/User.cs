@@ -241,7 +241,7 @@ namespace Raltatix.Web
                         for (int i = 1; i < dv.Count; i++)
                         {
                             PermissionString otherPermission = new PermissionString(Format.GetStringByObject(dv[i]["Permission"]));
-                            realPermission = currendPermission & otherPermission;
+                            realPermission = realPermission & otherPermission;
                         }
                     }
 

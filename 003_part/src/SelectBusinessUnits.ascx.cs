@@ -64,7 +64,7 @@ public partial class UserControls_Common_BusinessUnitsSelect : Raltatix.Web.Base
         }
         if (txtGroup.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Group like '%{0}%'", Sql.FilterSelectString(txtGroup.Text.Trim()));
+            condition += string.Format(" and [Group] like '%{0}%'", Sql.FilterSelectString(txtGroup.Text.Trim()));
         }
         return condition;
     }

@@ -228,7 +228,7 @@ public partial class UserControls_UC_PersonalProfileEdit: BasePage
                 iID = GetService.Sys_Users_Insert(userInfo);
                 if (iID > 0)
                 {
-                    Web_Sys_Users.SetRole(iID, PublicData.DefaultRoles.Member.ToString(), CompanyID);
+                    Web_Sys_Users.SetRole(iID, PublicData.DefaultRoles.RegularDBA.ToString(), CompanyID);
                     txtLoginName.ReadOnly = true;
                     txtLoginName.CssClass = "noninput";
                     ht["CreatedBy"] = GetUserID();

@@ -6,7 +6,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Raltatix.Web;
-using Raltatix.Web.PublicData;
+using static Raltatix.Web.PublicData;
 
 public class UserControls_User_UC_RoleList : BasePage
 {
@@ -21,7 +21,7 @@ public class UserControls_User_UC_RoleList : BasePage
 
     protected override void OnInit(EventArgs e)
     {
-        IsPermissionToVisit(currentPagePermissionName, cmdAdd, out isDelete);
+        IsPermissionToVisit(currentPagePermissionName, cmdAdd, ref isDelete);
 
         base.OnInit(e);
     }

@@ -7,7 +7,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using Raltatix.Web;
-using Raltatix.Web.PublicData;
+using static Raltatix.Web.PublicData;
 using System.Xml;
 
 public class UserControls_User_UC_SetPermissionToRole : BasePage

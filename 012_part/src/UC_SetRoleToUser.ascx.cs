@@ -65,7 +65,7 @@ public partial class UserControls_User_UC_SetRoleToUser : BasePage
         DataView dv = GetService.Sys_Users_GetByPK(userInfo).Tables[0].DefaultView;
         if (dv != null && dv.Count > 0)
         {
-            lblUserInfo.Text = string.Format(" Username: <u>{0} {1}</u>; <a href=\"#\" onclick='OpenUrl(\"Content.aspx?page=System/UC_PersonalProfileView&amp;ID={2}\")'><u>More..</u></a>", dv[0]["FirstName"], dv[0]["LastName"], iID);
+            lblUserInfo.Text = string.Format(" Username: <u>{0} {1}</u>; <a href=\"#\" onclick='OpenUrl(\"Content.aspx?page=UC_PersonalProfileView&amp;ID={2}\")'><u>More..</u></a>", dv[0]["FirstName"], dv[0]["LastName"], iID);
         }
     }
 

@@ -31,7 +31,7 @@ public partial class UserControls_System_UC_StateEdit : BasePage
 
     protected override void OnInit(EventArgs e)
     {
-        IsPermissionToVisit(currentPagePermissionName, cmdStore, out isDelete);
+        IsPermissionToVisit(currentPagePermissionName, cmdStore, ref isDelete);
         base.OnInit(e);
     }
 

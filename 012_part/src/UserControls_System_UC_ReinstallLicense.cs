@@ -122,7 +122,7 @@ public class UserControls_System_UC_ReinstallLicense : BasePage
     {
         // A null service means the license server cannot be reached, and the page only shows an
         // error.
-        ILicenseService license = LicenseServiceFactory.GetInstance(LicenseServiceFactory.LicenseServiceType.WCFHttp);
+        ILicenseService license = LicenseServiceFactory.GetInstance(LicenseServiceFactory.LicenseServiceType.MyLicenseService);
         if (license == null)
         {
             lbl.Text = ProjectTextFactory.GetValueByTag("license_server_error");

@@ -181,7 +181,7 @@ public class UserControls_UC_PersonalProfileList : BasePage
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?page={0}&amp;ID={1}')",
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?page={0}&ID={1}')",
                 "System/UC_PersonalProfileEdit", gvList.DataKeys[e.Row.RowIndex].Value));
 
 

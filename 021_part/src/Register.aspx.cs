@@ -32,7 +32,7 @@ public partial class Register : System.Web.UI.Page
     {
         if (Page.IsValid)
         {
-            ILicenseService service = LicenseServiceFactory.GetInstance(LicenseServiceFactory.LicenseServiceType.LocalService);
+            ILicenseService service = LicenseServiceFactory.GetInstance(LicenseServiceFactory.LicenseServiceType.MyLicenseService);
             if (null == service)
             {
                 ScriptManager.RegisterClientScriptBlock(this, GetType(), Guid.NewGuid().ToString(), string.Format("alert(\"{0}\")", ProjectTextFactory.GetValueByTag("license_server_error")), true);

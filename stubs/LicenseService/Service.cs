@@ -1,9 +1,11 @@
 // Stand-in for the licence web service proxy (a web reference to the maker's licence server,
 // which cannot be had). It always refuses: no login, no licence, no trial days, no user count.
+using System.Web.Services;
 using System.Web.Services.Protocols;
 
 namespace LicenseService
 {
+    [WebServiceBinding(Name = "ServiceSoap", Namespace = "http://tempuri.org/")]
     public class Service : SoapHttpClientProtocol
     {
         public bool Login(string userName, string password)

@@ -54,11 +54,14 @@ function CheckPassword(source, args) {
 // whose attributes carry the row's return values; a click on the row selects it.
 function RowSelectByMouse(row, inputId, multi) {
     var input = document.getElementById(inputId);
-    if (input) input.checked = multi ? !input.checked : true;
+    if (input) { input.checked = !(multi && input.checked); ClickRow(input, multi); }
     RowClickByMouse(row);
 }
 function ClickRow(input, multi) {
     if (window.event) window.event.stopPropagation();
+    var inputs = document.getElementsByTagName('input');
+    for (var i = 0; i < inputs.length; i++)
+        if (!multi && inputs[i] != input && inputs[i].getAttribute('strID') != null) inputs[i].checked = false;
 }
 function SelectAll(box) {
     var inputs = document.getElementsByTagName('input');
@@ -74,4 +77,25 @@ function ReturnSelectedRows(names) {
             for (var j = 0; j < names.length; j++)
                 values[j] = (values[j] == null ? '' : values[j] + ',') + inputs[i].getAttribute(names[j]);
     if (values.length > 0) { ReturnToParent.apply(null, values); CloseSelf(); }
+}
+
+// UC_SetPermissionToRole: the Read/Write/Delete check boxes of each pmsId become
+// "pmsId|YNY;" in the hidden field the server reads.
+function SetPmsIds(hiddenId) {
+    var boxes = document.querySelectorAll('input[pmsid]'), pms = {}, order = [], text = '';
+    for (var i = 0; i < boxes.length; i++) {
+        var id = boxes[i].getAttribute('pmsid');
+        if (!pms[id]) { pms[id] = { read: 'N', add: 'N', 'delete': 'N' }; order.push(id); }
+        pms[id][boxes[i].getAttribute('flag')] = boxes[i].checked ? 'Y' : 'N';
+    }
+    for (var j = 0; j < order.length; j++)
+        text += order[j] + '|' + pms[order[j]].read + pms[order[j]].add + pms[order[j]]['delete'] + ';';
+    document.querySelector('input[id$="' + hiddenId + '"]').value = text;
+}
+
+// Common/SelectMoreUsers: takes a user off the chosen list.
+function DeleteUser(id) {
+    var div = document.getElementById(id), hidden = div.parentNode.parentNode.querySelector('input[id$="hidUserIDs"]');
+    div.parentNode.removeChild(div);
+    if (hidden) hidden.value = hidden.value.replace(',' + id + ',', ',');
 }
