@@ -13,7 +13,7 @@
         <asp:BoundField DataField="Name" HeaderText="Name" SortExpression="Name" />
         <asp:BoundField DataField="Symbol" HeaderText="Symbol" SortExpression="Symbol" />
         <asp:BoundField DataField="Description" HeaderText="Description" SortExpression="Description" />
-        <asp:HyperLinkField Text="States" HeaderText="States" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="Content.aspx?Page=System/UC_StateList&amp;CountryID={0}" />
+        <asp:HyperLinkField Text="States" HeaderText="States" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="~/Content.aspx?Page=System/UC_StateList&amp;CountryID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

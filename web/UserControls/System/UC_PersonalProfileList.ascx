@@ -17,7 +17,7 @@
         <asp:BoundField DataField="LastName" HeaderText="Last Name" SortExpression="LastName" />
         <asp:BoundField DataField="CellPhone" HeaderText="Cell Phone" SortExpression="CellPhone" />
         <asp:BoundField DataField="EmailAddress" HeaderText="E-mail Address" SortExpression="EmailAddress" />
-        <asp:HyperLinkField Text="Roles" HeaderText="Roles" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="Content.aspx?Page=System/UC_SetRoleToUser&amp;ID={0}" />
+        <asp:HyperLinkField Text="Roles" HeaderText="Roles" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="~/Content.aspx?Page=System/UC_SetRoleToUser&amp;ID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

@@ -11,7 +11,7 @@
         <asp:TemplateField HeaderText="View"><ItemTemplate><a href="#" onclick="return OpenUrl('Content.aspx?Page=User/UC_RoleView&amp;ID=<%# Eval("ID") %>', 600, 300)">View</a></ItemTemplate></asp:TemplateField>
         <asp:BoundField DataField="Name" HeaderText="Name" SortExpression="Name" />
         <asp:BoundField DataField="Description" HeaderText="Description" SortExpression="Description" HtmlEncode="false" />
-        <asp:HyperLinkField Text="Permissions" HeaderText="Permissions" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="Content.aspx?Page=System/UC_SetPermissionToRole&amp;ID={0}" />
+        <asp:HyperLinkField Text="Permissions" HeaderText="Permissions" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="~/Content.aspx?Page=System/UC_SetPermissionToRole&amp;ID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>
