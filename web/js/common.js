@@ -99,3 +99,10 @@ function DeleteUser(id) {
     div.parentNode.removeChild(div);
     if (hidden) hidden.value = hidden.value.replace(',' + id + ',', ',');
 }
+// ImportData: the chosen data file is sent as soon as it is picked.
+function FileUpload(file) {
+    if (file.value) file.form.submit();
+    return true;
+}
+// Edit forms: add a server in a pop-up.
+function AddServer() { OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
