@@ -39,18 +39,12 @@ namespace Raltatix.Tests
 
             // The browser sends the chosen file at once (FileUpload in common.js): a multipart post.
             string name = "capture" + Guid.NewGuid().ToString("N") + ".csv";
-            var form = new MultipartFormDataContent();
-            foreach (var f in SiteClient.FormFields(html)) form.Add(new StringContent(f.Value), f.Key);
-            form.Add(new ByteArrayContent(Encoding.ASCII.GetBytes("DBMS,Server Name,Instance Name,Database Name\r\nMySQL,srv1,Default,sales\r\n")), Field(html, "fileData"), name);
-            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browser);
-            html = http.PostAsync(browser.Url, form).Result.Content.ReadAsStringAsync().Result;
+            html = browser.PostFile(Field(html, "fileData"), name, Encoding.ASCII.GetBytes("DBMS,Server Name,Instance Name,Database Name\r\nMySQL,srv1,Default,sales\r\n"));
             Assert.Contains("Error: Can not upload the file, please try later or contact support@vendor.example.", html);
             string saved = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../web/App_Data/UploadFile/ImportData", name);
             Assert.True(File.Exists(saved), "the uploaded file was not saved before the driver was asked");
 
-            var clear = SiteClient.FormFields(html);
-            clear[Field(html, "cmdClear")] = "Clear";
-            http.PostAsync(browser.Url, new FormUrlEncodedContent(clear)).Wait();
+            browser.Post(Field(html, "cmdClear"));
             Assert.False(File.Exists(saved));
         }
 

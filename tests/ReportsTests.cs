@@ -127,16 +127,15 @@ namespace Raltatix.Tests
         {
             var b = site.AdminBrowser();
             Run(b, "DatabaseVendor", "ddlDBVendor={dbms}");
-            var http = (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
+            string report = b.Html;
             foreach (string[] export in new[] { new[] { "Excel", "application/vnd.ms-excel", ".xls" }, new[] { "HTML", "text/html", ".htm" }, new[] { "Word", "application/msword", ".doc" } })
             {
-                string href = WebUtility.HtmlDecode(Regex.Match(b.Html, "href=\"([^\"]*)\">" + export[0] + "<").Groups[1].Value);
-                HttpResponseMessage r = http.GetAsync(new Uri(b.Url, href)).Result;
-                Assert.StartsWith(export[1], string.Join(";", r.Content.Headers.GetValues("Content-Type")));
-                Assert.Matches("attachment; ?filename=Report_DatabaseVendorReport_\\d{14}\\" + export[2], string.Join(";", r.Content.Headers.GetValues("Content-Disposition")));
-                Assert.Contains("<td>proddb-" + Tag + "</td>", r.Content.ReadAsStringAsync().Result);
+                string href = WebUtility.HtmlDecode(Regex.Match(report, "href=\"([^\"]*)\">" + export[0] + "<").Groups[1].Value);
+                Assert.Contains("<td>proddb-" + Tag + "</td>", b.Get(href));
+                Assert.StartsWith(export[1], string.Join(";", b.Response.Content.Headers.GetValues("Content-Type")));
+                Assert.Matches("attachment; ?filename=Report_DatabaseVendorReport_\\d{14}\\" + export[2], string.Join(";", b.Response.Content.Headers.GetValues("Content-Disposition")));
             }
-            string print = WebUtility.HtmlDecode(Regex.Match(b.Html, "href=\"([^\"]*)\"[^>]*>Print<").Groups[1].Value);
+            string print = WebUtility.HtmlDecode(Regex.Match(report, "href=\"([^\"]*)\"[^>]*>Print<").Groups[1].Value);
             Assert.Contains("<td>proddb-" + Tag + "</td>", b.Get(print));
             Assert.Contains("window.print()", b.Html);
         }

@@ -18,6 +18,7 @@ namespace Raltatix.Tests
 
         public string Html { get; private set; }
         public Uri Url { get; private set; }
+        public HttpResponseMessage Response { get; private set; }
 
         public SiteClient()
         {
@@ -45,6 +46,18 @@ namespace Raltatix.Tests
             return Read(http.PostAsync(target, new FormUrlEncodedContent(form)).Result);
         }
 
+        /// <summary>Posts the form of the last page with a file chosen in its file field.</summary>
+        public string PostFile(string fileField, string fileName, byte[] content, string button = null)
+        {
+            var form = new MultipartFormDataContent();
+            foreach (var f in FormFields(Html))
+                form.Add(new StringContent(f.Value), f.Key);
+            if (button != null)
+                form.Add(new StringContent("x"), button);
+            form.Add(new ByteArrayContent(content), fileField, fileName);
+            return Read(http.PostAsync(Url, form).Result);
+        }
+
         /// <summary>Logs in through the login page; true when the frame opens.</summary>
         public bool Login(string loginName, string password)
         {
@@ -62,6 +75,7 @@ namespace Raltatix.Tests
 
         private string Read(HttpResponseMessage response)
         {
+            Response = response;
             Url = response.RequestMessage.RequestUri;
             Html = response.Content.ReadAsStringAsync().Result;
             if ((int)response.StatusCode >= 500)
