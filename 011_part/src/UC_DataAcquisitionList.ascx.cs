@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Web.UI.WebControls;
 using Raltatix.Tool;
 using Raltatix.Web;
 
@@ -38,7 +39,7 @@ public partial class UserControls_APP_Database_Server_FZ_DataAcquisitionList : R
     protected override void OnInit(EventArgs e)
     {
         //判断是否有当前权限   
-        IsPermissionToVisit(currentPagePermissionName, cmdAdd, out isDelete);
+        IsPermissionToVisit(currentPagePermissionName, cmdAdd, ref isDelete);
 
         base.OnInit(e);
     }
@@ -181,7 +182,7 @@ left join OS_Server ser on ser.ServerID = det.ServerNameID
     #region  通用方法
         protected string GetFoldType()
     {
-        return (int)FoldType.Acquisition+"";
+        return (int)PublicData.FoldType.DataAcquisition+"";
     }
     #endregion
 }

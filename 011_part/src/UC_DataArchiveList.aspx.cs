@@ -192,6 +192,6 @@ left join CO_Products mediapro on mediapro.ProductID = arc.ArchiveMediaProductID
 
     protected string GetFoldType()
     {
-        return ((int)Raltatix.Tool.Data.FoleTypeEnum.Data_Archive).ToString();
+        return ((int)PublicData.FoldType.DataArchiving).ToString();
     }
 }

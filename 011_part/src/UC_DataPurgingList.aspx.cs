@@ -187,6 +187,6 @@ left join CO_Products pro on pro.ProductID = pur.ProductNameID
 
     protected string GetFoldType()
     {
-        return ((int)Raltatix.Tool.Data.FoleTypeEnum.Data_Purging).ToString();
+        return ((int)PublicData.FoldType.DataPurging).ToString();
     }
 }

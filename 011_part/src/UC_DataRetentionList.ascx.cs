@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Web.UI.WebControls;
 using Raltatix.Tool;
 using Raltatix.Web;
 
@@ -38,7 +39,7 @@ public partial class UserControls_APP_Database_Server_UC_DataRetentionList : Ral
     protected override void OnInit(EventArgs e)
     {
         //判断是否有当前权限   
-        IsPermissionToVisit(currentPagePermissionName, cmdAdd, out isDelete);
+        IsPermissionToVisit(currentPagePermissionName, cmdAdd, ref isDelete);
 
         base.OnInit(e);
     }
@@ -190,11 +191,11 @@ left join CO_Compliance comp on comp.ID = ret.ComplianceID
     #region  通用方法
     protected string GetFoldType()
     {
-        return (int)FoldType.Retention+"";
+        return (int)PublicData.FoldType.DataRetention+"";
     }
     protected string GetRetentionPolicy()
     {
-        return (int)FoldType.Policy + "";
+        return (int)PublicData.FoldType.DataRetentionPolicyDocument + "";
     }
     #endregion
 }

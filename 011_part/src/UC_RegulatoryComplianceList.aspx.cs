@@ -200,6 +200,6 @@ left join CO_Products userfor on userfor.ProductID = reg.ProductUsedForComplianc
     
     protected string GetFoldType()
     {
-        return ((int)Raltatix.Tool.Data.FoleTypeEnum.Regulatory_Compliance).ToString();
+        return ((int)PublicData.FoldType.DatabaseAuditCompliance).ToString();
     }
 }

@@ -57,3 +57,11 @@ function FileUpload(file) {
 }
 // Edit forms: add a server in a pop-up.
 function AddServer() { OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
+// Time fields: complete an hour or hour:minute to HH:mm:ss.
+function Blur(box) {
+    var p = box.value.replace(/^\s+|\s+$/g, '').split(':');
+    if (p[0] == '' || p.length > 3) return;
+    while (p.length < 3) p.push('00');
+    for (var i = 0; i < 3; i++) if (p[i].length == 1) p[i] = '0' + p[i];
+    box.value = p.join(':');
+}
