@@ -123,4 +123,11 @@ function OpenReport(page, fields) {
 function ChangeUnit(list) {
     var lists = document.querySelectorAll('select[onchange^="ChangeUnit"]');
     for (var i = 0; i < lists.length; i++) lists[i].selectedIndex = list.selectedIndex;
+// Time fields: complete an hour or hour:minute to HH:mm:ss.
+function Blur(box) {
+    var p = box.value.replace(/^\s+|\s+$/g, '').split(':');
+    if (p[0] == '' || p.length > 3) return;
+    while (p.length < 3) p.push('00');
+    for (var i = 0; i < 3; i++) if (p[i].length == 1) p[i] = '0' + p[i];
+    box.value = p.join(':');
 }
