@@ -87,7 +87,7 @@ namespace Raltatix.Tests
         public static Dictionary<string, string> FormFields(string html)
         {
             var form = new Dictionary<string, string>();
-            foreach (Match m in Regex.Matches(html, "<input[^>]*>", RegexOptions.IgnoreCase))
+            foreach (Match m in Regex.Matches(html, "<input(?:[^>\"]|\"[^\"]*\")*>", RegexOptions.IgnoreCase))
             {
                 string name = Attr(m.Value, "name"), type = (Attr(m.Value, "type") ?? "text").ToLower();
                 if (name == null || type == "submit" || type == "button" || type == "image" || type == "file") continue;
@@ -97,7 +97,8 @@ namespace Raltatix.Tests
             foreach (Match m in Regex.Matches(html, "<textarea[^>]*>(.*?)</textarea>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
                 string name = Attr(m.Value, "name");
-                if (name != null) form[name] = WebUtility.HtmlDecode(m.Groups[1].Value);
+                // A browser drops the line break that follows the opening tag.
+                if (name != null) form[name] = WebUtility.HtmlDecode(Regex.Replace(m.Groups[1].Value, "^\r?\n", ""));
             }
             foreach (Match m in Regex.Matches(html, "<select[^>]*>(.*?)</select>", RegexOptions.IgnoreCase | RegexOptions.Singleline))
             {
