@@ -1018,10 +1018,9 @@ BEGIN
   DELETE FROM IL_LessonsLearned WHERE IL_LessonsLearned.ID = ID;
 END;;
 
--- APP_Applications (the list page filters on the column name 'Dvision', so both spellings come back).
 CREATE PROCEDURE SP_APP_Applications_SelectAll()
 BEGIN
-  SELECT a.*, p.ProductName, v.OrganizationName AS VendorName, b.Division, b.Division AS Dvision, b.Department, b.`Group`
+  SELECT a.*, p.ProductName, v.OrganizationName AS VendorName, b.Division, b.Department, b.`Group`
   FROM APP_Applications a LEFT JOIN CO_Products p ON p.ProductID = a.ProductID
   LEFT JOIN CO_Contactor v ON v.ContactorID = p.VendorID LEFT JOIN DB_BusinessUnits b ON b.UnitTypeID = a.BusinessUnitID
   ORDER BY a.ApplicationName;

@@ -36,7 +36,7 @@ public partial class UserControls_APP_Database_Server_UC_CategoryList : Raltatix
     protected override void OnInit(EventArgs e)
     {
         ////判断是否有当前权限   
-        IsPermissionToVisit(currentPagePermissionName, cmdAdd, out isDelete);
+        IsPermissionToVisit(currentPagePermissionName, cmdAdd, ref isDelete);
 
         base.OnInit(e);
     }

@@ -33,7 +33,7 @@ public partial class UserControls_APP_Database_Server_UC_DB_BusinessUnitEdit : R
     protected override void OnInit(EventArgs e)
     {
         ////判断是否有当前权限   
-        IsPermissionToVisit(currentPagePermissionName, cmdStore, out isDelete);
+        IsPermissionToVisit(currentPagePermissionName, cmdStore, ref isDelete);
 
         base.OnInit(e);
     }

@@ -76,7 +76,7 @@ public class UserControls_APP_Database_Server_Servers_UC_OSServerEdit : BasePage
     const string currentPagePermissionName = "APP_Database_Server/Servers/UC_OSServerList";
     protected override void OnInit(EventArgs e)
     {
-        base.IsPermissionToVisit(UserControls_APP_Database_Server_Servers_UC_OSServerEdit.currentPagePermissionName, this.cmdStore, out this.isDeleted);
+        base.IsPermissionToVisit(UserControls_APP_Database_Server_Servers_UC_OSServerEdit.currentPagePermissionName, this.cmdStore, ref this.isDeleted);
         base.OnInit(e);
     }
 

@@ -128,6 +128,6 @@ public partial class UserControls_APP_Database_Server_Application_UC_APPArchitec
 
     protected string GetFoldType()
     {
-        return ((int)PublicData.FoldType.AppArch).ToString();
+        return ((int)PublicData.FoldType.ApplicationArchitecture).ToString();
     }
 }

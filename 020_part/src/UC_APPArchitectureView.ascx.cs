@@ -34,7 +34,7 @@ public partial class UserControls_APP_Database_Server_Application_UC_APPArchitec
             }
             else
             {
-                cmdReturn.Attributes.Add("onclick", "window.location.href='CountryList.aspx';");
+                cmdReturn.Attributes.Add("onclick", "self.close();");
             }
 
             if (Request.Params["ID"] != null)

@@ -45,7 +45,7 @@ public partial class UserControls_APP_Database_Server_Application_UC_Application
         }
         if (txtDvision.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Dvision like '%{0}%'", Sql.FilterSelectString(txtDvision.Text.Trim()));
+            condition += string.Format(" and Division like '%{0}%'", Sql.FilterSelectString(txtDvision.Text.Trim()));
         }
         if (ddlStatus.SelectedIndex > 0)
         {
@@ -155,6 +155,6 @@ public partial class UserControls_APP_Database_Server_Application_UC_Application
 
     protected string GetFoldType()
     {
-        return ((int)PublicData.FoldType.AppSupport).ToString();
+        return ((int)PublicData.FoldType.Application).ToString();
     }
 }

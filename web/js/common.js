@@ -49,3 +49,13 @@ function CheckPassword(source, args) {
     var confirm = document.getElementById('txtConfirmPassword');
     args.IsValid = !confirm || confirm.value == args.Value;
 }
+
+// Edit forms: add a product in a pop-up.
+function AddProduct() { OpenUrl('Content.aspx?Page=Product/UC_EditProduct', 800, 600); }
+
+// SelectMoreApplication: takes an application off the chosen list.
+function DeleteApplications(id) {
+    var div = document.getElementById(id), hidden = div.parentNode.parentNode.querySelector('input[id$="hidApplicationIds"]');
+    div.parentNode.removeChild(div);
+    if (hidden) hidden.value = hidden.value.replace(',' + id + ',', ',');
+}

@@ -1,0 +1,20 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="UserControls_APP_Database_Server_UC_BusinessUnitList" %>
+<table class="form">
+    <tr><td>Division</td><td><asp:TextBox ID="txtDivision" runat="server"></asp:TextBox></td>
+        <td>Department</td><td><asp:TextBox ID="txtDepartment" runat="server"></asp:TextBox></td>
+        <td>Group</td><td><asp:TextBox ID="txtGroup" runat="server"></asp:TextBox></td>
+        <td><asp:Button ID="cmdSearch" runat="server" Text="Search" OnClick="cmdSearch_Click" />
+            <asp:Button ID="cmdAdd" runat="server" Text="Add" OnClick="cmdAdd_Click" /></td></tr>
+</table>
+<asp:GridView ID="gvList" runat="server" CssClass="grid" AutoGenerateColumns="false" AllowSorting="true" DataKeyNames="UnitTypeID"
+    OnRowDataBound="gvList_RowDataBound" OnRowDeleting="gvList_RowDeleting" OnSorting="gvList_Sorting">
+    <Columns>
+        <asp:BoundField DataField="UnitTypeID" HeaderText="ID" SortExpression="UnitTypeID" />
+        <asp:BoundField DataField="Division" HeaderText="Division" SortExpression="Division" />
+        <asp:BoundField DataField="Department" HeaderText="Department" SortExpression="Department" />
+        <asp:BoundField DataField="Group" HeaderText="Group" SortExpression="[Group]" />
+        <asp:BoundField DataField="Notes" HeaderText="Notes" HtmlEncode="false" />
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="UnitTypeID" DataNavigateUrlFormatString="~/Content.aspx?Page=APP_Database_Server/UC_businessUnitView&ID={0}" />
+        <asp:CommandField ShowDeleteButton="true" />
+    </Columns>
+</asp:GridView>

@@ -1,0 +1,16 @@
+<%@ Control Language="C#" AutoEventWireup="true" Inherits="UserControls_APP_Database_Server_UC_ComplianceRegulationsList" %>
+<table class="form">
+    <tr><td>Compliance</td><td><asp:TextBox ID="txtCompliance" runat="server"></asp:TextBox></td>
+        <td><asp:Button ID="cmdSearch" runat="server" Text="Search" OnClick="cmdSearch_Click" />
+            <asp:Button ID="cmdAdd" runat="server" Text="Add" OnClick="cmdAdd_Click" /></td></tr>
+</table>
+<asp:GridView ID="gvList" runat="server" CssClass="grid" AutoGenerateColumns="false" AllowSorting="true" DataKeyNames="ID"
+    OnRowDataBound="gvList_RowDataBound" OnRowDeleting="gvList_RowDeleting" OnSorting="gvList_Sorting">
+    <Columns>
+        <asp:BoundField DataField="ID" HeaderText="ID" SortExpression="ID" />
+        <asp:BoundField DataField="Compliance" HeaderText="Compliance" SortExpression="Compliance" />
+        <asp:BoundField DataField="Description" HeaderText="Description" HtmlEncode="false" />
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="~/Content.aspx?Page=APP_Database_Server/UC_ComplianceRegulationsView&ID={0}" />
+        <asp:CommandField ShowDeleteButton="true" />
+    </Columns>
+</asp:GridView>
