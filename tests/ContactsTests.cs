@@ -1,0 +1,336 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
+using Raltatix.Model;
+using Raltatix.Tool;
+using Xunit;
+
+namespace Raltatix.Tests
+{
+    /// <summary>Helpers for the pages of contacts, applications, servers and business units.</summary>
+    internal static class ContactsUi
+    {
+        public const string P = "ctl03$";
+
+        public static Dictionary<string, string> F(params object[] kv)
+        {
+            var d = new Dictionary<string, string>();
+            for (int i = 0; i < kv.Length; i += 2) d[(string)kv[i]] = kv[i + 1].ToString();
+            return d;
+        }
+
+        /// <summary>The page's text, tags dropped and white space folded.</summary>
+        public static string Text(SiteClient b)
+        {
+            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(b.Html, "<[^>]*>", " ")), @"\s+", " ");
+        }
+
+        /// <summary>The ids a list's rows open in their edit form (the double-click link).</summary>
+        public static List<int> Rows(SiteClient b, string edit, string key = "ID")
+        {
+            return Regex.Matches(b.Html, edit + "&amp;" + key + @"=(\d+)&#39;").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToList();
+        }
+
+        /// <summary>Deletes the first row of the list on the page, as its Delete link does.</summary>
+        public static void DeleteFirstRow(SiteClient b)
+        {
+            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+        }
+
+        public static int AddUnit(Service.Service svc, string division, string department, string group)
+        {
+            return svc.Insert("DB_BusinessUnits", "Division, Department, [Group]", string.Format("'{0}', '{1}', '{2}'", division, department, group));
+        }
+    }
+
+    /// <summary>Contacts: list, search, add, edit, view, delete.</summary>
+    [Collection("Site")]
+    public class ContactsTests
+    {
+        private const string P = ContactsUi.P;
+        private readonly SiteFixture site;
+        private readonly Service.Service svc = new Service.Service();
+        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public ContactsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void ContactsAreAddedSearchedEditedViewedAndDeleted()
+        {
+            var b = site.AdminBrowser();
+            int unit = ContactsUi.AddUnit(svc, "Div" + tag, "Ops", "DBA");
+            b.Open("Contacts/UC_CL_ContactList");
+            b.Post(P + "BtAdd");
+            Assert.EndsWith("Page=Contacts/UC_CL_ContactEdit", b.Url.Query);
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtFirstName", "Grace", P + "txtLastName", "Hopper" + tag, P + "DDContactType", "External",
+                P + "txtTitle", "Admiral", P + "txtEmailAddress", "grace@example.com", P + "txtUnitTypeID", unit));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            b.Open("Contacts/UC_CL_ContactEdit");
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtFirstName", "GRACE", P + "txtLastName", "hopper" + tag));
+            Assert.Contains("Error: Data Already Exists.", b.Alerts());
+
+            b.Open("Contacts/UC_CL_ContactList");
+            b.Post(P + "btnSearch", ContactsUi.F(P + "txtName", "hopper" + tag, P + "txtContactType", "extern"));
+            int id = ContactsUi.Rows(b, "UC_CL_ContactEdit").Single();
+            Assert.Contains(id + " Grace Hopper" + tag + " External Admiral", ContactsUi.Text(b));
+            b.Post(P + "btnSearch", ContactsUi.F(P + "txtTitle", "General"));
+            Assert.Empty(ContactsUi.Rows(b, "UC_CL_ContactEdit"));
+
+            b.Get("Content.aspx?page=Contacts/UC_CL_ContactEdit&ID=" + id);
+            Assert.Equal(unit.ToString(), SiteClient.FormFields(b.Html)[P + "txtUnitTypeID"]);
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtTitle", "Rear Admiral"));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            b.Open("Contacts/UC_CL_ContactView&ID=" + id);
+            Assert.Contains("Title Rear Admiral Business Unit ID " + unit + " Division Div" + tag + " Department Ops Group DBA", ContactsUi.Text(b));
+
+            b.Open("Contacts/UC_CL_ContactList");
+            b.Post(P + "btnSearch", ContactsUi.F(P + "txtName", "hopper" + tag));
+            ContactsUi.DeleteFirstRow(b);
+            Assert.DoesNotContain("Hopper" + tag, b.Html);
+            Assert.Equal(0, svc.CL_ContactList_GetByID(id).Tables[0].Rows.Count);
+        }
+    }
+
+    /// <summary>Applications and application architecture: list, search, add, edit, view, delete.</summary>
+    [Collection("Site")]
+    public class ApplicationsTests
+    {
+        private const string P = ContactsUi.P;
+        private readonly SiteFixture site;
+        private readonly Service.Service svc = new Service.Service();
+        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public ApplicationsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void ApplicationsAreAddedSearchedEditedViewedAndDeleted()
+        {
+            var b = site.AdminBrowser();
+            int vendor = svc.COContactor_Insert(new CO_ContactorModel { ContactorTypeID = 1, OrganizationName = "Vendor " + tag });
+            int product = svc.InsertByText(Sql.GetInsertSql("CO_Products", new Hashtable { { "VendorID", vendor }, { "ProductName", "App " + tag } }));
+            int unit = ContactsUi.AddUnit(svc, "Div" + tag, "Finance", "Ledger");
+            int owner = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Owen", LastName = "Owner" + tag });
+            b.Open("APP_Database_Server/Application/UC_ApplicationsList");
+            b.Post(P + "cmdAdd");
+            var app = ContactsUi.F(P + "hidProductID", product, P + "txtProductName", "App " + tag, P + "txtApplicationName", "App " + tag,
+                P + "txtPatchLevel", "12.2", P + "dtbGoLiveDate", "01-02-2020", P + "DDPriority", "High", P + "ddlStatus", "Active",
+                P + "txtBusinessUnitID", unit, P + "ddlITOwnerID", owner);
+            b.Post(P + "cmdStore", app);
+            Assert.Contains("Success: Saved.", b.Alerts());
+            Assert.Contains("FoldTypeID=9&amp;", b.Html);
+            b.Open("APP_Database_Server/Application/UC_ApplicationEdit");
+            b.Post(P + "cmdStore", app);
+            Assert.Contains("Error: Data Already Exists.", b.Alerts());
+
+            b.Open("APP_Database_Server/Application/UC_ApplicationsList");
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtDvision", "div" + tag, P + "txtVendor", "vendor " + tag, P + "ddlPriority", "High"));
+            int id = ContactsUi.Rows(b, "UC_ApplicationEdit").Single();
+            Assert.Contains(id + " App " + tag + " Vendor " + tag + " 12.2 Div" + tag + " High Active", ContactsUi.Text(b));
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtDvision", "Sales" + tag));
+            Assert.Empty(ContactsUi.Rows(b, "UC_ApplicationEdit"));
+
+            b.Get("Content.aspx?page=APP_Database_Server/Application/UC_ApplicationEdit&ID=" + id);
+            Assert.Equal(owner.ToString(), SiteClient.FormFields(b.Html)[P + "ddlITOwnerID"]);
+            b.Post(P + "cmdStore", ContactsUi.F(P + "ddlStatus", "Decommissioned", P + "dtbDecommissionedOn", "06-30-2024"));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            b.Open("APP_Database_Server/Application/UC_ApplicationView&ID=" + id);
+            Assert.Contains("Product App " + tag + " Patch Level 12.2", ContactsUi.Text(b));
+            Assert.Contains("Status Decommissioned Business Unit ID " + unit + " Division Div" + tag + " Department Finance Group Ledger", ContactsUi.Text(b));
+            Assert.Contains("IT Owner Owen Owner" + tag, ContactsUi.Text(b));
+            Assert.Contains("UC_CL_ContactView&amp;ID=" + owner + "&#39;", b.Html);
+            Assert.Contains("Decommissioned On 06-30-2024", ContactsUi.Text(b));
+
+            b.Open("APP_Database_Server/Application/UC_ApplicationsList");
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtApplicationName", tag));
+            ContactsUi.DeleteFirstRow(b);
+            Assert.Empty(ContactsUi.Rows(b, "UC_ApplicationEdit"));
+            Assert.Equal(0, svc.APP_Application_SelectByPK(id).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void ArchitecturesAreAddedListedEditedViewedAndDeleted()
+        {
+            var b = site.AdminBrowser();
+            b.Open("APP_Database_Server/Application/UC_APPArchitectureList");
+            b.Post(P + "cmdAdd");
+            b.Post(P + "cmdStore", ContactsUi.F(P + "ddlType", "Mainframe", P + "txtSubType", "Batch " + tag, P + "txtPlatform", "COBOL", P + "txtDetail", "JCL"));
+            Assert.Contains("Success: Updated.", b.Alerts());
+            Assert.Contains("FoldTypeID=10&amp;", b.Html);
+            b.Open("APP_Database_Server/Application/UC_APPArchitectureEdit");
+            b.Post(P + "cmdStore", ContactsUi.F(P + "ddlType", "Mainframe", P + "txtSubType", "BATCH " + tag));
+            Assert.Contains("Error: Data Already Exists.", b.Alerts());
+
+            b.Open("APP_Database_Server/Application/UC_APPArchitectureList");
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlType", "Mainframe"));
+            int id = ContactsUi.Rows(b, "UC_APPArchitectureEdit").Max();
+            Assert.Contains(id + " Mainframe Batch " + tag + " COBOL", ContactsUi.Text(b));
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlType", "Desktop"));
+            Assert.DoesNotContain(id, ContactsUi.Rows(b, "UC_APPArchitectureEdit"));
+
+            b.Get("Content.aspx?page=APP_Database_Server/Application/UC_APPArchitectureEdit&ID=" + id);
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtSDK", "z/OS SDK"));
+            Assert.Contains("Success: Updated.", b.Alerts());
+            b.Open("APP_Database_Server/Application/UC_APPArchitectureView&ID=" + id);
+            Assert.Contains("Sub Type Batch " + tag + " Development Platform COBOL Platform Version SDK z/OS SDK Detail JCL", ContactsUi.Text(b));
+            Assert.Contains("onclick=\"self.close();\"", b.Html);
+
+            b.Open("APP_Database_Server/Application/UC_APPArchitectureList");
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlType", "Mainframe"));
+            b.Post(null, ContactsUi.F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$" + ContactsUi.Rows(b, "UC_APPArchitectureEdit").IndexOf(id)));
+            Assert.DoesNotContain(id, ContactsUi.Rows(b, "UC_APPArchitectureEdit"));
+        }
+    }
+
+    /// <summary>Servers: list, search, add, edit, view, delete.</summary>
+    [Collection("Site")]
+    public class ServersTests
+    {
+        private const string P = ContactsUi.P;
+        private readonly SiteFixture site;
+        private readonly Service.Service svc = new Service.Service();
+        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public ServersTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void ServersAreAddedSearchedEditedViewedAndDeleted()
+        {
+            var b = site.AdminBrowser();
+            int vendor = svc.COContactor_Insert(new CO_ContactorModel { ContactorTypeID = 1, OrganizationName = "Vendor " + tag });
+            int unit = ContactsUi.AddUnit(svc, "Div" + tag, "IT", "Hosting");
+            int admin = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Sam", LastName = "Sysadmin" + tag });
+            b.Open("APP_Database_Server/Servers/UC_OSServerList");
+            b.Post(P + "btAdd");
+            var server = ContactsUi.F(P + "txtServerName", "db-" + tag, P + "ddlVendorID", vendor, P + "txtOS", "Linux", P + "txtNumberofCPUs", "8",
+                P + "txtPhysicalMemory", "64.5", P + "ddlPriority", "Low", P + "dtbCommissionedOn", "02-01-2021", P + "txtBusinessUnitID", unit, P + "ddlPrimarySystemAdmin", admin);
+            b.Post(P + "cmdStore", server);
+            Assert.Contains("Success: Saved.", b.Alerts());
+            Assert.Contains("FoldTypeID=11&amp;", b.Html);
+            b.Open("APP_Database_Server/Servers/UC_OSServerEdit");
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtServerName", "DB-" + tag));
+            Assert.Contains("Error: Server Already Exists.", b.Alerts());
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtServerName", "", P + "txtNumberofCPUs", "eight"));
+            Assert.Empty(b.Alerts());
+
+            b.Open("APP_Database_Server/Servers/UC_OSServerList");
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtVendor", "vendor " + tag, P + "txtDivision", "div" + tag, P + "txtOS", "lin", P + "ddlPriority", "Low"));
+            int id = ContactsUi.Rows(b, "UC_OSServerEdit", "ServerID").Single();
+            Assert.Contains(id + " db-" + tag + " Linux Vendor " + tag + " Div" + tag + " Low Active", ContactsUi.Text(b));
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtOS", "Windows"));
+            Assert.Empty(ContactsUi.Rows(b, "UC_OSServerEdit", "ServerID"));
+
+            b.Get("Content.aspx?page=APP_Database_Server/Servers/UC_OSServerEdit&ServerID=" + id);
+            Assert.Equal(vendor.ToString(), SiteClient.FormFields(b.Html)[P + "ddlVendorID"]);
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtAlias", "primary-" + tag));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            b.Open("APP_Database_Server/Servers/UC_OSServerView&ServerID=" + id);
+            Assert.Contains("Server Name db-" + tag + " Alias primary-" + tag + " Vendor Vendor " + tag, ContactsUi.Text(b));
+            Assert.Contains("Number of CPUs 8", ContactsUi.Text(b));
+            Assert.Contains("Commissioned On 02-01-2021", ContactsUi.Text(b));
+            Assert.Contains("Division Div" + tag + " Department IT Group Hosting", ContactsUi.Text(b));
+            Assert.Contains("Primary System Admin Sam Sysadmin" + tag, ContactsUi.Text(b));
+
+            b.Open("APP_Database_Server/Servers/UC_OSServerList");
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtServerName", tag));
+            ContactsUi.DeleteFirstRow(b);
+            Assert.Empty(ContactsUi.Rows(b, "UC_OSServerEdit", "ServerID"));
+        }
+    }
+
+    /// <summary>Business units, business categories and compliance regulations.</summary>
+    [Collection("Site")]
+    public class BusinessUnitsTests
+    {
+        private const string P = ContactsUi.P;
+        private readonly SiteFixture site;
+        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public BusinessUnitsTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        [Fact]
+        public void BusinessUnitsAreAddedSearchedEditedViewedPickedAndDeleted()
+        {
+            var b = site.AdminBrowser();
+            b.Open("APP_Database_Server/UC_BusinessUnitList");
+            b.Post(P + "cmdAdd");
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDivision", "Div" + tag, P + "txtDepartment", "Finance", P + "txtGroup", "Payables", P + "txtNotes", "AP"));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            b.Open("APP_Database_Server/UC_BusinessUnitEdit");
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDivision", "DIV" + tag, P + "txtDepartment", "finance", P + "txtGroup", "payables"));
+            const string unique = "Division, Department, Group must be unique and no two rows with the same values can exist.";
+            Assert.Contains(unique, b.Alerts());
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDivision", "Div" + tag, P + "txtDepartment", "Treasury"));
+            Assert.Contains("Success: Saved.", b.Alerts());
+
+            b.Open("APP_Database_Server/UC_BusinessUnitList");
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtDivision", "div" + tag, P + "txtGroup", "pay"));
+            List<int> ids = ContactsUi.Rows(b, "UC_BusinessUnitEdit");
+            Assert.Equal(2, ids.Count);
+            b.Get("Content.aspx?Page=APP_Database_Server/UC_BusinessUnitEdit&ID=" + ids.Max());
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDepartment", "Finance"));
+            Assert.Contains(unique, b.Alerts());
+            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDepartment", "Treasury", P + "txtGroup", "Cash"));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            b.Open("APP_Database_Server/UC_businessUnitView&ID=" + ids.Max());
+            Assert.Contains("Division Div" + tag + " Department Treasury Group Cash", ContactsUi.Text(b));
+
+            b.Open("APP_Database_Server/UC_BusinessUnitSelect");
+            b.Post(P + "Search", ContactsUi.F(P + "txtDivision", "div" + tag, P + "txtDepartment", "treas"));
+            Assert.Contains("ReturnToParent('" + ids.Max() + "','Div" + tag + "','Treasury','Cash')", WebUtility.HtmlDecode(b.Html));
+            Assert.DoesNotContain("'Payables'", WebUtility.HtmlDecode(b.Html));
+
+            b.Open("APP_Database_Server/UC_BusinessUnitList");
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtDivision", "div" + tag, P + "txtGroup", "cash"));
+            ContactsUi.DeleteFirstRow(b);
+            Assert.Empty(ContactsUi.Rows(b, "UC_BusinessUnitEdit"));
+        }
+
+        [Theory]
+        [InlineData("UC_Category", "txtCategory", "txtNotes", "Notes")]
+        [InlineData("UC_ComplianceRegulations", "txtCompliance", "txtDescription", "Description")]
+        public void CategoriesAndRegulationsAreAddedEditedViewedAndDeleted(string page, string name, string note, string noteLabel)
+        {
+            var b = site.AdminBrowser();
+            string list = "APP_Database_Server/" + page + "List", edit = "APP_Database_Server/" + page + "Edit";
+            b.Open(list);
+            b.Post(P + "cmdAdd");
+            b.Post(P + "cmdStore", ContactsUi.F(P + name, "Name " + tag, P + note, "first"));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            b.Open(edit);
+            b.Post(P + "cmdStore", ContactsUi.F(P + name, "NAME " + tag));
+            Assert.Contains("Error: Data Already Exists.", b.Alerts());
+            b.Post(P + "cmdStore", ContactsUi.F(P + name, ""));
+            Assert.Empty(b.Alerts());
+
+            b.Open(list);
+            b.Post(P + "cmdSearch", ContactsUi.F(P + name, tag));
+            int id = ContactsUi.Rows(b, page + "Edit").Single();
+            b.Get("Content.aspx?Page=" + edit + "&ID=" + id);
+            b.Post(P + "cmdStore", ContactsUi.F(P + note, "second"));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            b.Open("APP_Database_Server/" + page + "View&ID=" + id);
+            Assert.Contains("Name " + tag + " " + noteLabel + " second", ContactsUi.Text(b));
+
+            b.Open(list);
+            b.Post(P + "cmdSearch", ContactsUi.F(P + name, tag));
+            ContactsUi.DeleteFirstRow(b);
+            Assert.Empty(ContactsUi.Rows(b, page + "Edit"));
+        }
+    }
+}
