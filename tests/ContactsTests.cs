@@ -98,6 +98,66 @@ namespace Raltatix.Tests
         }
     }
 
+    /// <summary>The paged pickers of contacts and applications.</summary>
+    [Collection("Site")]
+    public class PickersTests
+    {
+        private const string P = ContactsUi.P;
+        private readonly SiteFixture site;
+        private readonly Service.Service svc = new Service.Service();
+        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        public PickersTests(SiteFixture site)
+        {
+            this.site = site;
+        }
+
+        private static List<string> Picked(SiteClient b, string attribute)
+        {
+            return Regex.Matches(b.Html, "<input[^>]*strID=[^>]*>").Cast<Match>().Select(m => SiteClient.Attr(m.Value, attribute)).ToList();
+        }
+
+        [Fact]
+        public void TheContactPickerFindsContactsByNameAndEmailWithinItsCondition()
+        {
+            var b = site.AdminBrowser();
+            int grace = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Grace", LastName = "H" + tag, ContactType = "Vendor", EmailAddress = "grace@" + tag });
+            int alan = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Alan", LastName = "T" + tag, ContactType = "Internal", EmailAddress = "alan@" + tag });
+            b.Open("Contacts/UC_SelectContact&selecttype=true&condition=" + WebUtility.UrlEncode("LastName like '%" + tag + "'"));
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtUserName", "grace h" + tag));
+            Assert.Equal(new[] { grace.ToString() }, Picked(b, "strID"));
+            Assert.Equal("grace@" + tag, Picked(b, "EmailAddress").Single());
+            Assert.Contains("type=\"checkbox\"", b.Html);
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtUserName", "", P + "txtEmailAddress", "@" + tag));
+            Assert.Equal(new[] { grace.ToString(), alan.ToString() }, Picked(b, "strID"));
+
+            b.Open("Contacts/UC_SelectContact&condition=" + WebUtility.UrlEncode("ContactType = 'Internal' and LastName like '%" + tag + "'"));
+            Assert.Equal(new[] { "Alan" }, Picked(b, "FirstName"));
+            Assert.Contains("type=\"radio\"", b.Html);
+        }
+
+        [Fact]
+        public void TheApplicationPickerFindsApplicationsByNameProductPriorityAndStatus()
+        {
+            var b = site.AdminBrowser();
+            int product = svc.InsertByText(Sql.GetInsertSql("CO_Products", new Hashtable { { "ProductName", "Product " + tag } }));
+            Func<string, string, string, int> add = (name, priority, status) => svc.InsertByText(Sql.GetInsertSql("APP_Applications",
+                new Hashtable { { "ApplicationName", name + tag }, { "ProductID", product }, { "PatchLevel", "1.0" }, { "Priority", priority }, { "Status", status } }));
+            int payroll = add("Payroll", "High", "Active"), crm = add("CRM", "Low", "Active"), old = add("Old", "High", "Decommissioned");
+            b.Open("APP_Database_Server/Application/SelectApplicationByPage&selecttype=true&condition=" + WebUtility.UrlEncode("Status <> 'Decommissioned'"));
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlProduct", product));
+            Assert.Equal(new[] { payroll.ToString(), crm.ToString() }, Picked(b, "strID"));
+            Assert.Equal(new[] { "Payroll" + tag, "CRM" + tag }, Picked(b, "ApplicationName"));
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlPriority", "Low"));
+            Assert.Equal(new[] { crm.ToString() }, Picked(b, "strID"));
+
+            b.Open("APP_Database_Server/Application/SelectApplicationByPage");
+            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtApplicationName", "old" + tag, P + "ddlStatus", "Decommissioned"));
+            Assert.Equal(new[] { old.ToString() }, Picked(b, "strID"));
+            Assert.Equal(product.ToString(), Picked(b, "ProductID").Single());
+        }
+    }
+
     /// <summary>Applications and application architecture: list, search, add, edit, view, delete.</summary>
     [Collection("Site")]
     public class ApplicationsTests
