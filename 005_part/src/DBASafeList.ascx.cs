@@ -152,7 +152,7 @@ left join APP_Applications app on app.APPID = saf.ApplicationID
         {
             dataView.RowFilter = strWhere;
             dataView.Sort = base.GetSortingString();
-            base.IsGrantToVisit(Raltatix.Web.PublicData.GrantAccessType.CREATEDBY.ToString(), dataView, "ID", "CreatedBy");
+            base.IsGrantToVisit(Raltatix.Web.PublicData.GrantAccessType.PasswordManagement.ToString(), dataView, "ID", "CreatedBy");
             gvList.DataSource = dataView;
             gvList.DataBind();
         }
@@ -211,7 +211,7 @@ left join APP_Applications app on app.APPID = saf.ApplicationID
 
     protected string GetGrantType()
     {
-        return Raltatix.Web.PublicData.GrantAccessType.CREATEDBY.ToString();
+        return Raltatix.Web.PublicData.GrantAccessType.PasswordManagement.ToString();
     }
 
     protected ASP.global_asax ApplicationInstance

@@ -156,7 +156,7 @@ from DB_DatabaseDetail det left join DB_DBMSType typ on det.DBMSTypeID = typ.ID 
     /// <returns></returns>
     protected string GetFoldType()
     {
-        return ((int)Raltatix.Enum.FoldParentType.DatabaseManagement).ToString();
+        return ((int)Raltatix.Web.PublicData.FoldType.DatabaseDetail).ToString();
     }
 
     protected string GetCluster(object obj)

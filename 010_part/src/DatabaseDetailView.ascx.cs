@@ -121,7 +121,7 @@ where det.ID = {0}", iID);
                     // FoldTypeID tells the shared documents list which kind of object RelatedID
                     // refers to; this keeps database documents apart from others that use the same
                     // ID numbers.
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)Raltatix.Application.FoldFolder.DatabaseDetail, "Manage Database Detail Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.DatabaseDetail, "Manage Database Detail Documentations"));
                     hlDocuments.Visible = true;
                     #endregion
 

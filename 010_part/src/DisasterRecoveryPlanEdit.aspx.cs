@@ -152,7 +152,7 @@ public partial class UserControls_DatabaseManagement_DisasterRecoveryPlanEdit : 
                     hlDocuments.NavigateUrl = "javascript: void(0);";
                     // The documents link needs a saved plan ID as RelatedID, so it appears only
                     // for stored plans, or after an insert succeeds.
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)DocumentTypeEnum.DisasterRecoveryPlan, "Manage Disaster Recovery Plan Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.DisasterRecoveryPlan, "Manage Disaster Recovery Plan Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
                     #endregion
@@ -233,7 +233,7 @@ public partial class UserControls_DatabaseManagement_DisasterRecoveryPlanEdit : 
                 {
                     this.GenerateClientAlerm(this.Page, ProjectTextFactory.GetValueByTag("save_successfully"));//保存成功
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)DocumentTypeEnum.DisasterRecoveryPlan, "Manage Disaster Recovery Plan Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.DisasterRecoveryPlan, "Manage Disaster Recovery Plan Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
                 }

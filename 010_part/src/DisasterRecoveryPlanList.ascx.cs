@@ -185,6 +185,6 @@ left join OS_Server ser on ser.ServerID = det.ServerNameID
     }
     protected string GetFoldType()
     {
-        return ((int)EumAttachmentType.DBBackupPlanAndStrategyDetails).ToString();
+        return ((int)PublicData.FoldType.DisasterRecoveryPlan).ToString();
     }
 }

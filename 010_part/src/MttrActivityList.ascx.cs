@@ -177,7 +177,7 @@ left join DB_DBMSType typ on det.DBMSTypeID = typ.ID left join OS_Server ser on 
     /// <returns></returns>
     protected string GetFoldType()
     {
-        return ((int)Raltatix.Enum.FoldParentType.MTTRActivity).ToString();
+        return ((int)Raltatix.Web.PublicData.FoldType.MTTRActivity).ToString();
     }
     #endregion
 }

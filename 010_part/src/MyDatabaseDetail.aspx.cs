@@ -196,7 +196,7 @@ where con.SystemUserID = {0}
     #region 备份文档的类型
     protected string GetFoldType()
     {
-        return ((int)DocumentTypeEnum.DatabaseDetail).ToString();
+        return ((int)PublicData.FoldType.DatabaseDetail).ToString();
     }
     #endregion
 

@@ -33,7 +33,7 @@ public partial class UserControls_Databases_UC_DB_DBMSJobsEdit : BasePage
     {
         // Must run before base.OnInit. It passes cmdStore to the permission check and sets
         // isDelete from the result.
-        base.IsPermissionToVisit(currentPagePermissionName, cmdStore, out isDelete);
+        base.IsPermissionToVisit(currentPagePermissionName, cmdStore, ref isDelete);
         base.OnInit(e);
     }
     /// <summary>
@@ -70,7 +70,7 @@ public partial class UserControls_Databases_UC_DB_DBMSJobsEdit : BasePage
                 // The documentation link is only wired up once the job has a saved ID, because
                 // RelatedID needs that ID.
                 this.hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                Format.GetStringByObject(iID), (int)EDocumentFoldType.DB_DBMSJobsDocumentation, "Manage Database Jobs Documentations"));
+                Format.GetStringByObject(iID), (int)PublicData.FoldType.DatabaseJobs, "Manage Database Jobs Documentations"));
                 this.hlDocuments.Text = "View";
                 this.hlDocuments.Visible = true;
 
@@ -179,8 +179,8 @@ public partial class UserControls_Databases_UC_DB_DBMSJobsEdit : BasePage
             // An end before the start gives a negative value.
             if (dtbStartDate.Text.Trim().Length > 0 && dtbEndDate.Text.Trim().Length > 0)
             {
-                DateTime dStart = Format.GetDatebyString(dtbStartDate.Text.Trim() + txtStartTime.Text.Trim(), PublicData.CommonFormatDatetimeString + PublicData.CommonFormatTimeString);
-                DateTime dEnd = Format.GetDatebyString(dtbEndDate.Text.Trim() + txtEndTime.Text.Trim(), PublicData.CommonFormatDatetimeString + PublicData.CommonFormatTimeString);
+                DateTime dStart = Format.GetDatebyString(dtbStartDate.Text.Trim() + (txtStartTime.Text.Trim().Length > 0 ? txtStartTime.Text.Trim() : "00:00:00"), PublicData.CommonFormatDatetimeString + PublicData.CommonFormatTimeString);
+                DateTime dEnd = Format.GetDatebyString(dtbEndDate.Text.Trim() + (txtEndTime.Text.Trim().Length > 0 ? txtEndTime.Text.Trim() : "00:00:00"), PublicData.CommonFormatDatetimeString + PublicData.CommonFormatTimeString);
                 TimeSpan span = dEnd.Subtract(dStart);
                 data["NetTime"] = span.TotalHours;
                 // txtNetTime is read-only, so it is refreshed here to show the value just saved.
@@ -217,7 +217,7 @@ public partial class UserControls_Databases_UC_DB_DBMSJobsEdit : BasePage
                     // job has an ID.
                     this.hlDocuments.NavigateUrl = "javascript: void(0);";
                     this.hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                    Format.GetStringByObject(iID), (int)EDocumentFoldType.DB_DBMSJobsDocumentation, "Manage Database Jobs Documentations"));
+                    Format.GetStringByObject(iID), (int)PublicData.FoldType.DatabaseJobs, "Manage Database Jobs Documentations"));
                     this.hlDocuments.Text = "View";
                     this.hlDocuments.Visible = true;
                 }

@@ -15,7 +15,7 @@ public partial class UserControls_Databases_UC_DB_DBMSJobsList : BasePage
     {
         // Must run before base.OnInit. It passes cmdAdd to the permission check and sets isDelete,
         // which RowDataBound uses to show or hide the delete column.
-        base.IsPermissionToVisit(currentPagePermissionName, cmdAdd, out isDelete);
+        base.IsPermissionToVisit(currentPagePermissionName, cmdAdd, ref isDelete);
         base.OnInit(e);
     }
     public int DatabaseDetailID
@@ -141,7 +141,7 @@ left join OS_Server host on host.ServerID = job.HostServerID
     }
     protected string GetFoldType()
     {
-        return ((int)EDocumentFoldType.DB_DBMSJobsDocumentation).ToString();
+        return ((int)PublicData.FoldType.DatabaseJobs).ToString();
     }
     private string addUrl = "~/Content.aspx?Page=Databases/UC_DB_DBMSJobsEdit&DatabaseDetailID={0}";
     private string tableName = "DB_DBMSJobs";

@@ -49,3 +49,41 @@ function CheckPassword(source, args) {
     var confirm = document.getElementById('txtConfirmPassword');
     args.IsValid = !confirm || confirm.value == args.Value;
 }
+
+// Database picker (DatabaseManagement/DatabaseDetailSelect): fills the read-only database boxes
+// whose ids share the prefix of idField (e.g. ..._txtID, ..._txtDBMS, ...; ..._txtPID, ...).
+function SelectDatabase(idField, category) {
+    var p = idField.replace(/ID$/, '');
+    window.SetReturnValue = function (v) {
+        var n = ['ID', 'DBMS', 'InstanceName', 'DatabaseName', 'ServerName', 'DatabaseSize'];
+        var s = [v[0], v[1] + ' -> ' + v[2], v[3], v[4], v[5], v[6]];
+        for (var i = 0; i < n.length; i++) { var e = document.getElementById(p + n[i]); if (e) e.value = s[i]; }
+    };
+    return OpenUrl('Content.aspx?Page=DatabaseManagement/DatabaseDetailSelect' + (category ? '&DatabaseCategory=' + category : ''), 800, 600);
+}
+
+// "Add" links beside server, application and product lists.
+function AddServer() { return OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
+function AddApplication() { return OpenUrl('Content.aspx?Page=APP_Database_Server/Application/UC_ApplicationEdit', 800, 600); }
+function AddProduct() { return OpenUrl('Content.aspx?Page=Product/UC_EditProduct', 800, 600); }
+
+// The system type link of a list row opens the database, application or server it belongs to.
+function SystemType(url) { if (url) OpenUrl(url, 800, 600); return false; }
+
+// Shows the row (id rowDatabase, rowApplication, rowServer) of the chosen system type.
+function ChangeSystemType(ddl) {
+    var t = ['Database', 'Application', 'Server'];
+    for (var i = 0; i < t.length; i++) {
+        var r = document.getElementById('row' + t[i]);
+        if (r) r.style.display = ddl.value == t[i] ? '' : 'none';
+    }
+}
+
+// Text and time boxes: trimmed; a time typed as H:mm or H:mm:ss becomes HH:mm:ss.
+function BlurText(t) { t.value = t.value.replace(/^\s+|\s+$/g, ''); }
+function Bluer(t) { BlurText(t); }
+function BlurTime(t) {
+    BlurText(t);
+    var m = /^(\d{1,2}):(\d{1,2})(?::(\d{1,2}))?$/.exec(t.value);
+    if (m) t.value = ('0' + m[1]).slice(-2) + ':' + ('0' + m[2]).slice(-2) + ':' + ('0' + (m[3] || '0')).slice(-2);
+}
