@@ -87,3 +87,10 @@ function BlurTime(t) {
     var m = /^(\d{1,2}):(\d{1,2})(?::(\d{1,2}))?$/.exec(t.value);
     if (m) t.value = ('0' + m[1]).slice(-2) + ':' + ('0' + m[2]).slice(-2) + ':' + ('0' + (m[3] || '0')).slice(-2);
 }
+// ImportData: the chosen data file is sent as soon as it is picked.
+function FileUpload(file) {
+    if (file.value) file.form.submit();
+    return true;
+}
+// Edit forms: add a server in a pop-up.
+function AddServer() { OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
