@@ -776,6 +776,20 @@ CREATE TABLE FZ_RegulatoryCompliance (
 
 DELIMITER ;;
 
+-- DB_DatabaseDetail: its list warns that a database's records go with it (growth, disaster
+-- recovery, MTTR, backups, jobs, application links, and its DBA safe and secure element entries).
+CREATE TRIGGER TR_DB_DatabaseDetail_Delete AFTER DELETE ON DB_DatabaseDetail FOR EACH ROW
+BEGIN
+  DELETE FROM FZ_DataGrowthTracking WHERE DatabaseDetailID = OLD.ID;
+  DELETE FROM DB_DisasterRecoveryPlan WHERE DatabaseDetailID = OLD.ID;
+  DELETE FROM DB_MTTRActivity WHERE DatabaseDetailID = OLD.ID;
+  DELETE FROM DB_DBMSBackups WHERE DatabaseDetailID = OLD.ID;
+  DELETE FROM DB_DBMSJobs WHERE DatabaseDetailID = OLD.ID;
+  DELETE FROM CO_DatabaseDetailAndApplications WHERE DatabaseDetailID = OLD.ID;
+  DELETE FROM FZ_DBASafe WHERE SystemType = 'Database' AND DatabaseDetailID = OLD.ID;
+  DELETE FROM FZ_SecureElements WHERE SystemType = 'Database' AND DatabaseDetailID = OLD.ID;
+END;;
+
 -- CO_Country, CO_State, CO_Currency
 CREATE PROCEDURE UP_CO_Country_SelectAll()
 BEGIN

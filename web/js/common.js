@@ -63,7 +63,6 @@ function SelectDatabase(idField, category) {
 }
 
 // "Add" links beside server, application and product lists.
-function AddServer() { return OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
 function AddApplication() { return OpenUrl('Content.aspx?Page=APP_Database_Server/Application/UC_ApplicationEdit', 800, 600); }
 function AddProduct() { return OpenUrl('Content.aspx?Page=Product/UC_EditProduct', 800, 600); }
 
