@@ -438,7 +438,10 @@ namespace Raltatix.Tests
             other.Post(P + "cmdSearch", F(P + "txtSystemSubType", tag));
             Assert.DoesNotContain("srv-" + tag, other.Html);
 
-            Insert("Sys_RoleAndResource", new Hashtable { { "Type", "PasswordManagement" }, { "Resource", id }, { "RoleID", role }, { "CompanyID", 1 }, { "Operation", "YYYY" }, { "IsAccess", true } });
+            b.Open("Common/GrantAccess&ID=" + id + "&type=PasswordManagement");
+            string row = SiteClient.FormFields(b.Html).Single(f => f.Key.EndsWith("$hid") && f.Value == role.ToString()).Key;
+            b.Post(P + "cmdStore", F(row.Replace("$hid", "$cb"), "on"));
+            Assert.Contains("Success: Saved.", b.Alerts());
             other.Post(P + "cmdSearch", F(P + "txtSystemSubType", tag));
             Assert.Contains("Server " + tag + " Administrator srv-" + tag, Text(other));
         }

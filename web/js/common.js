@@ -85,6 +85,8 @@ function BlurTime(t) {
     BlurText(t);
     var m = /^(\d{1,2}):(\d{1,2})(?::(\d{1,2}))?$/.exec(t.value);
     if (m) t.value = ('0' + m[1]).slice(-2) + ':' + ('0' + m[2]).slice(-2) + ':' + ('0' + (m[3] || '0')).slice(-2);
+}
+
 // Paged pickers (Common/GetPageData): each row holds a radio button (one) or check box (more)
 // whose attributes carry the row's return values; a click on the row selects it.
 function RowSelectByMouse(row, inputId, multi) {
