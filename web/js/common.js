@@ -160,6 +160,8 @@ function OpenReport(page, fields) {
 function ChangeUnit(list) {
     var lists = document.querySelectorAll('select[onchange^="ChangeUnit"]');
     for (var i = 0; i < lists.length; i++) lists[i].selectedIndex = list.selectedIndex;
+}
+
 // Time fields: complete an hour or hour:minute to HH:mm:ss.
 function Blur(box) {
     var p = box.value.replace(/^\s+|\s+$/g, '').split(':');
