@@ -189,6 +189,31 @@ namespace Raltatix.Tests
         }
 
         [Fact]
+        public void ApplicationsAreLinkedToADatabaseThroughTheMultiSelect()
+        {
+            var b = site.AdminBrowser();
+            int db = AddDatabase(b);
+            int[] apps = new[] { "Payroll", "Billing", "HR" }.Select(n => Insert("APP_Applications", new Hashtable { { "ApplicationName", n + " " + tag } })).ToArray();
+            string ids = P + "SelectMoreApplication1$hidApplicationIds";
+            Func<string> linked = () => string.Join(",", svc.SelectByParameters("ApplicationID", "CO_DatabaseDetailAndApplications", "DatabaseDetailID = " + db, "ApplicationID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+
+            b.Open("DatabaseManagement/DatabaseDetailAndApplications&DatabaseDetailID=" + db);
+            Assert.Contains("Database Name: DB" + tag + " ; Server Name: srv-" + tag, Text(b));
+            b.Post(P + "cmdStore", F(ids, "," + apps[0] + "," + apps[2] + ","));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            Assert.Equal(apps[0] + "," + apps[2], linked());
+            b.Open("DatabaseManagement/DatabaseDetailAndApplications&DatabaseDetailID=" + db);
+            Assert.Equal("," + apps[0] + "," + apps[2] + ",", SiteClient.FormFields(b.Html)[ids]);
+            Assert.Contains("Application Name: HR " + tag, Text(b));
+            b.Post(P + "cmdStore", F(ids, "," + apps[1] + ","));
+            Assert.Equal(apps[1].ToString(), linked());
+            Assert.DoesNotContain("Payroll " + tag, b.Html);
+
+            b.Open("DatabaseManagement/DatabaseDetailAndApplications&DatabaseDetailID=0");
+            Assert.EndsWith("/Error.aspx", b.Url.AbsolutePath);
+        }
+
+        [Fact]
         public void MyDatabasesListsTheDatabasesWhereIAmADba()
         {
             var b = site.AdminBrowser();

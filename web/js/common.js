@@ -64,7 +64,6 @@ function SelectDatabase(idField, category) {
 
 // "Add" links beside server, application and product lists.
 function AddApplication() { return OpenUrl('Content.aspx?Page=APP_Database_Server/Application/UC_ApplicationEdit', 800, 600); }
-function AddProduct() { return OpenUrl('Content.aspx?Page=Product/UC_EditProduct', 800, 600); }
 
 // The system type link of a list row opens the database, application or server it belongs to.
 function SystemType(url) { if (url) OpenUrl(url, 800, 600); return false; }
