@@ -88,7 +88,7 @@ public partial class UserControls_ProjectManagement_ProjectDetailEdit : BasePage
                     ServerID = Format.GetIntByObject(dvProjectsList[0]["ServerID"]);
                     ApplicationID = Format.GetIntByObject(dvProjectsList[0]["ApplicationID"]);
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)DocumentsFoldType.Project, "Manage Project Detail Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.ProjectDetail, "Manage Project Detail Documentations"));
                     hlDocuments.Visible = true;
                 }
 
@@ -225,7 +225,7 @@ public partial class UserControls_ProjectManagement_ProjectDetailEdit : BasePage
                 {
                     GenerateClientAlerm(Page, ProjectTextFactory.GetValueByTag("save_successfully"));
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)DocumentsFoldType.Project, "Manage Project Detail Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.ProjectDetail, "Manage Project Detail Documentations"));
                     hlDocuments.Visible = true;
                 }
                 else

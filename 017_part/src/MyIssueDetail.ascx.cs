@@ -172,6 +172,6 @@ join CL_ContactList assign on assign.ContactID = iss.AssignedToID and assign.Sys
     }
     protected string GetGrantType()
     {
-        return Raltatix.Web.PublicData.GrantAccessType.Edit.ToString();
+        return Raltatix.Web.PublicData.GrantAccessType.IssueDetail.ToString();
     }
 }

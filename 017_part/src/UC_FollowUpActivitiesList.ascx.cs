@@ -26,7 +26,7 @@ public partial class UserControls_IssueManagement_UC_FollowUpActivitiesList : Ra
     /// <param name="e">EventArgs</param>
     protected override void OnInit(EventArgs e)
     {
-        IsPermissionToVisit(currentPagePermissionName, this.cmdAdd, out this.isDelete);
+        IsPermissionToVisit(currentPagePermissionName, this.cmdAdd, ref this.isDelete);
         base.OnInit(e);
 
     }
@@ -98,7 +98,7 @@ public partial class UserControls_IssueManagement_UC_FollowUpActivitiesList : Ra
                 dv.RowFilter += " and " + condition;
             dv.Sort = GetSortingString();
 
-            this.IsGrantToVisit(Raltatix.Web.PublicData.GrantAccessType.Edit.ToString(), dv, "IssueDetailID", "CreatedBy");
+            this.IsGrantToVisit(Raltatix.Web.PublicData.GrantAccessType.IssueDetail.ToString(), dv, "IssueDetailID", "CreatedBy");
             
             
 

@@ -130,7 +130,7 @@ where iss.ID = {0}", RID);
 
     private void BindImg(int id)
     {
-        string[][] files = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, (int)PublicData.EnumFoldType.Images);
+        string[][] files = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, (int)PublicData.FoldType.IssueDetails);
         // The label is cleared first because the loop only appends.
         this.lblIamges.Text = "";
 

@@ -152,7 +152,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueDetailsEdit : BaseP
             }
             else if (ServerID > 0)
             {
-                Format.InitDropDownList(ddlSystemType, PublicData.SystemType.OSServer.ToString(), "");
+                Format.InitDropDownList(ddlSystemType, PublicData.SystemType.Server.ToString(), "");
                 Format.InitDropDownList(ddlServerID, "", ServerID.ToString());
             }
             else if (ApplicationID > 0)
@@ -185,7 +185,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueDetailsEdit : BaseP
                 Hashtable ht = new Hashtable();
                 ht["SystemType"] = ddlSystemType.SelectedValue;
                 ht["DatabaseDetailID"] = ht["SystemType"].Equals(PublicData.SystemType.Database.ToString()) ? Format.GetIntByString(txtID.Text.Trim()) : 0;
-                ht["ServerID"] = ht["SystemType"].Equals(PublicData.SystemType.OSServer.ToString()) ? Format.GetIntByString(ddlServerID.SelectedValue) : 0;
+                ht["ServerID"] = ht["SystemType"].Equals(PublicData.SystemType.Server.ToString()) ? Format.GetIntByString(ddlServerID.SelectedValue) : 0;
                 ht["ApplicationID"] = ht["SystemType"].Equals(PublicData.SystemType.Application.ToString()) ? Format.GetIntByString(ddlApplicationID.SelectedValue) : 0;
 
                 ht["IssueName"] = txtIssueName.Text.Trim();

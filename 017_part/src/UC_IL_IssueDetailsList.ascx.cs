@@ -212,7 +212,7 @@ left join CL_ContactList assign on assign.ContactID = iss.AssignedToID
             dv.RowFilter = condition;
             dv.Sort = base.GetSortingString();
 
-            base.IsGrantToVisit(PublicData.GrantAccessType.CreatedBy.ToString(),
+            base.IsGrantToVisit(PublicData.GrantAccessType.IssueDetail.ToString(),
                 dv, "ID", "CreatedBy");
             gvList.DataSource = dv;
             gvList.DataBind();
@@ -313,6 +313,6 @@ where ID = {1}
 
     protected string GetGrantType()
     {
-        return PublicData.GrantAccessType.CreatedBy.ToString();
+        return PublicData.GrantAccessType.IssueDetail.ToString();
     }
 }

@@ -24,7 +24,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueResolutionList : Ba
 
     protected override void OnInit(EventArgs e)
     {
-        this.IsPermissionToVisit(currentPagePermissionName, this.cmdAdd, out isDelete);
+        this.IsPermissionToVisit(currentPagePermissionName, this.cmdAdd, ref isDelete);
 
         base.OnInit(e);
     }
@@ -97,7 +97,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueResolutionList : Ba
 
             // Access rights are applied to the already filtered and sorted view, using
             // IssueDetailID and CreatedBy as the ownership columns.
-            this.IsGrantToVisit(PublicData.GrantAccessType.Personal.ToString(), dv, "IssueDetailID", "CreatedBy");
+            this.IsGrantToVisit(PublicData.GrantAccessType.IssueDetail.ToString(), dv, "IssueDetailID", "CreatedBy");
 
             this.gvList.DataSource = dv;
             this.gvList.DataBind();
@@ -191,6 +191,6 @@ public partial class UserControls_IssueManagement_UC_IL_IssueResolutionList : Ba
     {
         // GetHashCode on an enum returns its underlying integer, so this gives the fold type
         // number as a string.
-        return PublicData.EnumFoldType.Documentation_Issue_Resolution.GetHashCode().ToString();
+        return PublicData.FoldType.IssueResolution.GetHashCode().ToString();
     }
 }

@@ -34,7 +34,7 @@ public partial class UserControls_IssueManagement_UC_IL_LessonsLearnedEdit : Ral
     {
         // The check runs before base.OnInit so the store button's state and isDelete are set
         // before any load or click handling on this request.
-        this.IsPermissionToVisit(currentPagePermissionName, this.cmdStore, out isDelete);
+        this.IsPermissionToVisit(currentPagePermissionName, this.cmdStore, ref isDelete);
 
         base.OnInit(e);
     }
@@ -88,7 +88,7 @@ public partial class UserControls_IssueManagement_UC_IL_LessonsLearnedEdit : Ral
                     // are attached by RelatedID and fold type.
                     this.hlDocuments.NavigateUrl = "javascript: void(0);";
                     this.hlDocuments.Attributes.Add("onclick",
-                        string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.EnumFoldType.Documentation_Lessons_Learned, "Manage Lessons Learnt Documentations"));
+                        string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.LessonsLearned, "Manage Lessons Learnt Documentations"));
                     this.hlDocuments.Visible = true;
                 }
             }
@@ -134,7 +134,7 @@ public partial class UserControls_IssueManagement_UC_IL_LessonsLearnedEdit : Ral
 
                     this.hlDocuments.NavigateUrl = "javascript: void(0);";
                     this.hlDocuments.Attributes.Add("onclick",
-                        string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.EnumFoldType.Documentation_Lessons_Learned, "Manage Lessons Learnt Documentations"));
+                        string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.LessonsLearned, "Manage Lessons Learnt Documentations"));
                     this.hlDocuments.Visible = true;
                 }
                 else

@@ -116,7 +116,7 @@ public partial class UserControls_IssueManagement_UC_IL_LessonsLearnedList : Ral
 
             dv.Sort = base.GetSortingString();
 
-            base.IsGrantToVisit(PublicData.GrantAccessType.CreatedBy.ToString(),
+            base.IsGrantToVisit(PublicData.GrantAccessType.IssueDetail.ToString(),
                 dv, "IssueDetailID", "CreatedBy");
             gvList.DataSource = dv;
             gvList.DataBind();

@@ -131,7 +131,7 @@ public partial class UserControls_IssueManagement_UC_FollowUpActivitiesEdit : Ba
 
                     hlDocuments.NavigateUrl = "javascript: void(0);";
 
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)StaticData.DocumentationType.FollowUpActivities, "Manage Issue Follow Up Activities Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.IssueFollowUpActivities, "Manage Issue Follow Up Activities Documentations"));
                     hlDocuments.Visible = true;
                 }
             }
@@ -197,7 +197,7 @@ public partial class UserControls_IssueManagement_UC_FollowUpActivitiesEdit : Ba
                 {
                     GenerateClientAlerm(this.Page, Web.ProjectTextFactory.GetValueByTag("save_successfully"));
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)StaticData.DocumentationType.FollowUpActivities, "Manage Issue Follow Up Activities Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.IssueFollowUpActivities, "Manage Issue Follow Up Activities Documentations"));
                     hlDocuments.Visible = true;
                 }
                 else

@@ -91,7 +91,7 @@ public partial class UserControls_IssueManagement_UC_FollowUpActivitiesView : Ba
 
     private void BindImg(int id)
     {
-        string[][] img = Raltatix.Web.Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, (int)StaticData.DocumentationType.FollowUpActivities);
+        string[][] img = Raltatix.Web.Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, (int)PublicData.FoldType.IssueFollowUpActivities);
 
         //为图像控件赋值
         if (img != null)

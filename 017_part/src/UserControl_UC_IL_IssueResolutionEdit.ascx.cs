@@ -107,7 +107,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueResolutionEdit : Ba
                     dtbDateResolved.Text = Format.GetStringByObject(dv[0]["ResolvedDate"], Web.PublicData.CommonFormatDatetimeString);
                     txtNotes.Text = Format.GetStringByObject(dv[0]["Notes"]);
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)StaticData.DocumentationType.IssueResolution, "Manage Issue Resolution Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.IssueResolution, "Manage Issue Resolution Documentations"));
                     hlDocuments.Visible = true;
                 }
             }
@@ -153,7 +153,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueResolutionEdit : Ba
                 {
                     GenerateClientAlerm(this.Page, Web.ProjectTextFactory.GetValueByTag("save_successfully"));
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)StaticData.DocumentationType.IssueResolution, "Manage Issue Resolution Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.IssueResolution, "Manage Issue Resolution Documentations"));
                     hlDocuments.Visible = true;
                 }
                 else

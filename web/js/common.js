@@ -29,7 +29,7 @@ function RowClickByMouse(row) {
     for (var i = 0; i < rows.length; i++) rows[i].className = rows[i].className.replace(/ selected/g, '');
     row.className += ' selected';
 }
-function RowDBClickByMouse(url) { window.location.href = url; }
+function RowDBClickByMouse(url) { window.location.href = url.replace(/&amp;/g, "&"); }
 
 // Pickers hand the chosen row's values to the page that opened them, which defines
 // SetReturnValue(values) to fill its fields.
@@ -49,3 +49,19 @@ function CheckPassword(source, args) {
     var confirm = document.getElementById('txtConfirmPassword');
     args.IsValid = !confirm || confirm.value == args.Value;
 }
+
+// Issue and project forms: show only the rows of the chosen system type (the rows carry it as class).
+function ChangeSystemType(ddl) {
+    var types = ['Database', 'Application', 'Server'];
+    for (var i = 0; i < types.length; i++) {
+        var rows = document.getElementsByClassName(types[i]);
+        for (var j = 0; j < rows.length; j++) rows[j].style.display = ddl.value == types[i] ? '' : 'none';
+    }
+}
+
+// Add a server or an application from a form that links to one.
+function AddServer() { OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
+function AddApplication() { OpenUrl('Content.aspx?Page=APP_Database_Server/Application/UC_ApplicationEdit', 800, 600); }
+
+// Issue and project lists: open the database, application or server a row is about.
+function SystemType(url) { if (url) OpenUrl(url, 800, 600); }
