@@ -109,7 +109,7 @@ join CL_ContactList con on act.AssignedToID = con.ContactID and con.SystemUserID
         string strCondition = " 1 = 1 ";
         if (this.txtIssueTitle.Text.Trim().Length > 0)
         {
-            strCondition += string.Format(" and IssueTitle like '%{0}%'", this.txtIssueTitle.Text.Trim().Replace("'", "''"));
+            strCondition += string.Format(" and IssueName like '%{0}%'", this.txtIssueTitle.Text.Trim().Replace("'", "''"));
         }
         if (this.txtActivityTitle.Text.Trim().Length > 0)
         {

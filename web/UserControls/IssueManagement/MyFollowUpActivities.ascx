@@ -1,5 +1,20 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="UserControls_IssueManagement_MyFollowUpActivities" %>
-<asp:GridView ID="gvList" runat="server" AutoGenerateColumns="false" AllowSorting="true" OnRowDataBound="gvList_RowDataBound" OnSorting="gvList_Sorting"><Columns></Columns></asp:GridView>
-<asp:TextBox ID="txtIssueTitle" runat="server"></asp:TextBox>
-<asp:TextBox ID="txtActivityTitle" runat="server"></asp:TextBox>
-<asp:Button ID="cmdSearch" runat="server" Text="Search" OnClick="cmdSearch_Click"></asp:Button>
+<h3>My Follow Up Activities</h3>
+<table class="form">
+    <tr><td>Issue Title</td><td><asp:TextBox ID="txtIssueTitle" runat="server" /></td>
+        <td>Activity Title</td><td><asp:TextBox ID="txtActivityTitle" runat="server" /></td>
+        <td><asp:Button ID="cmdSearch" runat="server" Text="Search" OnClick="cmdSearch_Click" /></td></tr>
+</table>
+<asp:GridView ID="gvList" runat="server" CssClass="grid" AutoGenerateColumns="false" AllowSorting="true" DataKeyNames="ID"
+    OnSorting="gvList_Sorting" OnRowDataBound="gvList_RowDataBound">
+    <Columns>
+        <asp:BoundField DataField="IssueName" HeaderText="Issue" SortExpression="IssueName" />
+        <asp:BoundField DataField="ActivityTitle" HeaderText="Activity Title" SortExpression="ActivityTitle" />
+        <asp:BoundField DataField="ActivityStatus" HeaderText="Status" SortExpression="ActivityStatus" />
+        <asp:BoundField DataField="Priority" HeaderText="Priority" SortExpression="Priority" />
+        <asp:BoundField DataField="PlannedEndDate" HeaderText="Planned End" SortExpression="PlannedEndDate" DataFormatString="{0:MM-dd-yyyy}" />
+        <asp:BoundField DataField="CompletedUserName" HeaderText="Completed By" SortExpression="CompletedUserName" />
+        <asp:BoundField DataField="Description" HeaderText="Description" HtmlEncode="false" />
+        <asp:BoundField DataField="Notes" HeaderText="Notes" HtmlEncode="false" />
+    </Columns>
+</asp:GridView>
