@@ -262,7 +262,7 @@ namespace Raltatix.Web
             string _exceptionLog = ConfigurationManager.AppSettings["ExceptionLog"];
             if (_exceptionLog.Length > 0)
             {
-                string path = HttpContext.Current.Server.MapPath(_exceptionLog);
+                string path = System.IO.Path.Combine(HttpRuntime.AppDomainAppPath, _exceptionLog.TrimStart('~', '/'));
                 ExceptionLog.WriteLog(exp, path);
             }
         }

@@ -20,7 +20,7 @@ namespace Raltatix.Data
 
             if (!string.IsNullOrEmpty(fileLog))
             {
-                string fileName = System.Web.HttpContext.Current.Server.MapPath(fileLog);
+                string fileName = System.IO.Path.Combine(HttpRuntime.AppDomainAppPath, fileLog.TrimStart('~', '/'));
                 ExceptionLog.WriteLog(exp, fileName);
             }
         }
