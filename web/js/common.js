@@ -65,3 +65,10 @@ function AddApplication() { OpenUrl('Content.aspx?Page=APP_Database_Server/Appli
 
 // Issue and project lists: open the database, application or server a row is about.
 function SystemType(url) { if (url) OpenUrl(url, 800, 600); }
+// ImportData: the chosen data file is sent as soon as it is picked.
+function FileUpload(file) {
+    if (file.value) file.form.submit();
+    return true;
+}
+// Edit forms: add a server in a pop-up.
+function AddServer() { OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
