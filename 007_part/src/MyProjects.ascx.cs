@@ -113,7 +113,7 @@ left join CO_Products app_pro on app.ProductID = app_pro.ProductID
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
             e.Row.Attributes.Add("ondblclick ",
                 string.Format(
-                    "RowDBClickByMouse('Content.aspx?Page=ProjectManagement/ProjectDetailView&amp;ID={0}')",
+                    "RowDBClickByMouse('Content.aspx?Page=ProjectManagement/ProjectDetailView&ID={0}')",
                     gvList.DataKeys[e.Row.RowIndex].Value));
         }
     }

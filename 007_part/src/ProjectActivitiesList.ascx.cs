@@ -97,7 +97,7 @@ from CO_ProjectActivities act left join CO_ProjectDetail pro on act.ProjectDetai
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=ProjectManagement/ProjectActivitiesEdit&amp;ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=ProjectManagement/ProjectActivitiesEdit&ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
 
             if (isDelete)
             {

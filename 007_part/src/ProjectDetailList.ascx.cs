@@ -199,7 +199,7 @@ left join CO_Products app_pro on app.ProductID = app_pro.ProductID
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", String.Format("RowDBClickByMouse('Content.aspx?Page=ProjectManagement/ProjectDetailEdit&amp;ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ", String.Format("RowDBClickByMouse('Content.aspx?Page=ProjectManagement/ProjectDetailEdit&ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
 
             if (isDelete)
             {

@@ -116,7 +116,7 @@ join CL_ContactList assign on assign.ContactID = iss.AssignedToID and assign.Sys
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=IssueManagement/UC_IL_IssueDetailsView&amp;ID={0}')", this.gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=IssueManagement/UC_IL_IssueDetailsView&ID={0}')", this.gvList.DataKeys[e.Row.RowIndex].Value));
             
         }
     }

@@ -140,9 +140,8 @@ where iss.IssueDetailID = {0}
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            // The attribute name ends in a space, as written. &amp; is used because the value is
-            // placed inside an HTML attribute.
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=IssueManagement/UC_IL_IssueDetailLogView&amp;ID={0}')", this.gvList.DataKeys[e.Row.RowIndex].Value));
+            // The attribute name ends in a space, as written.
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=IssueManagement/UC_IL_IssueDetailLogView&ID={0}')", this.gvList.DataKeys[e.Row.RowIndex].Value));
 
 
         }

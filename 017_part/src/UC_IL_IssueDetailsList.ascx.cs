@@ -258,7 +258,7 @@ where ID = {1}
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=IssueManagement/UC_IL_IssueDetailsEdit&amp;ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=IssueManagement/UC_IL_IssueDetailsEdit&ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
             if (isDelete)
                 e.Row.Cells[gvList.Columns.Count - 1].Attributes.Add(
                     "onclick", "javascript:return confirm('" +

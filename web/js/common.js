@@ -29,7 +29,7 @@ function RowClickByMouse(row) {
     for (var i = 0; i < rows.length; i++) rows[i].className = rows[i].className.replace(/ selected/g, '');
     row.className += ' selected';
 }
-function RowDBClickByMouse(url) { window.location.href = url.replace(/&amp;/g, "&"); }
+function RowDBClickByMouse(url) { window.location.href = url; }
 
 // Pickers hand the chosen row's values to the page that opened them, which defines
 // SetReturnValue(values) to fill its fields.
@@ -59,8 +59,7 @@ function ChangeSystemType(ddl) {
     }
 }
 
-// Add a server or an application from a form that links to one.
-function AddServer() { OpenUrl('Content.aspx?Page=APP_Database_Server/Servers/UC_OSServerEdit', 800, 600); }
+// Add an application from a form that links to one.
 function AddApplication() { OpenUrl('Content.aspx?Page=APP_Database_Server/Application/UC_ApplicationEdit', 800, 600); }
 
 // Issue and project lists: open the database, application or server a row is about.
