@@ -180,6 +180,33 @@ namespace Raltatix.Tests
         }
 
         [Fact]
+        public void AnotherUserSeesTheIssuesTheyMadeAndThoseGrantedToTheirRole()
+        {
+            var admin = site.AdminBrowser();
+            int granted = AddIssue(admin, "Admins " + tag);
+            Insert("IL_FollowUpActivities", "IssueDetailID", granted, "ActivityTitle", "Admin follow " + tag, "CreatedBy", Row("Sys_Users", "LoginName = 'administrator'")["ID"]);
+            int user = Insert("Sys_Users", "LoginName", "dba" + tag, "LoginPassword", StringSecurity.EncryptString("Pw-" + tag), "FirstName", "Dee",
+                "LastName", "Bee", "IsActive", true, "IsDelete", false, "CompanyID", 1);
+            int role = Insert("Sys_Roles", "Name", "Role " + tag, "CompanyID", 1);
+            Insert("Sys_RoleAndUser", "RoleID", role, "UserID", user, "CompanyID", 1);
+            var b = new SiteClient();
+            Assert.True(b.Login("dba" + tag, "Pw-" + tag));
+            AddIssue(b, "Users " + tag);
+            b.Open("IssueManagement/UC_IL_IssueDetailsList");
+            Assert.Contains("Users " + tag, Text(b));
+            Assert.DoesNotContain("Admins " + tag, Text(b));
+            b.Open("IssueManagement/UC_FollowUpActivitiesList");
+            Assert.DoesNotContain("Admin follow " + tag, Text(b));
+
+            Insert("Sys_RoleAndResource", "Type", "IssueDetail", "Resource", granted.ToString(), "RoleID", role, "CompanyID", 1);
+            b.Open("IssueManagement/UC_IL_IssueDetailsList");
+            Assert.Contains("Admins " + tag, Text(b));
+            Assert.Contains("type=IssueDetail", b.Html);
+            b.Open("IssueManagement/UC_FollowUpActivitiesList");
+            Assert.Contains("Admin follow " + tag, Text(b));
+        }
+
+        [Fact]
         public void FollowUpActivitiesOfAnIssueAreAddedListedEditedViewedAndDeleted()
         {
             var b = site.AdminBrowser();
