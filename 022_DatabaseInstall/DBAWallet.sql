@@ -774,6 +774,20 @@ CREATE TABLE FZ_RegulatoryCompliance (
   ProductUsedForComplianceID INT, Notes TEXT, CreatedBy INT, CreatedDate DATETIME, UpdatedBy INT, UpdatedDate DATETIME
 ) DEFAULT CHARSET = utf8mb4;
 
+-- What the issue and project pickers page through: the row with the names of its database, the
+-- application's product and its own server, which their search conditions name.
+CREATE VIEW View_IL_IssueDetails AS
+  SELECT iss.*, det.DatabaseName, app_pro.ProductName, srv.ServerName
+  FROM IL_IssueDetails iss LEFT JOIN DB_DatabaseDetail det ON iss.DatabaseDetailID = det.ID
+  LEFT JOIN APP_Applications app ON app.APPID = iss.ApplicationID LEFT JOIN CO_Products app_pro ON app.ProductID = app_pro.ProductID
+  LEFT JOIN OS_Server srv ON srv.ServerID = iss.ServerID;
+
+CREATE VIEW View_CO_ProjectDetail AS
+  SELECT pro.*, det.DatabaseName, app_pro.ProductName, srv.ServerName
+  FROM CO_ProjectDetail pro LEFT JOIN DB_DatabaseDetail det ON pro.DatabaseDetailID = det.ID
+  LEFT JOIN APP_Applications app ON app.APPID = pro.ApplicationID LEFT JOIN CO_Products app_pro ON app.ProductID = app_pro.ProductID
+  LEFT JOIN OS_Server srv ON srv.ServerID = pro.ServerID;
+
 DELIMITER ;;
 
 -- CO_Country, CO_State, CO_Currency

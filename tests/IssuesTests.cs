@@ -144,6 +144,20 @@ namespace Raltatix.Tests
         }
 
         [Fact]
+        public void TheIssuePickerFindsIssuesByTheirServerDatabaseOrApplication()
+        {
+            var b = site.AdminBrowser();
+            int server = Insert("OS_Server", "ServerName", "srv-" + tag);
+            int id = AddIssue(b, "Picked " + tag, "&ServerID=" + server);
+            b.Open("IssueManagement/UC_IL_IssueDetailsSelect");
+            b.Post(P + "cmdSearch", F(P + "txtServerName", "srv-" + tag));
+            Assert.Contains("strID=\"" + id + "\" IssueName=\"Picked " + tag + "\"", b.Html);
+            Assert.Contains("1 records", Text(b));
+            b.Post(P + "cmdSearch", F(P + "txtServerName", "", P + "txtDatabaseName", "db-" + tag));
+            Assert.DoesNotContain("Picked " + tag, b.Html);
+        }
+
+        [Fact]
         public void DeletingAnIssueDeletesItsFollowUpsResolutionsAndLessonsAndLogsIt()
         {
             var b = site.AdminBrowser();
@@ -338,6 +352,20 @@ namespace Raltatix.Tests
             b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
             Assert.DoesNotContain("Upgrade " + tag, Text(b));
             Assert.Empty(svc.SelectByParameters("*", "CO_ProjectActivities", "ProjectDetailID = " + id).Tables[0].Rows);
+        }
+
+        [Fact]
+        public void TheProjectPickerFindsProjectsByTheirApplication()
+        {
+            var b = site.AdminBrowser();
+            int product = Insert("CO_Products", "ProductName", "Suite " + tag);
+            int app = Insert("APP_Applications", "ApplicationName", "Payroll " + tag, "ProductID", product);
+            int id = AddProject(b, "Picked " + tag, P + "ddlSystemType", "Application", P + "ddlApplicationID", app);
+            b.Open("ProjectManagement/ProjectDetailSelect");
+            b.Post(P + "cmdSearch", F(P + "txtApplicationName", "Suite " + tag));
+            Assert.Contains("strID=\"" + id + "\" ProjectName=\"Picked " + tag + "\"", b.Html);
+            b.Post(P + "cmdSearch", F(P + "txtApplicationName", "Other " + tag));
+            Assert.DoesNotContain("Picked " + tag, b.Html);
         }
 
         [Fact]

@@ -11,7 +11,7 @@ public partial class UserControls_ProjectManagement_ProjectDetailSelect : BasePa
 {
     private string prompt = "prompt";
     private string link = "link";
-    private string tableName = "CO_ProjectDetail";
+    private string tableName = "View_CO_ProjectDetail";
 
     protected void Page_Load(object sender, EventArgs e)
     {

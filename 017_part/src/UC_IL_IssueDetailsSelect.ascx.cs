@@ -18,7 +18,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueDetailsSelect : Ral
 
     string prompt = "prompt";
     string link = "link";
-    string tableName = "IL_IssueDetails";
+    string tableName = "View_IL_IssueDetails";
 
     protected TextBox txtIssueName;
     protected DropDownList ddlIssueCategory;

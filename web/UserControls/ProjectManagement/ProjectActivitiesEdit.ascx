@@ -27,7 +27,7 @@
     <tr><td>Alert</td><td><asp:DropDownList ID="ddlAlert" runat="server"><asp:ListItem Value="1">Yes</asp:ListItem><asp:ListItem Value="0" Selected="True">No</asp:ListItem></asp:DropDownList></td></tr>
     <tr><td>Alert Date</td><td><rt:DateTextBox ID="dtbAlertDate" runat="server" /></td></tr>
     <tr><td>Notify To</td><td><asp:TextBox ID="txtNotifyTo" runat="server" />
-        <a href="javascript:void(0);" onclick="OpenUrl('Content.aspx?Page=Common/SearchUserByPage', 800, 600)">Select</a></td></tr>
+        <a href="javascript:void(0);" onclick="OpenUrl('Content.aspx?Page=Common/SearchUserByPage&amp;selecttype=true', 800, 600)">Select</a></td></tr>
     <tr><td>Alert Message</td><td><asp:TextBox ID="txtAlertMessage" runat="server" TextMode="MultiLine" /></td></tr>
     <tr><td>Description</td><td><asp:TextBox ID="txtDescription" runat="server" TextMode="MultiLine" /></td></tr>
     <tr><td>Notes</td><td><asp:TextBox ID="txtNotes" runat="server" TextMode="MultiLine" /></td></tr>
