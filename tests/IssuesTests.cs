@@ -50,10 +50,10 @@ namespace Raltatix.Tests
             return svc.InsertByText(Sql.GetInsertSql(table, ht));
         }
 
-        /// <summary>The administrator's own contact (RegisterUser makes it).</summary>
+        /// <summary>A contact of the administrator's (RegisterUser makes the first).</summary>
         protected int AdminContact()
         {
-            return (int)Row("CL_ContactList", "SystemUserID = (select ID from Sys_Users where LoginName = 'administrator')")["ContactID"];
+            return (int)svc.SelectByParameters("ContactID", "CL_ContactList", "SystemUserID = (select ID from Sys_Users where LoginName = 'administrator')").Tables[0].Rows[0][0];
         }
 
         protected static string Today
