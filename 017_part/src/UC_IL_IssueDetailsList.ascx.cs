@@ -212,7 +212,7 @@ left join CL_ContactList assign on assign.ContactID = iss.AssignedToID
             dv.RowFilter = condition;
             dv.Sort = base.GetSortingString();
 
-            base.IsGrantToVisit(PublicData.GrantAccessType.CreatedBy.ToString(),
+            base.IsGrantToVisit(PublicData.GrantAccessType.IssueDetail.ToString(),
                 dv, "ID", "CreatedBy");
             gvList.DataSource = dv;
             gvList.DataBind();
@@ -258,7 +258,7 @@ where ID = {1}
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=IssueManagement/UC_IL_IssueDetailsEdit&amp;ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=IssueManagement/UC_IL_IssueDetailsEdit&ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
             if (isDelete)
                 e.Row.Cells[gvList.Columns.Count - 1].Attributes.Add(
                     "onclick", "javascript:return confirm('" +
@@ -313,6 +313,6 @@ where ID = {1}
 
     protected string GetGrantType()
     {
-        return PublicData.GrantAccessType.CreatedBy.ToString();
+        return PublicData.GrantAccessType.IssueDetail.ToString();
     }
 }

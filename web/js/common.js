@@ -62,21 +62,6 @@ function SelectDatabase(idField, category) {
     return OpenUrl('Content.aspx?Page=DatabaseManagement/DatabaseDetailSelect' + (category ? '&DatabaseCategory=' + category : ''), 800, 600);
 }
 
-// "Add" links beside server, application and product lists.
-function AddApplication() { return OpenUrl('Content.aspx?Page=APP_Database_Server/Application/UC_ApplicationEdit', 800, 600); }
-
-// The system type link of a list row opens the database, application or server it belongs to.
-function SystemType(url) { if (url) OpenUrl(url, 800, 600); return false; }
-
-// Shows the row (id rowDatabase, rowApplication, rowServer) of the chosen system type.
-function ChangeSystemType(ddl) {
-    var t = ['Database', 'Application', 'Server'];
-    for (var i = 0; i < t.length; i++) {
-        var r = document.getElementById('row' + t[i]);
-        if (r) r.style.display = ddl.value == t[i] ? '' : 'none';
-    }
-}
-
 // Text and time boxes: trimmed; a time typed as H:mm or H:mm:ss becomes HH:mm:ss.
 function BlurText(t) { t.value = t.value.replace(/^\s+|\s+$/g, ''); }
 function Bluer(t) { BlurText(t); }
@@ -95,6 +80,20 @@ function DeleteApplications(id) {
     div.parentNode.removeChild(div);
     if (hidden) hidden.value = hidden.value.replace(',' + id + ',', ',');
 }
+// Forms with a system type: show only the rows of the chosen type (the rows carry it as class).
+function ChangeSystemType(ddl) {
+    var types = ['Database', 'Application', 'Server'];
+    for (var i = 0; i < types.length; i++) {
+        var rows = document.getElementsByClassName(types[i]);
+        for (var j = 0; j < rows.length; j++) rows[j].style.display = ddl.value == types[i] ? '' : 'none';
+    }
+}
+
+// Add an application from a form that links to one.
+function AddApplication() { return OpenUrl('Content.aspx?Page=APP_Database_Server/Application/UC_ApplicationEdit', 800, 600); }
+
+// Lists: open the database, application or server a row is about.
+function SystemType(url) { if (url) OpenUrl(url, 800, 600); return false; }
 // Paged pickers (Common/GetPageData): each row holds a radio button (one) or check box (more)
 // whose attributes carry the row's return values; a click on the row selects it.
 function RowSelectByMouse(row, inputId, multi) {

@@ -1,12 +1,12 @@
 <%@ Control Language="C#" AutoEventWireup="true" Inherits="UserControls_DBASafe_SecureElementsEdit" %>
 <table class="form">
     <tr><td>System Type</td><td colspan="3"><asp:DropDownList ID="ddlSystemType" runat="server"><asp:ListItem>Database</asp:ListItem><asp:ListItem>Application</asp:ListItem><asp:ListItem>Server</asp:ListItem><asp:ListItem>Other</asp:ListItem></asp:DropDownList></td></tr>
-    <tr id="rowDatabase"><td>Database</td><td colspan="3"><a href="javascript:void(0)" onclick="SelectDatabase('<%= txtID.ClientID %>')">Select</a>
+    <tr class="Database"><td>Database</td><td colspan="3"><a href="javascript:void(0)" onclick="SelectDatabase('<%= txtID.ClientID %>')">Select</a>
         ID <asp:TextBox ID="txtID" runat="server" Columns="4"></asp:TextBox> DBMS <asp:TextBox ID="txtDBMS" runat="server"></asp:TextBox>
         Instance <asp:TextBox ID="txtInstanceName" runat="server"></asp:TextBox> Database <asp:TextBox ID="txtDatabaseName" runat="server"></asp:TextBox>
         Server <asp:TextBox ID="txtServerName" runat="server"></asp:TextBox></td></tr>
-    <tr id="rowApplication"><td>Application</td><td colspan="3"><asp:DropDownList ID="ddlApplicationID" runat="server"></asp:DropDownList> <asp:HyperLink ID="hlAddApplication" runat="server" Text="Add Application"></asp:HyperLink></td></tr>
-    <tr id="rowServer"><td>Server</td><td colspan="3"><asp:DropDownList ID="ddlServerID" runat="server"></asp:DropDownList> <asp:HyperLink ID="hlAddServer" runat="server" Text="Add Server"></asp:HyperLink></td></tr>
+    <tr class="Application"><td>Application</td><td colspan="3"><asp:DropDownList ID="ddlApplicationID" runat="server"></asp:DropDownList> <asp:HyperLink ID="hlAddApplication" runat="server" Text="Add Application"></asp:HyperLink></td></tr>
+    <tr class="Server"><td>Server</td><td colspan="3"><asp:DropDownList ID="ddlServerID" runat="server"></asp:DropDownList> <asp:HyperLink ID="hlAddServer" runat="server" Text="Add Server"></asp:HyperLink></td></tr>
     <tr><td>Description 1</td><td><asp:TextBox ID="txtDescription1" runat="server"></asp:TextBox></td>
         <td>Secure Element 1</td><td><asp:TextBox ID="txtSecureElement01" runat="server"></asp:TextBox></td></tr>
     <tr><td>Description 2</td><td><asp:TextBox ID="txtDescription2" runat="server"></asp:TextBox></td>
