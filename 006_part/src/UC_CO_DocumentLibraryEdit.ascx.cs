@@ -117,7 +117,7 @@ public partial class UserControls_Product_UC_CO_DocumentLibraryEdit : BasePage
                 GenerateClientAlerm(this.Page, ProjectTextFactory.GetValueByTag("save_successfully"));
 
                 hlDocuments.NavigateUrl = "javascript: void(0);";
-                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)DocumentType.ProductDocument, "Manage Product Documents Documentations"));
+                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.ProductDocuments, "Manage Product Documents Documentations"));
                 hlDocuments.Visible = true;
             }
             else
@@ -152,7 +152,7 @@ where ID = {0}
                 txtNotes.Text = Format.GetStringByObject(dv[0]["Notes"]);
 
                 hlDocuments.NavigateUrl = "javascript: void(0);";
-                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)DocumentType.ProductDocument, "Manage Product Documents Documentations"));
+                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.ProductDocuments, "Manage Product Documents Documentations"));
                 hlDocuments.Visible = true;
             }
         }

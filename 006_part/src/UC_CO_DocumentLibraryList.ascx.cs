@@ -119,7 +119,7 @@ on pro.VendorID = con.ContactorID
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=Product/UC_CO_DocumentLibraryEdit&amp;ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=Product/UC_CO_DocumentLibraryEdit&ID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
             if (isDelete == true)
             {
                 e.Row.Cells[gvList.Columns.Count - 1].Attributes.Add("onclick", "javascript:return confirm('Are you sure to delete \"" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(System.Web.UI.DataBinder.Eval(e.Row.DataItem, "DocumentName"))) + "\"?')");

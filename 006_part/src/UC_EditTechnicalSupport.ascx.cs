@@ -80,6 +80,7 @@ public partial class UserControls_UC_EditTechnicalSupport : BasePage
     protected void btnSubmit_Click(object sender, EventArgs e)
     {
         CO_TechnicalSupportModel model = new CO_TechnicalSupportModel();
+        model.TechnicalSupportID = TechnicalSupportID;
         model.ProductID = Format.GetIntByObject(ddlProduct.SelectedValue);
         model.CustomerIdentificationNumber = StringSecurity.EncryptString(txtCustomerIDNumber.Text.Trim());
         model.WebLink = txtWebLink.Text.Trim();

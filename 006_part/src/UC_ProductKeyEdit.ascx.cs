@@ -13,7 +13,7 @@ using Raltatix.Bll;
 
 public partial class UserControls_Product_UC_ProductKeyEdit : Raltatix.Web.BasePage
 {
-    const string currentPagePermissionName = "Product/UC_ProductKetysList";
+    const string currentPagePermissionName = "Product/UC_ProductKeyList";
     private bool isDelete = true;
 
     protected override void OnInit(EventArgs e)

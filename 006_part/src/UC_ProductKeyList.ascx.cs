@@ -97,7 +97,7 @@ public partial class UserControls_UC_ProductKeyList : Raltatix.Web.BasePage
             }
             dv.Sort = GetSortingString();
 
-            IsGrantToVisit(PublicData.GrantAccessType.OneSelf.ToString(), dv, "ProductKeyID", "CreatedBy");
+            IsGrantToVisit(PublicData.GrantAccessType.ProductKeys.ToString(), dv, "ProductKeyID", "CreatedBy");
 
             gvList.DataSource = dv;
             gvList.DataBind();
@@ -119,7 +119,7 @@ public partial class UserControls_UC_ProductKeyList : Raltatix.Web.BasePage
             e.Row.Attributes.Add("onclick", "RowClickByMouse(this)");
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=Product/UC_ProductKeyEdit&amp;ProductKeyID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=Product/UC_ProductKeyEdit&ProductKeyID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
             if (isDelete == true)
             {
                 e.Row.Cells[gvList.Columns.Count - 1].Attributes.Add("onclick", "javascript:return confirm('Are you sure to delete \"" + HttpUtility.JavaScriptStringEncode(e.Row.Cells[1].Text) + "\"?')");
@@ -165,6 +165,6 @@ public partial class UserControls_UC_ProductKeyList : Raltatix.Web.BasePage
     }
     protected string GetGrantType()
     {
-        return PublicData.GrantAccessType.OneSelf.ToString();
+        return PublicData.GrantAccessType.ProductKeys.ToString();
     }    
 }

@@ -70,7 +70,7 @@ public partial class UserControls_Product_UC_ProductSelect : Raltatix.Web.BasePa
         {
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
-            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=Product/UC_ViewProduct&amp;ProductID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
+            e.Row.Attributes.Add("ondblclick ", string.Format("RowDBClickByMouse('Content.aspx?Page=Product/UC_ViewProduct&ProductID={0}')", gvList.DataKeys[e.Row.RowIndex].Value));
             DataRowView dv = (DataRowView)e.Row.DataItem;
             string ProductID = HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(dv["ProductID"]));
             string ProductSuit = HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(dv["ProductSuit"]));

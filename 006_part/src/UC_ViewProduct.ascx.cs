@@ -56,7 +56,7 @@ public partial class UserControls_UC_ViewProduct : Raltatix.Web.BasePage
                     this.txtProductPatchLevel.Text = Format.GetStringByObject(dvInformation[0]["ProductPatchLevel"]);
                     this.txtReleaseDate.Text = Format.GetStringByObject(dvInformation[0]["ProductReleaseDate"]);
                     this.lblProductPurchaseDate.Text = Format.GetStringByObject(dvInformation[0]["PurchaseDate"]);
-                    this.lblPONumber.Text = Format.GetStringByObject(dvInformation[0]["ProductReleaseDate"]);
+                    this.lblPONumber.Text = Format.GetStringByObject(dvInformation[0]["PONumber"]);
                     this.txtProductDescription.Text = Format.GetStringByObject(dvInformation[0]["ProductDescription"]);
                     this.txtNotes.Text = Format.GetStringByObject(dvInformation[0]["Notes"]);
                 }

@@ -104,7 +104,7 @@ public partial class UserControls_TechnicalSupportList : Raltatix.Web.BasePage
 			if (condition.Length > 0)
 				dv.RowFilter = dv.RowFilter + " and " + condition;
 			dv.Sort = this.GetSortingString();
-			this.IsGrantToVisit(PublicData.GrantAccessType.Read.ToString(), dv, "TechnicalSupportID", "CreatedBy");
+			this.IsGrantToVisit(PublicData.GrantAccessType.TechnicalSupport.ToString(), dv, "TechnicalSupportID", "CreatedBy");
 			gvList.DataSource = dv;
 			gvList.DataBind();
 		}
@@ -171,6 +171,6 @@ public partial class UserControls_TechnicalSupportList : Raltatix.Web.BasePage
 
 	protected string GetGrantType()
 	{
-		return PublicData.GrantAccessType.Read.ToString();
+		return PublicData.GrantAccessType.TechnicalSupport.ToString();
 	}
 }

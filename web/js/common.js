@@ -49,3 +49,8 @@ function CheckPassword(source, args) {
     var confirm = document.getElementById('txtConfirmPassword');
     args.IsValid = !confirm || confirm.value == args.Value;
 }
+
+// Technical support edit: add a contact in a pop-up.
+function AddContact() {
+    return OpenUrl('Content.aspx?Page=Contacts/UC_CL_ContactEdit', 800, 600);
+}
