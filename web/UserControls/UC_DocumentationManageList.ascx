@@ -12,7 +12,9 @@
     OnRowDataBound="gvList_RowDataBound" OnRowDeleting="gvList_RowDeleting" OnSorting="gvList_Sorting">
     <Columns>
         <asp:BoundField DataField="DocumentationID" HeaderText="ID" SortExpression="DocumentationID" />
-        <asp:HyperLinkField DataTextField="DocumentName" DataNavigateUrlFields="Path" HeaderText="Document" Target="_blank" SortExpression="DocumentName" />
+        <asp:TemplateField HeaderText="Document" SortExpression="DocumentName">
+            <ItemTemplate><a href="<%# Eval("Path") %>" target="_blank"><%# Server.HtmlEncode(Eval("DocumentName").ToString()) %></a></ItemTemplate>
+        </asp:TemplateField>
         <asp:BoundField DataField="Note" HeaderText="Note" HtmlEncode="false" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
