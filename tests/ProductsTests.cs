@@ -55,15 +55,17 @@ namespace Raltatix.Tests
         /// <summary>The vendor edit form selects the country PublicData.americaName; countries are reference data of another area.</summary>
         private void Country()
         {
-            if (Rows("select ID from CO_Country where Name = 'United States of America'").Rows.Count == 0)
-                svc.InsertByText("insert into CO_Country (Name) values ('United States of America')");
+            if (Rows("select ID from CO_Country where Name = 'United States of America'").Rows.Count > 0) return;
+            svc.InsertByText("insert into CO_Country (Name) values ('United States of America')");
+            int country = Id("select ID from CO_Country where Name = 'United States of America'");
+            svc.InsertByText("insert into CO_State (CountryID, Name) values (" + country + ", 'Ohio'), (" + country + ", 'Texas')");
         }
 
         private int Vendor(SiteClient b, string name, string type = "1")
         {
             Country();
             b.Open("Vendor/UC_EditContactor&type=" + type);
-            b.Post(P + "btnSubmit", F("txtOrganizationName", name, "txtCity", "Austin"));
+            b.Post(P + "btnSubmit", F("txtOrganizationName", name, "txtCity", "Austin", "ddlState", Id("select ID from CO_State where Name = 'Texas'").ToString()));
             Assert.Contains("Success: Saved.", b.Alerts());
             return Id("select ContactorID from CO_Contactor where OrganizationName = '" + name + "'");
         }
@@ -98,6 +100,7 @@ namespace Raltatix.Tests
             b.Open("Vendor/UC_ViewContactor&ID=" + vendor);
             Assert.Equal("Dallas", Field(b, "txtCity"));
             Assert.Equal("Vendor", Field(b, "txtContactorType"));
+            Assert.Equal("Texas", Field(b, "txtState"));
 
             b.Open("Vendor/UC_ContactorList");
             b.Post(P + "cmdSearch", F("txtOrganizationName", "Vend A7"));
@@ -277,6 +280,11 @@ namespace Raltatix.Tests
             Http(b).PostAsync(b.Url, form).Result.EnsureSuccessStatusCode();
         }
 
+        private static byte[] Download(SiteClient b, string link)
+        {
+            return Http(b).GetByteArrayAsync(new Uri(b.Url, link)).Result;
+        }
+
         private static string[] Links(SiteClient b)
         {
             return Regex.Matches(b.Html, "<a href=\"([^\"]*)\" target=\"_blank\">").Cast<Match>().Select(m => m.Groups[1].Value).ToArray();
@@ -300,14 +308,14 @@ namespace Raltatix.Tests
             b.Open(page);
             Upload(b, "spec 7.bin", v1);
             b.Open(page);
-            Assert.Equal(v1, Http(b).GetByteArrayAsync(new Uri(b.Url, Links(b).Single())).Result);
+            Assert.Equal(v1, Download(b, Links(b).Single()));
 
             Upload(b, "spec 7.bin", v2);
             b.Open(page);
             Delete(b, 0);
             string link = Links(b).Single();
             Assert.StartsWith("Content.aspx?Page=UC_DocumentationDownload&ID=", link);
-            Assert.Equal(v2, Http(b).GetByteArrayAsync(new Uri(b.Url, link)).Result);
+            Assert.Equal(v2, Download(b, link));
             Delete(b, 0);
             Assert.Empty(Rows("select 1 from CO_Documentations where RelatedID = 7001").Rows);
         }
@@ -347,7 +355,7 @@ namespace Raltatix.Tests
                 b.Open(page);
                 string link = Links(b).Last();
                 Assert.Matches("/App_Data/UploadFile/\\d+\\.bin$", link);
-                Assert.Equal(v1, Http(b).GetByteArrayAsync(link).Result);
+                Assert.Equal(v1, Download(b, link));
                 Assert.Equal(2, Rows("select 1 from CO_Documentations where RelatedID = 7002").Rows.Count);
             }
             finally

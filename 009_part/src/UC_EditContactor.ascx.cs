@@ -118,6 +118,7 @@ public partial class UserControls_UC_EditContactor : BasePage
                 this.txtTIN.Text = Format.GetStringByObject(table[0]["TIN"]);
             }
             Web_CO_State.BindDropDownList(ddlState, Format.GetIntByString(ddlCountry.SelectedValue), true);
+            if (table != null && table.Count > 0) Format.InitDropDownList(ddlState, Format.GetStringByObject(table[0]["State"]), "");
         }
     }
     #endregion    
