@@ -53,6 +53,8 @@ function CheckPassword(source, args) {
 // Technical support edit: add a contact in a pop-up.
 function AddContact() {
     return OpenUrl('Content.aspx?Page=Contacts/UC_CL_ContactEdit', 800, 600);
+}
+
 // Paged pickers (Common/GetPageData): each row holds a radio button (one) or check box (more)
 // whose attributes carry the row's return values; a click on the row selects it.
 function RowSelectByMouse(row, inputId, multi) {
