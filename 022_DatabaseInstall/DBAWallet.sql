@@ -877,8 +877,12 @@ BEGIN
   SELECT p.* FROM CO_Products p WHERE p.VendorID = VendorID ORDER BY p.ProductName;
 END;;
 
+-- The product list warns that the product's child records go with it.
 CREATE PROCEDURE SP_COProducts_DeleteByPK(IN ProductID INT)
 BEGIN
+  DELETE FROM CO_ProductKeys WHERE CO_ProductKeys.ProductID = ProductID;
+  DELETE FROM CO_TechnicalSupport WHERE CO_TechnicalSupport.ProductID = ProductID;
+  DELETE FROM CO_DocumentLibrary WHERE CO_DocumentLibrary.ProductId = ProductID;
   DELETE FROM CO_Products WHERE CO_Products.ProductID = ProductID;
 END;;
 

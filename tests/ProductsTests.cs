@@ -163,9 +163,11 @@ namespace Raltatix.Tests
             Assert.Contains("ReturnToParent(&#39;" + p1 + "&#39;,&#39;Suite&#39;,&#39;Prod P7&#39;,&#39;2.0&#39;", b.Html);
             Assert.Contains("UC_ViewProduct&amp;ProductID=" + p1, b.Html);
 
+            svc.InsertByText("insert into CO_ProductKeys (ProductID, ProductKey) values (" + p1 + ", 'k')");
             b.Open("Product/UC_ProductList&VendorID=" + v1);
             Delete(b, 0);
             Assert.Empty(Rows("select 1 from CO_Products where ProductID = " + p1).Rows);
+            Assert.Empty(Rows("select 1 from CO_ProductKeys where ProductID = " + p1).Rows);
         }
 
         [Fact]
