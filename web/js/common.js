@@ -94,6 +94,10 @@ function AddApplication() { return OpenUrl('Content.aspx?Page=APP_Database_Serve
 
 // Lists: open the database, application or server a row is about.
 function SystemType(url) { if (url) OpenUrl(url, 800, 600); return false; }
+// Technical support edit: add a contact in a pop-up.
+function AddContact() {
+    return OpenUrl('Content.aspx?Page=Contacts/UC_CL_ContactEdit', 800, 600);
+}
 // Paged pickers (Common/GetPageData): each row holds a radio button (one) or check box (more)
 // whose attributes carry the row's return values; a click on the row selects it.
 function RowSelectByMouse(row, inputId, multi) {
