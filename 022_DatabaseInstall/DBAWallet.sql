@@ -485,6 +485,8 @@ DELIMITER ;
 CREATE TABLE CO_Country (
   ID INT AUTO_INCREMENT PRIMARY KEY, Name VARCHAR(255), Symbol VARCHAR(255), Description TEXT
 ) DEFAULT CHARSET = utf8mb4;
+-- The vendor form and the state list pick this country by name (PublicData.americaName).
+INSERT INTO CO_Country (Name, Symbol, Description) VALUES ('United States of America', 'USA', '');
 
 CREATE TABLE CO_State (
   ID INT AUTO_INCREMENT PRIMARY KEY, CountryID INT, Name VARCHAR(255), Abbreviation VARCHAR(255), Description TEXT

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
 using Raltatix.Tool;
@@ -52,11 +50,10 @@ namespace Raltatix.Tests
             b.Post(null, new Dictionary<string, string> { { "__EVENTTARGET", P + "gvList" }, { "__EVENTARGUMENT", "Delete$" + row } });
         }
 
-        /// <summary>The vendor edit form selects the country PublicData.americaName; countries are reference data of another area.</summary>
+        /// <summary>States of the country the vendor edit form selects (PublicData.americaName).</summary>
         private void Country()
         {
-            if (Rows("select ID from CO_Country where Name = 'United States of America'").Rows.Count > 0) return;
-            svc.InsertByText("insert into CO_Country (Name) values ('United States of America')");
+            if (Rows("select ID from CO_State where Name = 'Texas'").Rows.Count > 0) return;
             int country = Id("select ID from CO_Country where Name = 'United States of America'");
             svc.InsertByText("insert into CO_State (CountryID, Name) values (" + country + ", 'Ohio'), (" + country + ", 'Texas')");
         }
@@ -267,24 +264,15 @@ namespace Raltatix.Tests
             Assert.Contains("UC_CO_DocumentLibraryEdit&amp;ID=" + id, b.Html);
         }
 
-        // SiteClient posts url-encoded forms only; a file goes up as multipart through its own HttpClient.
-        private static HttpClient Http(SiteClient b)
-        {
-            return (HttpClient)typeof(SiteClient).GetField("http", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(b);
-        }
-
         private static void Upload(SiteClient b, string name, byte[] bytes)
         {
-            var form = new MultipartFormDataContent();
-            foreach (var f in SiteClient.FormFields(b.Html)) form.Add(new StringContent(f.Value), f.Key);
-            form.Add(new StringContent("x"), P + "cmdUpdate");
-            form.Add(new ByteArrayContent(bytes), P + "FileUpload1", name);
-            Http(b).PostAsync(b.Url, form).Result.EnsureSuccessStatusCode();
+            b.PostFile(P + "FileUpload1", name, bytes, P + "cmdUpdate");
         }
 
         private static byte[] Download(SiteClient b, string link)
         {
-            return Http(b).GetByteArrayAsync(new Uri(b.Url, link)).Result;
+            b.Get(link);
+            return b.Response.Content.ReadAsByteArrayAsync().Result;
         }
 
         private static string[] Links(SiteClient b)
@@ -312,12 +300,14 @@ namespace Raltatix.Tests
             b.Open(page);
             Assert.Equal(v1, Download(b, Links(b).Single()));
 
+            b.Open(page);
             Upload(b, "spec 7.bin", v2);
             b.Open(page);
             Delete(b, 0);
             string link = Links(b).Single();
             Assert.StartsWith("Content.aspx?Page=UC_DocumentationDownload&ID=", link);
             Assert.Equal(v2, Download(b, link));
+            b.Open(page);
             Delete(b, 0);
             Assert.Empty(Rows("select 1 from CO_Documentations where RelatedID = 7001").Rows);
         }
