@@ -23,7 +23,7 @@ namespace nsoftware.BribeNex {
   /// </remarks>
   [DefaultEvent("OnTransfer")]
   [LicenseProviderAttribute(typeof(FtpExtraValues))]
-  public class Ftp : System.Web.UI.Control, core.ipw80a {
+  public class Ftp : System.Web.UI.Control, core.IFtpEvents {
 
     public delegate void OnConnectionStatusHandler(object sender, FtpConnectionStatusEventArgs e);
     public delegate void OnDirListHandler(object sender, FtpDirListEventArgs e);
@@ -243,7 +243,7 @@ namespace nsoftware.BribeNex {
     #region Event Handlers
 
     // needed to raise events and send user exception events to FireError
-    void core.ipw80a.a(string connectionEvent, int statusCode, string description) {
+    void core.IFtpEvents.a(string connectionEvent, int statusCode, string description) {
       if (OnConnectionStatus != null) {
         FtpConnectionStatusEventArgs e = new FtpConnectionStatusEventArgs();
         e._ConnectionEvent = connectionEvent;
@@ -264,7 +264,7 @@ namespace nsoftware.BribeNex {
       }
     }
 
-    void core.ipw80a.a(string dirEntry, string fileName, bool isDir, long fileSize, string fileTime) {
+    void core.IFtpEvents.a(string dirEntry, string fileName, bool isDir, long fileSize, string fileTime) {
       if (OnDirList != null) {
         FtpDirListEventArgs e = new FtpDirListEventArgs();
         e._DirEntry = dirEntry;
@@ -287,7 +287,7 @@ namespace nsoftware.BribeNex {
       }
     }
 
-    void core.ipw80a.b(int direction) {
+    void core.IFtpEvents.b(int direction) {
       if (OnEndTransfer != null) {
         FtpEndTransferEventArgs e = new FtpEndTransferEventArgs();
         e._Direction = direction;
@@ -310,7 +310,7 @@ namespace nsoftware.BribeNex {
     /// Exceptions from the OnError handler itself are only handed to the core. Raising OnError
     /// again here could recurse without end.
     /// </summary>
-    void core.ipw80a.b(int errorCode, string description) {
+    void core.IFtpEvents.b(int errorCode, string description) {
       if (OnError != null) {
         FtpErrorEventArgs e = new FtpErrorEventArgs();
         e._ErrorCode = errorCode;
@@ -324,7 +324,7 @@ namespace nsoftware.BribeNex {
       }
     }
 
-    void core.ipw80a.a(int direction, string message) {
+    void core.IFtpEvents.a(int direction, string message) {
       if (OnPITrail != null) {
         FtpPITrailEventArgs e = new FtpPITrailEventArgs();
         e._Direction = direction;
@@ -344,7 +344,7 @@ namespace nsoftware.BribeNex {
       }
     }
 
-    void core.ipw80a.a(int direction) {
+    void core.IFtpEvents.a(int direction) {
       if (OnStartTransfer != null) {
         FtpStartTransferEventArgs e = new FtpStartTransferEventArgs();
         e._Direction = direction;
@@ -367,7 +367,7 @@ namespace nsoftware.BribeNex {
     /// The raw bytes are passed through as they are. Any text decoding is left to the event
     /// arguments.
     /// </summary>
-    void core.ipw80a.a(int direction, long bytesTransferred, int percentDone, byte[] text) {
+    void core.IFtpEvents.a(int direction, long bytesTransferred, int percentDone, byte[] text) {
       if (OnTransfer != null) {
         FtpTransferEventArgs e = new FtpTransferEventArgs();
         e._Direction = direction;

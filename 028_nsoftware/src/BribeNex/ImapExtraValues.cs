@@ -8,14 +8,14 @@ namespace nsoftware.BribeNex {
 	internal class ImapExtraValues : LicenseProvider {
 		public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions) {
 			int dummy = 0;
-			nsoftware.core.License license = null;
+			ipw80c license = null;
 			if (null != context) {
 				// At runtime a saved key is turned into a licence and copied onto the control as
 				// its runtime key.
 				if (context.UsageMode == LicenseUsageMode.Runtime) {
 					string key = context.GetSavedLicenseKey(type, null);
 					if (null!= key) {
-						license = new nsoftware.core.License(nsoftware.core.Utils.Hexkey(key + "\0"));
+						license = new ipw80c(nsoftware.core.Utils.Hexkey(key + "\0"));
 						Imap cont = (Imap)instance;
 						cont.RuntimeLicense = key;
 					}
@@ -31,7 +31,7 @@ namespace nsoftware.BribeNex {
 					if (null != key) context.SetSavedLicenseKey(type, key);
 				}
 				// Returned whether or not a key was found, so validation never fails here.
-				return new nsoftware.core.License(null);
+				return new ipw80c(null);
 			} else return null;
 		}
 	}

@@ -669,12 +669,12 @@ namespace nsoftware.BribeNex {
 	internal class IpdaemonExtraValues : LicenseProvider {
 		public override System.ComponentModel.License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions) {
 			int dummy = 0;
-			nsoftware.core.License license = null;
+			ipw80c license = null;
 			if (null != context) {
 				if (context.UsageMode == LicenseUsageMode.Runtime) {
 					string key = context.GetSavedLicenseKey(type, null);
 					if (null!= key) {
-						license = new nsoftware.core.License(nsoftware.core.Utils.Hexkey(key + "\0"));
+						license = new ipw80c(nsoftware.core.Utils.Hexkey(key + "\0"));
 						// Assumes the instance being licensed is an Ipdaemon; any other type
 						// throws an invalid cast.
 						Ipdaemon cont = (Ipdaemon)instance;
@@ -690,7 +690,7 @@ namespace nsoftware.BribeNex {
 					if (null != key) context.SetSavedLicenseKey(type, key);
 				}
 				// Always yields a licence object when a context exists; null only without one.
-				return new nsoftware.core.License(null);
+				return new ipw80c(null);
 			} else return null;
 		}
 	}

@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Web;
 using System.Web.UI;
-using nsoftware.License;
+// using nsoftware.License;  (no such namespace: the licence classes live in nsoftware.core)
 using nsoftware.core;
 
 namespace  nsoftware.BribeNex 

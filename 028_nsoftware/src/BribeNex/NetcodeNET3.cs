@@ -519,7 +519,7 @@ namespace nsoftware.BribeNex {
 		/// The stream is wrapped for the inner object, which then reads input from it rather than
 		/// from the data or file properties.
 		/// </summary>
-		public void SetInputStream(Stream inputStream) {
+		public void SetInputStream(System.IO.Stream inputStream) {
 			if (!rtk_pass) { ipw80d9.a(14, typeof(Netcode), rtk); rtk_pass = true; }
 			try {
 				obj.a( ipw80w.a(inputStream));
@@ -528,7 +528,7 @@ namespace nsoftware.BribeNex {
 			}
 		}
 
-		public void SetOutputStream(Stream outputStream) {
+		public void SetOutputStream(System.IO.Stream outputStream) {
 			if (!rtk_pass) { ipw80d9.a(14, typeof(Netcode), rtk); rtk_pass = true; }
 			try {
 				obj.b( ipw80w.a(outputStream));
@@ -597,7 +597,7 @@ namespace nsoftware.BribeNex {
 					}
 				if (rk != null) context.SetSavedLicenseKey(type, rk);
 			}
-			return new nsoftware.core.ipw80c(null);
+			return new ipw80c(null);
 
 		}
 	} // end NetcodeExtraValues

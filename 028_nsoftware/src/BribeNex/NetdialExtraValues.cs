@@ -44,7 +44,7 @@ namespace nsoftware.BribeNex
     public override System.ComponentModel.License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
     {
       int ignoreThis = 0;
-      nsoftware.core.ipw80c retVal = null;
+      ipw80c retVal = null;
       // Without a context there is nothing to read from or save to. Returning null makes Validate
       // treat the type as unlicensed.
       if(null == context)
@@ -57,7 +57,7 @@ namespace nsoftware.BribeNex
         if(null != key)
         {
 	  // The key is passed with an added NUL terminator before being handed to ipw80fa.d.
-	  retVal = new nsoftware.core.ipw80c(nsoftware.core.ipw80fa.d(key + "\0"));
+	  retVal = new ipw80c(nsoftware.core.ipw80fa.d(key + "\0"));
           // The cast assumes the instance is a Netdial. Any other instance type throws
           // InvalidCastException, and null throws NullReferenceException on the next line.
           Netdial instanceCompleted = (Netdial)instance;
@@ -83,7 +83,7 @@ namespace nsoftware.BribeNex
       }
       // A license object is always returned here, even when no key was found or saved, so Validate
       // does not throw on this path.
-      return new nsoftware.core.ipw80c(null);
+      return new ipw80c(null);
     }
   }
 }

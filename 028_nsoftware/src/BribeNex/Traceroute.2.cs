@@ -24,7 +24,7 @@ using System.Web.UI;
   internal class TracerouteExtraValues : System.ComponentModel.LicenseProvider {
     public override System.ComponentModel.License GetLicense(System.ComponentModel.LicenseContext context, System.Type type, object instance, bool allowExceptions) {
       int rc = 0;
-      nsoftware.core.ipw80c licResult = null;
+      ipw80c licResult = null;
       string licstr;
 
       // Without a license context there is nothing to read or save, so no license is issued.
@@ -34,7 +34,7 @@ using System.Web.UI;
         if (licstr != null) {
           // The saved key gets a trailing NUL before decoding; the same key is also pushed onto
           // the instance as RuntimeLicense.
-          licResult = new nsoftware.core.ipw80c(nsoftware.core.ipw80fa.d(licstr+"\0"));
+          licResult = new ipw80c(nsoftware.core.ipw80fa.d(licstr+"\0"));
           // The cast assumes this provider only serves Traceroute instances; any other instance
           // type throws here.
           Traceroute tempLocal = (Traceroute)(instance);
@@ -57,7 +57,7 @@ using System.Web.UI;
       }
       // This fallback returns a license built from null rather than null, so Validate does not
       // throw here.
-      return new nsoftware.core.ipw80c(null);
+      return new ipw80c(null);
     }
   }
 

@@ -144,12 +144,12 @@ namespace nsoftware.core {
             return (parent != null) ? parent.LookupNamespace(prefixName) : "";
         }
         public XmlElementNode SelectNode(string path) {
-            return SelectNode(new ipw80g(path, "/"));
+            return SelectNode(new j2cs.ipw80g(path, "/"));
         }
-        public XmlElementNode SelectNode(ipw80g path) {
+        public XmlElementNode SelectNode(j2cs.ipw80g path) {
             return SelectNode(path, false);
         }
-        public XmlElementNode SelectNode(ipw80g path, bool matchSelf) {
+        public XmlElementNode SelectNode(j2cs.ipw80g path, bool matchSelf) {
             XmlElementNode child = null;
 
             string tmpPart = path.b();

@@ -67,7 +67,7 @@ namespace nsoftware.core
 			{
 				this.owner = (ipw80ab) parent;
 			}
-			(this as ipw80fk).k(ipw80fk.l);
+			(this as ipw80cr).k(ipw80fk.l);
 			// 143 is the standard IMAP port. Errors while applying these defaults are ignored.
 			try
 			{

@@ -834,7 +834,7 @@ internal class ipw80e8 : ipw80fp, ipw80b7 {
   private void SendRosterItem(ipw80ah item) {
     ipw80a groups = new ipw80a();
     if (item.arm.Length > 0) {
-      ipw80g tokens = new ipw80g(item.arm, ",");
+      j2cs.ipw80g tokens = new j2cs.ipw80g(item.arm, ",");
       while (tokens.c()) {
         groups.a("<group>" + EscapeXml(tokens.b()) + "</group>");
       }
@@ -861,7 +861,7 @@ internal class ipw80e8 : ipw80fp, ipw80b7 {
     ipw80a0 contactJid = x(contact);
     ipw80ah item = FindBuddy(contactJid);
     if (item != null) {
-      ipw80g tokens = new ipw80g(item.e(), ",");
+      j2cs.ipw80g tokens = new j2cs.ipw80g(item.e(), ",");
       string group = "";
       while (tokens.c()) {
         group = tokens.b();
@@ -884,7 +884,7 @@ internal class ipw80e8 : ipw80fp, ipw80b7 {
     if (item == null) return;
     if (groups.Length > 0) {
       ipw80a remaining = new ipw80a();
-      ipw80g tokens = new ipw80g(item.arm, ",");
+      j2cs.ipw80g tokens = new j2cs.ipw80g(item.arm, ",");
       string group = "";
       while (tokens.c()) {
         group = tokens.b();

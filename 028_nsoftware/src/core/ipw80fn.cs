@@ -317,7 +317,7 @@ namespace nsoftware.core
 					
 					case 1:  try
 						{
-							source = new ipw80o(ipw80fa.c(messageData));
+							source = new j2cs.ipw80o(ipw80fa.c(messageData));
 						}
 						catch (System.IO.IOException )
 						{
@@ -344,13 +344,13 @@ namespace nsoftware.core
 					}
 				coder.zy = new ipw80dy(source, part.s, part.t, ownsSource);
 				
-				ipw80t tempFile = null;
+				j2cs.ipw80t tempFile = null;
 				if (toFile)
 				{
 					try
 					{
-						tempFile = ipw80t.a(tempFilePath);
-						coder.zz = new ipw80p(tempFile);
+						tempFile = j2cs.ipw80t.a(tempFilePath);
+						coder.zz = new j2cs.ipw80p(tempFile);
 					}
 					catch (System.IO.IOException )
 					{
@@ -715,7 +715,7 @@ namespace nsoftware.core
 		/// </summary>
 		internal void  a(j2cs.ipw80w source, long length)
 		{
-			ipw80w tracked = new ipw80w(source, length, 0, 100, this, base.t);
+			ProgressInputStream tracked = new ProgressInputStream(source, length, 0, 100, this, base.t);
 			ipw80al reader = new ipw80al(tracked, ipw80fk.m);
 			ipw80a6 buffer;
 			// When no header text was supplied, the headers are read from the input itself, and a
@@ -914,7 +914,7 @@ namespace nsoftware.core
 				{
 					try
 					{
-						source = new ipw80o(part.m());
+						source = new j2cs.ipw80o(part.m());
 					}
 					catch (System.IO.IOException )
 					{
@@ -931,7 +931,7 @@ namespace nsoftware.core
 				// its size. totalSize starts at 1, which keeps the division nonzero. For example,
 				// a part of 300 bytes with a total of 1000 gets 30 points.
 				int share = (int) (size * 100 / totalSize);
-				coder.zy = new ipw80w(source, size, progress, progress + share, this, base.t);
+				coder.zy = new ProgressInputStream(source, size, progress, progress + share, this, base.t);
 				progress += share;
 
 				try
@@ -1067,10 +1067,10 @@ namespace nsoftware.core
 							else
 								headerBytes = ipw80fa.d(t());
 							fileName = ipw80fa.c(messageData);
-							input = new ipw80o(fileName);
+							input = new j2cs.ipw80o(fileName);
 							u();
 							message.oh = messageData;
-							this.a(input, new ipw80t(fileName).i());
+							this.a(input, new j2cs.ipw80t(fileName).i());
 							break;
 						// Decode from string
 						case 2:
@@ -1098,7 +1098,7 @@ namespace nsoftware.core
 							break;
 						// Encode to file
 						case 3:
-							output = new ipw80p(ipw80fa.c(message.oh));
+							output = new j2cs.ipw80p(ipw80fa.c(message.oh));
 							WriteMessage(output);
 							break;
 						// Encode to string
@@ -1163,7 +1163,7 @@ namespace nsoftware.core
 		}
 	}
 	
-    internal class ipw80w : j2cs.ipw80w
+    internal class ProgressInputStream : j2cs.ipw80w
     {
       private j2cs.ipw80w inner;
       private long total;
@@ -1175,7 +1175,7 @@ namespace nsoftware.core
       private long bytesRead = 0L;
       private long lastReported = 0L;
 
-      internal ipw80w( j2cs.ipw80w inner, long total, int startPercent, int endPercent, ipw80fn owner, object lockObject ) {
+      internal ProgressInputStream( j2cs.ipw80w inner, long total, int startPercent, int endPercent, ipw80fn owner, object lockObject ) {
         this.inner = inner;
         this.total = total;
         this.startPercent = startPercent;

@@ -461,7 +461,7 @@ internal class ipw80fp : ipw80cr
         nsoftware.core.j2cs.ipw80w source = null;
         try
         {
-            source = new ipw80o(fn);
+            source = new j2cs.ipw80o(fn);
             // Type 1 wraps the file stream in an extra layer before it is copied.
             if (type == 0x01)
             {

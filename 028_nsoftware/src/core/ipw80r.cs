@@ -28,16 +28,16 @@ namespace nsoftware.core
 		int maxDirEntries = -1;
 		ipw80cv dirEntryFormat = null;
 
-		ipw80a owner = null;
+		IFtpEvents owner = null;
 		DeferredEvent deferredEvents = null;
 		bool synchronizeEvents = true;
 		ipw80c dirEntries = new ipw80c();
 
 		public ipw80r(object p1, object p2) : base(p1, p2)
 		{
-			if (p1 is ipw80a)
+			if (p1 is IFtpEvents)
 			{
-				owner = (ipw80a) p1;
+				owner = (IFtpEvents) p1;
 			}
 			init();
 		}
@@ -812,7 +812,7 @@ namespace nsoftware.core
 						}
 						case 4:
 						{
-							if (!overwrite && fu.Length > 0 && (new ipw80t(fu)).f())
+							if (!overwrite && fu.Length > 0 && (new j2cs.ipw80t(fu)).f())
 							{
 								throw new ipw80dh(148, "LocalFile already exists and Overwrite is False.");
 							}
@@ -1014,7 +1014,7 @@ namespace nsoftware.core
 				bool flag = false;
 				try
 				{
-					ipw80g tokenizer = new ipw80g(p1);
+					j2cs.ipw80g tokenizer = new j2cs.ipw80g(p1);
 					char c = p1[0];
 					if (c >= '0' && c <= '9')
 					{

@@ -1,0 +1,974 @@
+// Stand-in for the library's missing internals.
+#pragma warning disable
+namespace nsoftware.core {
+internal partial class ipw80eg {
+  public ipw80eg(object p0, object p1) { }
+  public void dl() { }
+  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public void d(bool p0) { }
+  public void e(bool p0) { }
+  public void p(string p0) { }
+  public string o(string p0) { return default; }
+  protected internal virtual void aj(char p0) { }
+  public virtual void ak() { }
+  public virtual void al(string p0, string p1, string p2, bool p3) { }
+  public virtual void am(string p0, string p1, string p2, bool p3) { }
+  public void r(string p0) { }
+  public void f(bool p0) { }
+  public void h(string p0) { }
+  public bool f(string p0) { return default; }
+  public global::nsoftware.core.j2cs.ipw80c t() { return default; }
+  public global::nsoftware.core.ipw80eg_ang ang;
+  public global::nsoftware.core.ipw80eg_at at() { return default; }
+  public string cf(global::nsoftware.core.ipw80an p0) { return default; }
+  public global::nsoftware.core.ipw80eg_ac ac() { return default; }
+  public global::nsoftware.core.ipw80ef b(int p0) { return default; }
+  public int ao() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c aq() { return default; }
+  public string aj() { return default; }
+  public string s() { return default; }
+  public string aa() { return default; }
+  public string @as() { return default; }
+  public string ab() { return default; }
+  public void a(string p0, bool p1) { }
+  public void h(bool p0) { }
+  public void Dispose() { }
+  public object dj() { return default; }
+  public void ar() { }
+  public void l(string p0) { }
+  public string q() { return default; }
+  public string ag() { return default; }
+  public global::nsoftware.core.ipw80bb ani;
+  public void q(string p0) { }
+  public bool ap() { return default; }
+  public bool ah() { return default; }
+  public string v() { return default; }
+  public string al() { return default; }
+  public void g(string p0) { }
+  public string ad() { return default; }
+  public void k(string p0) { }
+  public bool an() { return default; }
+  public int u() { return default; }
+  public string a2(string p0) { return default; }
+  public void r() { }
+  public object anj;
+  public void a(string p0, bool p1, bool p2) { }
+  public void a1(global::nsoftware.core.ipw80cr_dk p0) { }
+  public void a(char[] p0, int p1, int p2) { }
+  public void i(bool p0) { }
+}
+internal partial class ipw80by {
+  public ipw80by(global::nsoftware.BribeNex.Netcode p0, global::nsoftware.BribeNex.Netcode p1) { }
+  public void a(byte[] p0) { }
+  public void h(string p0) { }
+  public void b(byte[] p0) { }
+  public void g(string p0) { }
+  public void f(string p0) { }
+  public void f(int p0) { }
+  public void i(string p0) { }
+  public void b(bool p0) { }
+  public void c(int p0) { }
+  public void Dispose() { }
+  public object dj() { return default; }
+  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public byte[] aw() { return default; }
+  public string aq() { return default; }
+  public byte[] q() { return default; }
+  public string al() { return default; }
+  public int t() { return default; }
+  public string ab() { return default; }
+  public int an() { return default; }
+  public string ar() { return default; }
+  public bool am() { return default; }
+  public int s() { return default; }
+  public string a2(string p0) { return default; }
+  public void u() { }
+  public void ad() { }
+  public void ac() { }
+  public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
+  public void b(global::nsoftware.core.j2cs.ipw80w p0) { }
+  public global::nsoftware.core.ipw80dy zy;
+  public global::nsoftware.core.j2cs.ipw80p zz;
+  public void w() { }
+  public void at() { }
+  public void e(int p0) { }
+  public void ay() { }
+  public void @as() { }
+  public int l;
+}
+internal partial class RshellCore {
+  public RshellCore(global::nsoftware.BribeNex.Rshell p0, global::nsoftware.BribeNex.Rshell p1) { }
+  public string LocalUser;
+  public string RemoteHost;
+  public string RemoteUser;
+  public int Timeout;
+  public void Dispose() { }
+  public void GetLastError(global::nsoftware.core.ComponentException p0) { }
+  public object SyncRoot;
+  public global::nsoftware.core.FirewallCore Firewall;
+  public int BytesSent;
+  public string Command;
+  public bool Connected;
+  public bool EOF;
+  public byte[] EOL;
+  public byte[] ErrEOL;
+  public string ErrorMessage;
+  public string LocalHost;
+  public int LocalPort;
+  public int RemotePort;
+  public byte[] Stderr;
+  public byte[] Stdin;
+  public byte[] Stdout;
+  public string Config(string p0) { return default; }
+  public void Disconnect() { }
+  public void DoEvents() { }
+  public void Execute(string p0) { }
+  public void Interrupt() { }
+  public void Send(byte[] p0) { }
+}
+internal partial class WebdavCore {
+  public WebdavCore(global::nsoftware.BribeNex.Webdav p0, global::nsoftware.BribeNex.Webdav p1) { }
+  public void set_Accept(string p0) { }
+  public void set_AuthScheme(int p0) { }
+  public void set_Depth(int p0) { }
+  public void set_FollowRedirects(int p0) { }
+  public void set_LocalFile(string p0) { }
+  public void set_LockOwner(string p0) { }
+  public void set_LockScope(string p0) { }
+  public void set_LockTimeout(int p0) { }
+  public void set_LockTokens(string p0) { }
+  public void set_LockType(string p0) { }
+  public void set_Password(string p0) { }
+  public void set_Timeout(int p0) { }
+  public void set_TransferredDataLimit(long p0) { }
+  public void set_User(string p0) { }
+  public object SyncRoot() { return default; }
+  public void SetSyncRoot(object p0) { }
+  public void FireException(global::nsoftware.core.CoreException p0) { }
+  public global::nsoftware.core.j2cs.ipw80c get_Cookies() { return default; }
+  public global::nsoftware.core.FirewallCore get_Firewall() { return default; }
+  public void set_Firewall(global::nsoftware.core.ipw80ae p0) { }
+  public global::nsoftware.core.j2cs.ipw80c get_Namespaces() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c get_ParsedHeaders() { return default; }
+  public object get_Properties() { return default; }
+  public global::nsoftware.core.ProxyCore get_Proxy() { return default; }
+  public void set_Proxy(object p0) { }
+  public object get_Resources() { return default; }
+  public string get_Accept() { return default; }
+  public int get_AuthScheme() { return default; }
+  public bool get_Connected() { return default; }
+  public void set_Connected(bool p0) { }
+  public int get_Depth() { return default; }
+  public int get_FollowRedirects() { return default; }
+  public bool get_Idle() { return default; }
+  public string get_LocalFile() { return default; }
+  public string get_LocalHost() { return default; }
+  public void set_LocalHost(string p0) { }
+  public string get_LockOwner() { return default; }
+  public string get_LockScope() { return default; }
+  public int get_LockTimeout() { return default; }
+  public string get_LockTokens() { return default; }
+  public string get_LockType() { return default; }
+  public string get_OtherHeaders() { return default; }
+  public void set_OtherHeaders(string p0) { }
+  public string get_Password() { return default; }
+  public string get_Referer() { return default; }
+  public void set_Referer(string p0) { }
+  public string get_StatusLine() { return default; }
+  public int get_Timeout() { return default; }
+  public byte[] get_TransferredDataB() { return default; }
+  public long get_TransferredDataLimit() { return default; }
+  public string get_TransferredHeaders() { return default; }
+  public string get_User() { return default; }
+  public void AddCookie(string p0, string p1) { }
+  public void AddNamespace(string p0, string p1) { }
+  public string Config(string p0) { return default; }
+  public void CopyResource(string p0, string p1) { }
+  public void DeleteResource(string p0) { }
+  public void DoEvents() { }
+  public void FindProperties(string p0) { }
+  public void FindPropertyNames(string p0) { }
+  public string GetProperty(string p0) { return default; }
+  public void GetResource(string p0) { }
+  public void Interrupt() { }
+  public void ListDirectory(string p0) { }
+  public void LockResource(string p0) { }
+  public void MakeDirectory(string p0) { }
+  public void MoveResource(string p0, string p1) { }
+  public void PatchProperties(string p0) { }
+  public void PostToResource(string p0, byte[] p1) { }
+  public void PutResource(string p0) { }
+  public void Reset() { }
+  public void SetDownloadStream(object p0) { }
+  public void SetProperty(string p0, string p1) { }
+  public void SetUploadStream(object p0) { }
+  public void UnLockResource(string p0) { }
+  public void Dispose() { }
+}
+internal partial class Cimap {
+  public Cimap(global::nsoftware.BribeNex.Imap p0, global::nsoftware.BribeNex.Imap p1) { }
+  public void setAuthMechanism(int p0) { }
+  public void setAutoDecodeParts(bool p0) { }
+  public void setLocalFile(string p0) { }
+  public void setMailbox(string p0) { }
+  public void setMailServer(string p0) { }
+  public void setMessageSet(string p0) { }
+  public void setPassword(string p0) { }
+  public void setSortCriteria(string p0) { }
+  public void setTimeout(int p0) { }
+  public void setUser(string p0) { }
+  public void Dispose() { }
+  public void setLastError(global::nsoftware.core.BribeNexW80Exception p0) { }
+  public object getSyncRoot() { return default; }
+  public void setSyncRoot(object p0) { }
+  public global::nsoftware.core.FirewallBase getFirewall() { return default; }
+  public void setFirewall(global::nsoftware.core.ipw80ae p0) { }
+  public object getMailboxList() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c getMessageHeaders() { return default; }
+  public object getMessageInfo() { return default; }
+  public object getMessageParts() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c getMessageRecipients() { return default; }
+  public int getAuthMechanism() { return default; }
+  public bool getAutoDecodeParts() { return default; }
+  public void setCommand(string p0) { }
+  public bool getConnected() { return default; }
+  public void setConnected(bool p0) { }
+  public int getEndByte() { return default; }
+  public void setEndByte(int p0) { }
+  public bool getIdle() { return default; }
+  public string getLastReply() { return default; }
+  public string getLocalFile() { return default; }
+  public string getLocalHost() { return default; }
+  public void setLocalHost(string p0) { }
+  public string getMailbox() { return default; }
+  public string getMailboxFlags() { return default; }
+  public int getMailPort() { return default; }
+  public void setMailPort(int p0) { }
+  public string getMailServer() { return default; }
+  public string getMessageContentEncoding() { return default; }
+  public string getMessageContentType() { return default; }
+  public int getMessageCount() { return default; }
+  public string getMessageDate() { return default; }
+  public string getMessageDeliveryTime() { return default; }
+  public string getMessageFlags() { return default; }
+  public void setMessageFlags(string p0) { }
+  public string getMessageFrom() { return default; }
+  public string getMessageHeadersString() { return default; }
+  public void setMessageHeadersString(string p0) { }
+  public string getMessageId() { return default; }
+  public string getMessageInReplyTo() { return default; }
+  public string getMessageNetId() { return default; }
+  public string getMessageReplyTo() { return default; }
+  public string getMessageSender() { return default; }
+  public string getMessageSet() { return default; }
+  public int getMessageSize() { return default; }
+  public string getMessageSubject() { return default; }
+  public string getMessageText() { return default; }
+  public void setMessageText(string p0) { }
+  public string getPassword() { return default; }
+  public bool getPeekMode() { return default; }
+  public void setPeekMode(bool p0) { }
+  public int getRecentMessageCount() { return default; }
+  public string getSortCriteria() { return default; }
+  public int getStartByte() { return default; }
+  public void setStartByte(int p0) { }
+  public int getTimeout() { return default; }
+  public bool getUIDMode() { return default; }
+  public void setUIDMode(bool p0) { }
+  public string getUIDValidity() { return default; }
+  public string getUser() { return default; }
+  public void addMessageFlags(string p0) { }
+  public void appendToMailbox() { }
+  public void checkMailbox() { }
+  public void closeMailbox() { }
+  public string config(string p0) { return default; }
+  public void connect() { }
+  public void copyToMailbox() { }
+  public void createMailbox() { }
+  public void deleteFromMailbox() { }
+  public void deleteMailbox() { }
+  public void deleteMailboxACL(string p0) { }
+  public void disconnect() { }
+  public void doEvents() { }
+  public void examineMailBox() { }
+  public void expungeMailbox() { }
+  public void fetchMessageHeaders() { }
+  public void fetchMessageInfo() { }
+  public void fetchMessagePart(string p0) { }
+  public void fetchMessageText() { }
+  public void getMailboxACL() { }
+  public void interrupt() { }
+  public void listMailboxes() { }
+  public void listSubscribedMailboxes() { }
+  public string localizeDate(string p0) { return default; }
+  public void moveToMailbox() { }
+  public void noop() { }
+  public void renameMailbox(string p0) { }
+  public void resetMessageFlags() { }
+  public void searchMailbox(string p0) { }
+  public void selectMailbox() { }
+  public void setMailboxACL(string p0, string p1) { }
+  public void setMessageStream(object p0) { }
+  public void subscribeMailbox() { }
+  public void unsetMessageFlags() { }
+  public void unsubscribeMailbox() { }
+}
+internal partial class DaemonCore {
+  public DaemonCore(global::nsoftware.BribeNex.Ipdaemon p0, global::nsoftware.BribeNex.Ipdaemon p1) { }
+  public void set_DefaultEOLB(byte[] p0) { }
+  public void set_DefaultMaxLineLength(int p0) { }
+  public void set_DefaultSingleLineMode(bool p0) { }
+  public void set_DefaultTimeout(int p0) { }
+  public void set_KeepAlive(bool p0) { }
+  public void set_Linger(bool p0) { }
+  public void set_LocalPort(int p0) { }
+  public void Dispose() { }
+  public object target;
+  public void FireError(global::nsoftware.core.BribeNexAsyncException p0) { }
+  public object get_Connections() { return default; }
+  public int get_ConnectionBacklog() { return default; }
+  public void set_ConnectionBacklog(int p0) { }
+  public byte[] get_DefaultEOLB() { return default; }
+  public int get_DefaultMaxLineLength() { return default; }
+  public bool get_DefaultSingleLineMode() { return default; }
+  public int get_DefaultTimeout() { return default; }
+  public bool get_KeepAlive() { return default; }
+  public bool get_Linger() { return default; }
+  public bool get_Listening() { return default; }
+  public void set_Listening(bool p0) { }
+  public string get_LocalHost() { return default; }
+  public void set_LocalHost(string p0) { }
+  public int get_LocalPort() { return default; }
+  public string Config(string p0) { return default; }
+  public void Disconnect(string p0) { }
+  public void DoEvents() { }
+  public void Send(string p0, byte[] p1) { }
+  public void SendFile(string p0, string p1) { }
+  public void SendLine(string p0, string p1) { }
+  public void Shutdown() { }
+}
+internal partial class ipw80ed {
+  public ipw80ed(global::nsoftware.BribeNex.Ping p0, global::nsoftware.BribeNex.Ping p1) { }
+  public void b(int p0) { }
+  public void f(string p0) { }
+  public void aq(int p0) { }
+  public void Dispose() { }
+  public object dj() { return default; }
+  public void d(object p0) { }
+  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public bool j() { return default; }
+  public bool b() { return default; }
+  public string t() { return default; }
+  public void h(string p0) { }
+  public int d() { return default; }
+  public string u() { return default; }
+  public int e() { return default; }
+  public string c() { return default; }
+  public int g() { return default; }
+  public int da() { return default; }
+  public int b8() { return default; }
+  public void b9(int p0) { }
+  public int f() { return default; }
+  public void c(int p0) { }
+  public string a2(string p0) { return default; }
+  public void c9() { }
+  public void a0() { }
+  public void a(string p0) { }
+  public void a(string p0, string p1) { }
+}
+internal partial class ipw80c5 {
+  public ipw80c5(global::nsoftware.BribeNex.Ldap p0, global::nsoftware.BribeNex.Ldap p1) { }
+  public void i(string p0) { }
+  public void f(int p0) { }
+  public void q(int p0) { }
+  public void b(bool p0) { }
+  public void d(int p0) { }
+  public void l(int p0) { }
+  public void p(int p0) { }
+  public void a(string p0) { }
+  public void d(string p0) { }
+  public void aq(int p0) { }
+  public void Dispose() { }
+  public object dj() { return default; }
+  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public object ac() { return default; }
+  public global::nsoftware.core.ipw80ae cz() { return default; }
+  public void a(global::nsoftware.core.ipw80ae p0) { }
+  public object r() { return default; }
+  public bool cn() { return default; }
+  public void f(bool p0) { }
+  public bool cu() { return default; }
+  public bool c() { return default; }
+  public void c(bool p0) { }
+  public string al() { return default; }
+  public bool am() { return default; }
+  public int ab() { return default; }
+  public void j(int p0) { }
+  public string z() { return default; }
+  public void ap(string p0) { }
+  public int f() { return default; }
+  public void e(int p0) { }
+  public int aa() { return default; }
+  public string d() { return default; }
+  public void h(string p0) { }
+  public int ap() { return default; }
+  public string b() { return default; }
+  public string ah() { return default; }
+  public int af() { return default; }
+  public bool s() { return default; }
+  public int ao() { return default; }
+  public int e() { return default; }
+  public int t() { return default; }
+  public string v() { return default; }
+  public int w() { return default; }
+  public void o(int p0) { }
+  public string q() { return default; }
+  public int da() { return default; }
+  public void n(int p0) { }
+  public void ag() { }
+  public string e(string p0) { return default; }
+  public void ad() { }
+  public void aj() { }
+  public string a2(string p0) { return default; }
+  public void j(string p0) { }
+  public void an() { }
+  public void c9() { }
+  public void a(string p0, byte[] p1) { }
+  public void a0() { }
+  public void u() { }
+  public void g(string p0) { }
+  public void k(string p0) { }
+  public void f(string p0) { }
+  public void o() { }
+}
+internal partial class RssEngine {
+  public RssEngine(global::nsoftware.BribeNex.Rss p0, global::nsoftware.BribeNex.Rss p1) { }
+  public string Caccept;
+  public int CauthScheme;
+  public int Cpermissions;
+  public string Cfile;
+  public string Cpassword;
+  public int RSSVersion;
+  public int Ctimeout;
+  public int CmaxTransferredDataSize;
+  public string Cuser;
+  public void Dispose() { }
+  public object syncRoot;
+  public void handleException(global::nsoftware.core.CoreException p0) { }
+  public global::nsoftware.core.RSSChannelData rssChannel;
+  public object cookies;
+  public global::nsoftware.Sys.Internal.Private.FirewallData firewall;
+  public object rssItems;
+  public object namespaces;
+  public object parsedHeaders;
+  public global::nsoftware.Sys.Internal.Private.ProxyData proxy;
+  public bool Cconnected;
+  public bool Cidle;
+  public string CifModifiedSince;
+  public string Clocalhost;
+  public string Cotherheaders;
+  public string Creferer;
+  public string RSSData;
+  public byte[] TransferredDataB;
+  public string TransferredHeaders;
+  public void addCookie(string p0, string p1) { }
+  public void addItem(string p0, string p1, string p2) { }
+  public void addNamespace(string p0, string p1) { }
+  public string config(string p0) { return default; }
+  public void doEvents() { }
+  public void getFeed(string p0) { }
+  public string getProperty(string p0) { return default; }
+  public void getURL(string p0) { }
+  public void interrupt() { }
+  public string OPMLAttr(string p0) { return default; }
+  public void put(string p0) { }
+  public void readFile(string p0) { }
+  public void readOPML(string p0) { }
+  public void reset() { }
+  public void setProperty(string p0, string p1) { }
+  public void writeFile(string p0) { }
+}
+internal partial class ipw80i {
+  public ipw80i(global::nsoftware.BribeNex.Traceroute p0, global::nsoftware.BribeNex.Traceroute p1) { }
+  public void a(int p0) { }
+  public void b(int p0) { }
+  public void b(bool p0) { }
+  public void aq(int p0) { }
+  public void Dispose() { }
+  public object dj() { return default; }
+  public void d(object p0) { }
+  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public object e() { return default; }
+  public int g() { return default; }
+  public int f() { return default; }
+  public bool d() { return default; }
+  public string t() { return default; }
+  public void h(string p0) { }
+  public string u() { return default; }
+  public void f(string p0) { }
+  public bool h() { return default; }
+  public int da() { return default; }
+  public string a2(string p0) { return default; }
+  public void c9() { }
+  public void a0() { }
+  public void a(string p0) { }
+  public ipw80i() { }
+}
+internal partial class ipw80et {
+  public ipw80et(global::nsoftware.BribeNex.Webform p0, global::nsoftware.BribeNex.Webform p1) { }
+  public void ab(string p0) { }
+  public void n(int p0) { }
+  public void c(int p0) { }
+  public void o(int p0) { }
+  public void ai(string p0) { }
+  public void al(string p0) { }
+  public void aq(int p0) { }
+  public void y(string p0) { }
+  public void ah(string p0) { }
+  public void Dispose() { }
+  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public object dj() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c bq() { return default; }
+  public global::nsoftware.core.ipw80ae cz() { return default; }
+  public void a(global::nsoftware.core.ipw80ae p0) { }
+  public object c() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c a2() { return default; }
+  public global::nsoftware.core.ipw80de bh() { return default; }
+  public string bb() { return default; }
+  public int ax() { return default; }
+  public bool cu() { return default; }
+  public string ag() { return default; }
+  public void p(string p0) { }
+  public int d() { return default; }
+  public int bp() { return default; }
+  public string a8() { return default; }
+  public void x(string p0) { }
+  public bool az() { return default; }
+  public string bv() { return default; }
+  public string z() { return default; }
+  public void ap(string p0) { }
+  public string v() { return default; }
+  public void n(string p0) { }
+  public string ay() { return default; }
+  public string bc() { return default; }
+  public void an(string p0) { }
+  public string br() { return default; }
+  public int da() { return default; }
+  public byte[] a4() { return default; }
+  public long a5() { return default; }
+  public string a7() { return default; }
+  public string bs() { return default; }
+  public string bm() { return default; }
+  public void f(string p0, string p1) { }
+  public void a(string p0, string p1) { }
+  public string a2(string p0) { return default; }
+  public void c9() { }
+  public void a0() { }
+  public void f() { }
+  public void e() { }
+  public void a(string p0) { }
+}
+internal partial class ipw80h {
+  public ipw80h(global::nsoftware.BribeNex.Ipmonitor p0, global::nsoftware.BribeNex.Ipmonitor p1) { }
+  public void Dispose() { }
+  public object dj() { return default; }
+  public void d(object p0) { }
+  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public bool am() { return default; }
+  public void g(bool p0) { }
+  public bool j() { return default; }
+  public void e(bool p0) { }
+  public byte[] b() { return default; }
+  public string t() { return default; }
+  public void h(string p0) { }
+  public string a2(string p0) { return default; }
+  public void c9() { }
+  public void d() { }
+}
+internal partial class SoapCore {
+  public SoapCore(global::nsoftware.BribeNex.Soap p0, global::nsoftware.BribeNex.Soap p1) { }
+  public void SetAccept(string p0) { }
+  public void SetActionURI(string p0) { }
+  public void SetAuthScheme(int p0) { }
+  public void SetFollowRedirects(int p0) { }
+  public void SetLocalFile(string p0) { }
+  public void SetMethod(string p0) { }
+  public void SetMethodURI(string p0) { }
+  public void SetPassword(string p0) { }
+  public void SetSOAPEncoding(string p0) { }
+  public void SetTimeout(int p0) { }
+  public void SetTransferredDataLimit(long p0) { }
+  public void SetURL(string p0) { }
+  public void SetUser(string p0) { }
+  public void SetXPath(string p0) { }
+  public void Dispose() { }
+  public object GetSyncRoot() { return default; }
+  public void SetSyncRoot(object p0) { }
+  public void Shutdown(global::nsoftware.core.CoreException p0) { }
+  public global::nsoftware.core.j2cs.ipw80c GetCookies() { return default; }
+  public global::nsoftware.core.FirewallCore GetFirewall() { return default; }
+  public void SetFirewall(global::nsoftware.core.ipw80ae p0) { }
+  public global::nsoftware.core.j2cs.ipw80c GetNamespaces() { return default; }
+  public object GetParams() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c GetParsedHeaders() { return default; }
+  public global::nsoftware.core.ProxyCore GetProxy() { return default; }
+  public void SetProxy(object p0) { }
+  public global::nsoftware.core.j2cs.ipw80c GetXAttributes() { return default; }
+  public string GetAccept() { return default; }
+  public string GetActionURI() { return default; }
+  public int GetAuthScheme() { return default; }
+  public bool GetConnected() { return default; }
+  public void SetConnected(bool p0) { }
+  public string GetContentType() { return default; }
+  public void SetContentType(string p0) { }
+  public string GetFaultActor() { return default; }
+  public string GetFaultCode() { return default; }
+  public string GetFaultString() { return default; }
+  public int GetFollowRedirects() { return default; }
+  public bool GetIdle() { return default; }
+  public string GetIfModifiedSince() { return default; }
+  public void SetIfModifiedSince(string p0) { }
+  public string GetLocalFile() { return default; }
+  public string GetLocalHost() { return default; }
+  public void SetLocalHost(string p0) { }
+  public string GetMethod() { return default; }
+  public string GetMethodURI() { return default; }
+  public string GetOtherHeaders() { return default; }
+  public void SetOtherHeaders(string p0) { }
+  public string GetPassword() { return default; }
+  public string GetPragma() { return default; }
+  public void SetPragma(string p0) { }
+  public string GetReferer() { return default; }
+  public void SetReferer(string p0) { }
+  public string GetReturnValue() { return default; }
+  public string GetSOAPEncoding() { return default; }
+  public string GetSOAPHeader() { return default; }
+  public void SetSOAPHeader(string p0) { }
+  public string GetSOAPPacket() { return default; }
+  public void SetSOAPPacket(string p0) { }
+  public string GetStatusLine() { return default; }
+  public int GetTimeout() { return default; }
+  public byte[] GetTransferredData() { return default; }
+  public long GetTransferredDataLimit() { return default; }
+  public string GetTransferredHeaders() { return default; }
+  public string GetURL() { return default; }
+  public string GetUser() { return default; }
+  public int GetValueFormat() { return default; }
+  public void SetValueFormat(int p0) { }
+  public int GetXChildren() { return default; }
+  public string GetXElement() { return default; }
+  public string GetXNamespace() { return default; }
+  public string GetXParent() { return default; }
+  public string GetXPath() { return default; }
+  public string GetXPrefix() { return default; }
+  public string GetXText() { return default; }
+  public void AddCookie(string p0, string p1) { }
+  public void AddNamespace(string p0, string p1) { }
+  public void AddParam(string p0, string p1) { }
+  public string Attr(string p0) { return default; }
+  public void BuildPacket() { }
+  public string Config(string p0) { return default; }
+  public void DoEvents() { }
+  public void EvalPacket() { }
+  public void Interrupt() { }
+  public void Reset() { }
+  public void SendPacket() { }
+  public void SendRequest() { }
+  public string Value(string p0) { return default; }
+}
+internal partial class MxCore {
+  public MxCore(global::nsoftware.BribeNex.Mx p0, global::nsoftware.BribeNex.Mx p1) { }
+  public void set_Timeout(int p0) { }
+  public void Dispose() { }
+  public object get_SyncObject() { return default; }
+  public void set_SyncObject(object p0) { }
+  public void RaiseError(global::nsoftware.core.CoreException p0) { }
+  public int get_DNSPort() { return default; }
+  public void set_DNSPort(int p0) { }
+  public string get_DNSServer() { return default; }
+  public void set_DNSServer(string p0) { }
+  public bool get_Idle() { return default; }
+  public string get_LocalHost() { return default; }
+  public void set_LocalHost(string p0) { }
+  public string get_MailServer() { return default; }
+  public int get_RequestId() { return default; }
+  public void set_RequestId(int p0) { }
+  public string get_Status() { return default; }
+  public int get_Timeout() { return default; }
+  public string SetConfig(string p0) { return default; }
+  public void DoEvents() { }
+  public void Interrupt() { }
+  public void Resolve(string p0) { }
+}
+internal partial class McastEngine {
+  public McastEngine(global::nsoftware.BribeNex.Mcast p0, global::nsoftware.BribeNex.Mcast p1) { }
+  public void setLocalPort(int p0) { }
+  public void setMulticastGroup(string p0) { }
+  public void setRemoteHost(string p0) { }
+  public void setRemotePort(int p0) { }
+  public void setTimeToLive(int p0) { }
+  public void Dispose() { }
+  public object SyncRoot() { return default; }
+  public void SetSyncRoot(object p0) { }
+  public void SetError(global::nsoftware.core.ComponentException p0) { }
+  public bool getAcceptData() { return default; }
+  public void setAcceptData(bool p0) { }
+  public bool getActive() { return default; }
+  public void setActive(bool p0) { }
+  public void setDataToSend(byte[] p0) { }
+  public string getLocalHost() { return default; }
+  public void setLocalHost(string p0) { }
+  public int getLocalPort() { return default; }
+  public bool getLoopback() { return default; }
+  public void setLoopback(bool p0) { }
+  public string getMulticastGroup() { return default; }
+  public string getReceiveInterface() { return default; }
+  public void setReceiveInterface(string p0) { }
+  public string getRemoteHost() { return default; }
+  public int getRemotePort() { return default; }
+  public string getSendInterface() { return default; }
+  public void setSendInterface(string p0) { }
+  public int getTimeToLive() { return default; }
+  public string config(string p0) { return default; }
+  public void doEvents() { }
+  public void send(byte[] p0) { }
+}
+internal partial class MimeCore {
+  public MimeCore(global::nsoftware.BribeNex.Mime p0, global::nsoftware.BribeNex.Mime p1) { }
+  public void SetBoundary(string p0) { }
+  public void SetContentType(string p0) { }
+  public void SetContentTypeAttr(string p0) { }
+  public void SetMessage(byte[] p0) { }
+  public void SetMessageHeadersString(string p0) { }
+  public void Dispose() { }
+  public string GetConfig(string p0) { return default; }
+  public void DecodeFromFile() { }
+  public void DecodeFromStream(object p0) { }
+  public void DecodeFromString() { }
+  public void EncodeToFile() { }
+  public void EncodeToStream(object p0) { }
+  public void EncodeToString() { }
+  public void ResetData() { }
+  public object GetSyncRoot() { return default; }
+  public void SetEventError(global::nsoftware.core.BribeNexCoreException p0) { }
+  public global::nsoftware.core.j2cs.ipw80c GetMessageHeaders() { return default; }
+  public object GetParts() { return default; }
+  public string GetBoundary() { return default; }
+  public string GetContentType() { return default; }
+  public string GetContentTypeAttr() { return default; }
+  public byte[] GetMessage() { return default; }
+  public string GetMessageHeadersString() { return default; }
+}
+internal partial class NetclockCore {
+  public NetclockCore(global::nsoftware.BribeNex.Netclock p0, global::nsoftware.BribeNex.Netclock p1) { }
+  public void set_Protocol(int p0) { }
+  public void set_Timeout(int p0) { }
+  public void set_TimeServer(string p0) { }
+  public void Dispose() { }
+  public object get_SyncObject() { return default; }
+  public void set_SyncObject(object p0) { }
+  public void RaiseError(global::nsoftware.core.CoreException p0) { }
+  public bool get_Idle() { return default; }
+  public string get_LocalHost() { return default; }
+  public void set_LocalHost(string p0) { }
+  public string get_LocalTime() { return default; }
+  public int get_Protocol() { return default; }
+  public string get_ServerTime() { return default; }
+  public int get_Timeout() { return default; }
+  public int get_TimePort() { return default; }
+  public void set_TimePort(int p0) { }
+  public string get_TimeServer() { return default; }
+  public string SetConfig(string p0) { return default; }
+  public void DoEvents() { }
+  public void GetAndSetTime() { }
+  public void GetTime() { }
+  public void Interrupt() { }
+}
+internal partial class ipw80ez {
+  public ipw80ez(global::nsoftware.BribeNex.Webupload p0, global::nsoftware.BribeNex.Webupload p1) { }
+  public void ab(string p0) { }
+  public void n(int p0) { }
+  public void o(int p0) { }
+  public void ai(string p0) { }
+  public void al(string p0) { }
+  public void aq(int p0) { }
+  public void y(string p0) { }
+  public void ah(string p0) { }
+  public void Dispose() { }
+  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public object dj() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c bq() { return default; }
+  public object d() { return default; }
+  public global::nsoftware.core.ipw80ae cz() { return default; }
+  public void a(global::nsoftware.core.ipw80ae p0) { }
+  public void f(string p0, string p1) { }
+  public void a(string p0, string p1) { }
+  public void b(string p0, string p1) { }
+  public object b() { return default; }
+  public string a2(string p0) { return default; }
+  public void c9() { }
+  public global::nsoftware.core.j2cs.ipw80c a2() { return default; }
+  public global::nsoftware.core.ipw80de bh() { return default; }
+  public void a0() { }
+  public void e() { }
+  public void f() { }
+  public void a(string p0) { }
+  public string bb() { return default; }
+  public int ax() { return default; }
+  public bool cu() { return default; }
+  public string ag() { return default; }
+  public void p(string p0) { }
+  public int bp() { return default; }
+  public string a8() { return default; }
+  public void x(string p0) { }
+  public bool az() { return default; }
+  public string bv() { return default; }
+  public string z() { return default; }
+  public void ap(string p0) { }
+  public string v() { return default; }
+  public void n(string p0) { }
+  public string ay() { return default; }
+  public string bc() { return default; }
+  public void an(string p0) { }
+  public string br() { return default; }
+  public int da() { return default; }
+  public byte[] a4() { return default; }
+  public long a5() { return default; }
+  public string a7() { return default; }
+  public string bs() { return default; }
+  public string bm() { return default; }
+}
+internal partial class SmtpEngine {
+  public SmtpEngine(global::nsoftware.BribeNex.Smtp p0, global::nsoftware.BribeNex.Smtp p1) { }
+  public void SetAuthMechanism(int p0) { }
+  public void SetBCc(string p0) { }
+  public void InternalSetCc(string p0) { }
+  public void SetDeliveryNotificationTo(string p0) { }
+  public void InternalSetFrom(string p0) { }
+  public void InternalSetImportance(int p0) { }
+  public void SetMailServer(string p0) { }
+  public void InternalSetMessageText(string p0) { }
+  public void InternalSetPriority(int p0) { }
+  public void SetReadReceiptTo(string p0) { }
+  public void InternalSetReplyTo(string p0) { }
+  public void SetReturnPath(string p0) { }
+  public void InternalSetSendTo(string p0) { }
+  public void InternalSetSensitivity(int p0) { }
+  public void SetSubject(string p0) { }
+  public void InternalSetTimeout(int p0) { }
+  public void Dispose() { }
+  public object GetSyncRoot() { return default; }
+  public void SetLastError(global::nsoftware.core.CoreException p0) { }
+  public global::nsoftware.core.CoreFirewall GetFirewall() { return default; }
+  public void SetFirewall(global::nsoftware.core.ipw80ae p0) { }
+  public global::nsoftware.core.j2cs.ipw80c CreateSmtpMessageHeadersList() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c CreateSmtpMessageRecipientsList() { return default; }
+  public bool IsAllowExtensions() { return default; }
+  public void InternalSetAllowExtensions(bool p0) { }
+  public int GetAuthMechanism() { return default; }
+  public string GetBCc() { return default; }
+  public string GetCc() { return default; }
+  public void SetCommand(string p0) { }
+  public bool IsConnected() { return default; }
+  public void InternalSetConnected(bool p0) { }
+  public string GetDeliveryNotificationTo() { return default; }
+  public string GetFrom() { return default; }
+  public bool GetIdle() { return default; }
+  public int GetImportance() { return default; }
+  public string GetLastReply() { return default; }
+  public string GetLocalHost() { return default; }
+  public void SetLocalHost(string p0) { }
+  public int IsMailPort() { return default; }
+  public void InternalSetMailPort(int p0) { }
+  public string GetMailServer() { return default; }
+  public string GetMessageDate() { return default; }
+  public void SetMessageDate(string p0) { }
+  public string GetMessageHeadersString() { return default; }
+  public string GetMessageId() { return default; }
+  public void SetMessageId(string p0) { }
+  public string GetMessageText() { return default; }
+  public string GetOtherHeaders() { return default; }
+  public void SetOtherHeaders(string p0) { }
+  public string GetPassword() { return default; }
+  public void SetPassword(string p0) { }
+  public int GetPriority() { return default; }
+  public string GetReadReceiptTo() { return default; }
+  public string GetReplyTo() { return default; }
+  public string GetReturnPath() { return default; }
+  public string GetSendTo() { return default; }
+  public int GetSensitivity() { return default; }
+  public string GetSubject() { return default; }
+  public int GetTimeout() { return default; }
+  public string GetUser() { return default; }
+  public void SetUser(string p0) { }
+  public string Config(string p0) { return default; }
+  public void Connect() { }
+  public void Disconnect() { }
+  public void DoEvents() { }
+  public void Expand(string p0) { }
+  public void Interrupt() { }
+  public void ProcessQueue(string p0) { }
+  public string Queue(string p0) { return default; }
+  public void ResetHeaders() { }
+  public void Send() { }
+  public void SendToTerminalAndEmail() { }
+  public void SendToTerminalOnly() { }
+  public void SendToTerminalOrEmail() { }
+  public void SetMessageStream(object p0) { }
+  public void Verify(string p0) { }
+}
+internal partial class Nntp {
+  public string RuntimeLicense;
+}
+}
+namespace nsoftware.mibeno {
+internal partial class Xmpp {
+  public object SyncRoot;
+  public Xmpp(global::nsoftware.BribeNex.Xmpp p0, global::nsoftware.BribeNex.Xmpp p1) { }
+  public string AuthDomain;
+  public string AuthMethods;
+  public int IMPort;
+  public string IMServer;
+  public string MessageOtherData;
+  public string Password;
+  public string Resource;
+  public string ServerDomain;
+  public int Timeout;
+  public string User;
+  public string UserDomain;
+  public void Dispose() { }
+  public global::nsoftware.mibeno.MibeNoException LastError;
+  public void Add(string p0, string p1, string p2) { }
+  public void Cancel(string p0) { }
+  public void ChangePassword(string p0) { }
+  public void ChangePresence(int p0, string p1) { }
+  public string Config(string p0) { return default; }
+  public void Connect(string p0, string p1) { }
+  public void Disconnect() { }
+  public void dodoEvents() { }
+  public void Interrupt() { }
+  public void ProbePresence(string p0) { }
+  public void QueryRegister(string p0) { }
+  public void Register(string p0) { }
+  public void Remove(string p0, string p1, string p2) { }
+  public void RetrieveRoster() { }
+  public void SendCommand(string p0) { }
+  public string SendMessage(string p0) { return default; }
+  public void SetUserInfoField(string p0, string p1) { }
+  public void SubscribeTo(string p0) { }
+  public void Unregister() { }
+  public void UnsubscribeTo(string p0) { }
+  public object Buddies;
+  public global::nsoftware.mibeno.Firewall Firewall;
+  public object UserInfo;
+  public bool Connected;
+  public string LocalHost;
+  public string MessageHTML;
+  public string MessageSubject;
+  public string MessageText;
+  public string MessageThread;
+  public int MessageType;
+  public int Presence;
+  public string Status;
+}
+}

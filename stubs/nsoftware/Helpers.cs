@@ -1,0 +1,1044 @@
+// Stand-in for the library's missing internals.
+#pragma warning disable
+namespace nsoftware.core {
+internal partial class ipw80de {
+  public static bool c() { return default; }
+  public static string b() { return default; }
+  public void a(object p0) { }
+  public bool h() { return default; }
+  public global::nsoftware.core.ipw80de_d d() { return default; }
+  public int j() { return default; }
+  public int g() { return default; }
+  public global::nsoftware.core.ipw80de_f f() { return default; }
+  public int k() { return default; }
+  public void d(string p0) { }
+  public void b(string p0) { }
+  public string aee;
+  public global::nsoftware.core.ipw80de_e e() { return default; }
+  public global::nsoftware.core.ipw80de_i i() { return default; }
+  public void c(object p0) { }
+}
+internal partial class ipw80ck {
+  public string f() { return default; }
+  public ipw80ck(string p0, string p1, string p2, string p3, string p4, bool p5) { }
+  public void a(string p0) { }
+  public ipw80ck(string p0, string p1) { }
+  public string g() { return default; }
+  public string b() { return default; }
+  public void b(string p0) { }
+  public string d() { return default; }
+  public bool e() { return default; }
+  public string a() { return default; }
+  public object c() { return default; }
+  public ipw80ck() { }
+}
+internal partial class ipw80an {
+  public bool a(string p0) { return default; }
+  public bool a() { return default; }
+  public int b() { return default; }
+  public bool d() { return default; }
+  public string f() { return default; }
+  public string c() { return default; }
+  public long e() { return default; }
+}
+internal partial class ipw80a6 {
+  public void c() { }
+  public global::nsoftware.core.ipw80a6_c c(byte[] p0) { return default; }
+  public void b(byte[] p0, int p1, int p2) { }
+  public byte[] f() { return default; }
+  public void a(byte p0) { }
+  public string d() { return default; }
+  public string a() { return default; }
+  public void e(byte[] p0) { }
+  public void e(int p0) { }
+  public void c(byte[] p0, int p1, int p2) { }
+  public static bool b(byte[] p0, byte[] p1) { return default; }
+  public void a(string p0) { }
+  public void c(string p0) { }
+  public void e(string p0) { }
+  public static bool b(byte[] p0, string p1) { return default; }
+  public void a(byte[] p0) { }
+  public int d(byte[] p0) { return default; }
+  public int b() { return default; }
+  public byte[] e() { return default; }
+  public void a(int p0, int p1) { }
+  public static int b(byte[] p0, byte[] p1, int p2, int p3) { return default; }
+  public void b(string p0) { }
+}
+internal partial interface ipw80em {
+  void a(int p0, string p1);
+  void a(string p0, string p1);
+  void a(string p0, bool[] p1);
+  void a(string p0, int p1, string p2);
+  void a(string p0, string p1, string p2, string p3, string p4, bool p5);
+  void a(int p0);
+  void a(int p0, long p1, int p2, byte[] p3);
+  void b(int p0, string p1);
+  void b(int p0);
+  void b(string p0, int p1, string p2);
+  void c(int p0, string p1);
+}
+internal partial class ipw80e7 {
+  public ipw80e7(global::nsoftware.core.ipw80t p0, object p1) { }
+  public static object c;
+  public void a(byte[] p0) { }
+  public static object aup;
+}
+internal partial interface ipw80fr {
+  void a(int p0);
+}
+internal partial interface ipw80fg {
+  void b(int p0);
+  void a(int p0, string p1);
+  void a(int p0);
+  void a(int p0, long p1, int p2, byte[] p3);
+}
+internal partial class ipw80dg {
+  public ipw80dg(string p0) { }
+  public ipw80dg(string p0, string p1) { }
+  public ipw80dg(string p0, string p1, string p2) { }
+  public string n() { return default; }
+  public void x(string p0) { }
+  public string l() { return default; }
+  public void m(string p0) { }
+  public string b() { return default; }
+  public void o(string p0) { }
+  public string j() { return default; }
+  public void n(string p0) { }
+  public string u() { return default; }
+  public void t(string p0) { }
+  public string i() { return default; }
+  public void e(string p0) { }
+  public string z() { return default; }
+  public void aa(string p0) { }
+  public int t() { return default; }
+  public void d(int p0) { }
+  public string x() { return default; }
+  public void r(string p0) { }
+  public string d() { return default; }
+  public void q(string p0) { }
+  public string k() { return default; }
+  public void y(string p0) { }
+  public string m() { return default; }
+  public void l(string p0) { }
+  public string e() { return default; }
+  public void i(string p0) { }
+  public string v() { return default; }
+  public void g(string p0) { }
+  public string c() { return default; }
+  public void v(string p0) { }
+  public string aa() { return default; }
+  public void k(string p0) { }
+  public string y() { return default; }
+  public void s(string p0) { }
+  public string f() { return default; }
+  public void h(string p0) { }
+  public string w() { return default; }
+  public void j(string p0) { }
+  public string o() { return default; }
+  public void u(string p0) { }
+  public string h() { return default; }
+  public void p(string p0) { }
+  public string a() { return default; }
+  public void z(string p0) { }
+  public string g() { return default; }
+  public void f(string p0) { }
+  public int ab() { return default; }
+  public void c(int p0) { }
+  public string p() { return default; }
+  public void ab(string p0) { }
+  public int s() { return default; }
+  public void b(int p0) { }
+  public string q() { return default; }
+  public void w(string p0) { }
+  public object Clone() { return default; }
+  public object r() { return default; }
+  public void b(global::nsoftware.core.j2cs.ipw80c p0) { }
+  public void a(global::nsoftware.core.ipw80a6 p0) { }
+  public ipw80dg(object p0, global::nsoftware.core.ipw80bb p1, int p2, object p3) { }
+  public static string kc;
+  public ipw80dg() { }
+  public bool ai;
+}
+internal partial class ipw80cw {
+  public ipw80cw(string p0) { }
+  public bool c() { return default; }
+  public string b() { return default; }
+  public ipw80cw(string p0, bool p1) { }
+  public string a(bool p0) { return default; }
+  public string a() { return default; }
+  public static void a(object p0, int p1, global::nsoftware.core.j2cs.ipw80a p2) { }
+  public static string a(string p0) { return default; }
+}
+internal partial class ipw80o {
+  public global::nsoftware.core.ipw80o_d d() { return default; }
+  public string b() { return default; }
+  public ipw80o(string p0, string p1, string p2, string p3) { }
+  public string aon;
+  public global::nsoftware.core.ipw80o_a a() { return default; }
+  public string aok;
+  public global::nsoftware.core.ipw80o_aom aom;
+  public ipw80o() { }
+}
+internal partial class ipw80d4 {
+  public ipw80d4(global::nsoftware.core.ipw80bb p0) { }
+  public int af() { return default; }
+  public object c(int p0) { return default; }
+  public void a(global::nsoftware.core.ipw80dg p0) { }
+}
+internal partial interface ipw80fq {
+  void a(int p0, string p1);
+  void a(string p0, string p1);
+  void a(string p0, bool[] p1);
+  void a(string p0, int p1, string p2);
+  void a(int p0);
+  void a(string p0, string p1, string p2, string p3, string p4, bool p5);
+  void a(int p0, long p1, int p2, byte[] p3);
+  void b(int p0, string p1);
+  void b(int p0);
+  void b(string p0, int p1, string p2);
+  void c(int p0, string p1);
+}
+internal partial class ipw80ab {
+  public void a(string p0, int p1, string p2) { }
+  public void a(int p0) { }
+  public void b(int p0) { }
+  public void a(string p0, string p1) { }
+  public void a(int p0, string p1) { }
+  public void a(string p0, string p1, string p2) { }
+  public void b(string p0, string p1, string p2) { }
+  public void a(string p0, string p1, string p2, string p3, string p4, int p5) { }
+  public void a(string p0, int p1, string p2, string p3, string p4, string p5, string p6) { }
+  public void a(int p0, int p1, int p2, string p3) { }
+}
+internal partial interface ipw80cf {
+  void a(int p0);
+  void a(byte[] p0);
+  void b(int p0);
+  void b(byte[] p0);
+  void a(int p0, string p1);
+  void a(string p0, int p1, string p2);
+  void a();
+  void b(int p0, string p1);
+  void c(int p0);
+  void c(int p0, string p1);
+  void d(int p0);
+  void e(int p0);
+}
+internal partial class ipw80ap {
+  public int f;
+  public string asf;
+  public string c;
+  public string d;
+  public int e;
+  public bool g;
+  public string m;
+  public string h;
+  public string i;
+  public string j;
+  public string k;
+  public string l;
+  public bool o;
+  public string p;
+  public string q;
+  public global::nsoftware.core.ipw80ap_r r;
+  public global::nsoftware.core.ipw80ap_s s;
+  public int t;
+  public string n;
+  public ipw80ap(global::nsoftware.Sys.Internal.Private.AdapterInfo p0) { }
+  public void a() { }
+  public void b() { }
+}
+internal partial interface ipw80b7 {
+  void cl(byte[] p0);
+  void ct(string p0);
+  void cr(string p0, string p1, string p2, bool p3);
+  void cn(string p0);
+  void ck(int p0, string p1);
+  void cp(string p0, string[] p1);
+  void co(string p0);
+  void cv(string p0);
+  void cs(string p0);
+  void cu(string p0, string p1);
+  void cq(string p0, string p1, string p2, bool p3);
+  void cm(string p0, string p1);
+}
+internal partial interface ipw80b9 {
+  void a(int p0, string p1);
+  void a(int p0, int p1, string p2);
+}
+internal partial interface ipw80b4 {
+  void a(byte[] p0);
+  void a(string p0);
+  void a(int p0, string p1);
+  void a(string p0, string[] p1);
+  void a(string p0, string p1);
+  void a(string p0, bool[] p1);
+  void b(int p0, string p1);
+  void b(string p0, string p1);
+  void c(int p0, string p1);
+  void c(string p0, string p1);
+  void a(string p0, int p1, string p2);
+  void a(string p0, string p1, string p2, bool p3);
+  void a(string p0, string p1, string p2, string p3, string p4, bool p5);
+  void b(string p0);
+  void b(string p0, string p1, string p2, bool p3);
+  void b(string p0, int p1, string p2);
+  void c(string p0);
+  void d(string p0);
+  void e(string p0);
+}
+internal partial class ipw80bb {
+  public string e() { return default; }
+  public string b() { return default; }
+  public int c() { return default; }
+  public global::nsoftware.core.ipw80bb_a a(int p0) { return default; }
+  public global::nsoftware.core.ipw80bb h(string p0) { return default; }
+  public void g(string p0) { }
+  public void b(int p0) { }
+  public void b(object p0, int p1) { }
+  public string aor;
+  public global::nsoftware.core.j2cs.ipw80c aov;
+  public ipw80bb(global::nsoftware.core.ipw80bb p0, string p1, string p2, string p3, string p4, global::nsoftware.core.j2cs.ipw80c p5, global::nsoftware.core.j2cs.ipw80c p6, int p7, int p8) { }
+  public global::nsoftware.core.j2cs.ipw80c i;
+  public string aos;
+  public object aot;
+  public string aop;
+  public string aoq;
+  public void a(global::nsoftware.core.ipw80bb p0) { }
+  public void e(string p0) { }
+  public int o;
+  public int p;
+  public int q;
+  public int r;
+  public global::nsoftware.core.ipw80bb aoo;
+  public void b(global::nsoftware.core.ipw80bb p0) { }
+  public global::nsoftware.core.ipw80bb_n n;
+  public global::nsoftware.core.ipw80bb a(global::nsoftware.core.j2cs.ipw80g p0, bool p1) { return default; }
+  public global::nsoftware.core.j2cs.ipw80c aou;
+  public void a(object p0, int p1) { }
+  public ipw80bb() { }
+}
+internal partial class ipw80a : global::nsoftware.core.j2cs.ipw80a {
+}
+internal partial class ipw80fm {
+}
+internal partial class ipw80ef {
+  public ipw80ef(string p0, string p1) { }
+  public string a() { return default; }
+  public string b() { return default; }
+  public void a(string p0) { }
+  public ipw80ef() { }
+}
+internal partial interface ipw80en {
+  string[] a();
+  bool b();
+}
+internal partial class ipw80eo {
+  public int c() { return default; }
+  public int f() { return default; }
+  public int e() { return default; }
+  public string b() { return default; }
+  public string g() { return default; }
+  public string i() { return default; }
+  public string a() { return default; }
+  public string h() { return default; }
+  public string d() { return default; }
+  public object Clone() { return default; }
+}
+internal partial class ipw80c4 {
+  public ipw80c4(string p0) { }
+  public ipw80c4(string p0, string p1) { }
+  public ipw80c4(string p0, global::nsoftware.core.j2cs.ipw80w p1) { }
+  public string a() { return default; }
+  public void a(string p0) { }
+  public object b() { return default; }
+  public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
+  public string d() { return default; }
+  public void a8(string p0) { }
+  public object Clone() { return default; }
+  public ipw80c4() { }
+}
+internal partial class ipw80dq {
+  public ipw80dq(string p0) { }
+  public string a() { return default; }
+  public void b(string p0) { }
+  public string c() { return default; }
+  public void c(string p0) { }
+  public string b() { return default; }
+  public void a(string p0) { }
+  public object Clone() { return default; }
+  public string d() { return default; }
+  public ipw80dq(string p0, string p1, string p2) { }
+  public ipw80dq() { }
+}
+internal partial interface ipw80cc {
+  void a(string p0, int p1, string p2);
+  void a(int p0, long p1, int p2);
+  void a(int p0, string p1);
+  void a(int p0);
+  void b(int p0);
+  void b(int p0, string p1);
+}
+internal partial class ipw80bp {
+  public ipw80bp(string p0) { }
+  public ipw80bp(string p0, int p1) { }
+  public string a() { return default; }
+  public void a(string p0) { }
+  public string d() { return default; }
+  public void c(string p0) { }
+  public string c() { return default; }
+  public void b(string p0) { }
+  public int e() { return default; }
+  public void a(int p0) { }
+  public object Clone() { return default; }
+  public ipw80bp(string p0, string p1, string p2, int p3) { }
+  public object b() { return default; }
+  public ipw80bp() { }
+}
+internal partial class ipw80da {
+  public void a(string p0, int p1, string p2) { }
+  public void a(int p0) { }
+  public void a(int p0, long p1, object p2) { }
+  public void b(int p0) { }
+  public void b(int p0, string p1) { }
+  public void a(int p0, string p1) { }
+  public void a(string p0) { }
+}
+internal partial class ipw80cd {
+  public ipw80cd(string p0, string p1) { }
+  public global::nsoftware.core.ipw80cd_a a() { return default; }
+  public void a(string p0) { }
+  public global::nsoftware.core.ipw80cd_aro aro;
+  public string arn;
+}
+internal partial class ipw80a0 {
+  public ipw80a0(string p0, string p1, string p2) { }
+  public string c;
+  public global::nsoftware.core.ipw80a0_d d;
+  public string e;
+  public ipw80a0(string p0, string p1) { }
+  public string b;
+  public void a() { }
+  public void a(string p0, string p1, string p2) { }
+  public string arg;
+  public ipw80a0(string p0) { }
+}
+internal partial class ipw80ah {
+  public global::nsoftware.core.ipw80ah_arm arm;
+  public global::nsoftware.core.ipw80ah_ari ari;
+  public global::nsoftware.core.ipw80ah_arj arj;
+  public global::nsoftware.core.ipw80ah_ark ark;
+  public string e() { return default; }
+  public string f;
+  public int arl;
+  public ipw80ah() { }
+}
+internal partial class ipw80dj {
+  public static global::nsoftware.core.ipw80dj_a a(global::nsoftware.core.ipw80a6 p0) { return default; }
+}
+internal partial class ipw80df {
+  public void a(int p0) { }
+  public void a(string p0, int p1, string p2) { }
+  public void a(int p0, string p1) { }
+  public void b(int p0, string p1) { }
+  public void c(int p0, string p1) { }
+  public void a(string p0, object p1, object p2, object p3, int p4, string p5, string p6, string p7, string p8, string p9) { }
+  public void d(int p0, string p1) { }
+  public void a(string p0, string p1, string p2) { }
+  public void a() { }
+  public void a(object p0, object p1, object p2, int p3, string p4) { }
+  public void a(object p0, object p1, bool[] p2) { }
+}
+internal partial interface ipw80ep {
+  void e(string p0, string p1);
+  void f(int p0, string p1, string p2, string p3, string p4, string p5, string p6, string p7, string p8, string p9);
+}
+internal partial interface ipw80ey {
+  void a(int p0, string p1);
+  void a(string p0, int p1, string p2);
+  void a(int p0, string p1, int p2, string p3, string p4, byte[] p5);
+  void a(int p0, string p1, int p2, string p3);
+  void a(int p0, string p1, int p2, string p3, bool[] p4);
+  void b(int p0, string p1);
+  void b(int p0, string p1, int p2, string p3);
+  void c(int p0, string p1);
+  void d(int p0, string p1);
+  void e(int p0, string p1);
+}
+internal partial interface ipw80bc {
+  void a(int p0, string p1);
+  void a(int p0, string p1, string p2, int p3);
+}
+internal partial interface ipw80fw {
+  void a(string p0, int p1, string p2);
+  void a(int p0, string p1, int p2);
+  void a(string p0, string p1);
+  void a(int p0, string p1);
+  void a(int p0);
+  void a(int p0, long p1, int p2, byte[] p3, bool p4);
+  void b(int p0);
+  void b(int p0, string p1);
+}
+internal partial class ipw80eq {
+  public bool cn() { return default; }
+  public void f(bool p0) { }
+  public int cw() { return default; }
+  public bool cu() { return default; }
+  public void d(bool p0) { }
+  public string c() { return default; }
+  public void h(byte[] p0) { }
+  public void c(byte[] p0, int p1, int p2) { }
+  public byte[] ct() { return default; }
+  public void k(byte[] p0) { }
+  public void e(byte[] p0, int p1, int p2) { }
+  public string b() { return default; }
+  public int c3() { return default; }
+  public void u(int p0) { }
+  public string cy() { return default; }
+  public int c2() { return default; }
+  public bool c7() { return default; }
+  public void h(bool p0) { }
+  public int da() { return default; }
+  public void aq(int p0) { }
+  public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
+  public object Clone() { return default; }
+}
+internal partial class ipw80c8 {
+  public void a(int p0, string p1) { }
+  public void a(string p0, int p1, string p2) { }
+  public void b(int p0, string p1) { }
+  public void a(int p0) { }
+  public void a(int p0, long p1, object p2, byte[] p3) { }
+  public void b(int p0) { }
+  public void c(int p0, string p1) { }
+  public void a(string p0, string p1) { }
+  public void a(string p0, bool[] p1) { }
+  public void a(string p0, string p1, string p2, string p3, string p4, bool p5) { }
+  public void b(string p0, int p1, string p2) { }
+  public void b(string p0, string p1) { }
+  public void a(int p0, string p1, string p2, string p3, string p4, string p5, string p6, string p7, string p8, string p9) { }
+}
+internal partial class ipw80p {
+  public ipw80p(string p0) { }
+  public string e() { return default; }
+  public void a(string p0) { }
+  public string f() { return default; }
+  public void e(string p0) { }
+  public string c() { return default; }
+  public void b(string p0) { }
+  public int b() { return default; }
+  public void a(int p0) { }
+  public string d() { return default; }
+  public string a() { return default; }
+  public void c(string p0) { }
+  public object Clone() { return default; }
+  public ipw80p() { }
+}
+internal partial class ipw80co {
+  public ipw80co(bool p0, global::nsoftware.core.ipw80fn p1) { }
+  public string e() { return default; }
+  public void c(string p0) { }
+  public string f() { return default; }
+  public void b(string p0) { }
+  public byte[] oh;
+  public void f(string p0) { }
+  public void i(string p0) { }
+  public void a(int p0) { }
+  public object s;
+  public object t;
+  public int o() { return default; }
+  public void d(string p0) { }
+  public byte[] q() { return default; }
+  public void a(byte[] p0) { }
+  public void h(string p0) { }
+  public int k() { return default; }
+  public void a8(string p0) { }
+  public string n() { return default; }
+  public void e(string p0) { }
+  public void j(string p0) { }
+  public void g(string p0) { }
+  public string p() { return default; }
+  public string l() { return default; }
+  public string h() { return default; }
+  public global::nsoftware.core.j2cs.ipw80w g() { return default; }
+  public global::nsoftware.core.ipw80co_m m() { return default; }
+  public global::nsoftware.core.ipw80co_i i() { return default; }
+  public ipw80co() { }
+}
+internal partial class ipw80a1 {
+  public void a(int p0, string p1, byte[] p2) { }
+  public void a(int p0) { }
+}
+internal partial interface ipw80do {
+  void a(int p0, string p1);
+  void a(byte[] p0, bool p1);
+  void b(int p0, string p1);
+  void b(byte[] p0, bool p1);
+  void a(string p0, int p1, string p2);
+  void c(int p0, string p1);
+}
+internal partial interface ipw80aq {
+  void a(string p0, string p1, string p2, string p3);
+  void a(string p0, int p1, int p2, string p3);
+  void a(int p0, string p1);
+  void a(string p0, int p1, string p2);
+  void a(int p0, byte[] p1, int p2, int p3, string p4, string p5, int p6);
+  void b(int p0, string p1);
+  void c(int p0, string p1);
+}
+internal partial class ipw80s {
+  public string b() { return default; }
+  public string c() { return default; }
+  public string f() { return default; }
+  public string e() { return default; }
+  public string a() { return default; }
+  public string d() { return default; }
+  public int g() { return default; }
+  public object Clone() { return default; }
+  public ipw80s(string p0, int p1, string p2, string p3, string p4, string p5, string p6) { }
+  public ipw80s() { }
+}
+internal partial class ipw80dk {
+  public void a(int p0, string p1, int p2, string p3, string p4, string p5, string p6, bool p7, byte[] p8, string p9, int p10) { }
+}
+internal partial interface ipw80b0 {
+  void a(byte[] p0, string p1, int p2);
+  void a(int p0, string p1);
+  void a();
+}
+internal partial class ipw80c0 {
+  public void a(int p0, string p1) { }
+}
+internal partial interface ipw80cm {
+  void a(string p0, int p1, string p2);
+  void a(int p0, string p1);
+  void b(int p0, string p1);
+}
+internal partial class ipw80d2 {
+  public void a(int p0, string p1) { }
+  public void a(string p0, int p1, string p2) { }
+  public void a(string p0, bool[] p1) { }
+  public void b(int p0, string p1) { }
+  public void a(string p0, string p1) { }
+  public void a(string p0, string p1, string p2, string p3, string p4, bool p5) { }
+  public void a(int p0) { }
+  public void a(int p0, long p1, object p2) { }
+  public void b(int p0) { }
+  public void c(int p0, string p1) { }
+}
+internal partial interface ipw80cs {
+  void a(string p0, string p1);
+  void a(int p0, string p1);
+  void a(object p0, string p1, string p2, string p3, string p4);
+  void a(string p0);
+  void a(int p0, int p1, string p2, string p3);
+}
+internal partial class ipw80dx {
+  public void a(int p0, string p1) { }
+  public void a(string p0, int p1, string p2) { }
+  public void b(int p0, string p1) { }
+  public void b(byte[] p0, bool p1) { }
+  public void a(byte[] p0, bool p1) { }
+  public void c(int p0, string p1) { }
+}
+internal partial interface ipw80eh {
+  void a(int p0, int p1, byte[] p2, int p3, string p4);
+  void a(int p0, string p1);
+  void nc989cbaf0fcd5f95f3d58103();
+}
+internal partial interface ipw80fj {
+  void a(int p0, string p1);
+  void a(string p0, int p1, string p2);
+  void b(int p0, string p1);
+}
+internal partial class ipw80ae {
+  public bool h() { return default; }
+  public void b(bool p0) { }
+  public int e() { return default; }
+  public void b(int p0) { }
+  public string b() { return default; }
+  public void a(string p0) { }
+  public string g() { return default; }
+  public void b(string p0) { }
+  public int c() { return default; }
+  public void a(int p0) { }
+  public string d() { return default; }
+  public void c(string p0) { }
+  public object Clone() { return default; }
+}
+internal partial interface ipw80cl {
+  void a(int p0, string p1, int p2);
+  void a(int p0, int p1, string p2);
+  void a(int p0, string p1);
+}
+internal partial interface ipw80bx {
+  void a(int p0, string p1);
+  void a(string p0, string p1);
+  void a(string p0, bool[] p1);
+  void a(string p0, int p1, string p2);
+  void a(string p0, string p1, string p2, string p3, string p4, bool p5);
+  void a(int p0);
+  void a(int p0, long p1, int p2, byte[] p3);
+  void b(int p0, string p1);
+  void b(int p0);
+  void c(int p0, string p1);
+}
+internal partial interface ipw80e5 {
+  void a(int p0, string p1);
+  void a(string p0);
+  void a(string p0, int p1, string p2, int p3, int p4, int p5, int p6, int p7, int p8, int p9, int p10, int p11, byte[] p12);
+}
+internal partial class ipw80ew {
+  public ipw80ew(string p0) { }
+  public ipw80ew(string p0, string p1) { }
+  public ipw80ew(string p0, string p1, int p2) { }
+  public string b() { return default; }
+  public void a(string p0) { }
+  public int c() { return default; }
+  public void a(int p0) { }
+  public byte[] a() { return default; }
+  public void a(byte[] p0) { }
+  public void a(byte[] p0, int p1, int p2) { }
+  public object Clone() { return default; }
+  public ipw80ew() { }
+}
+internal partial class ipw80c7 {
+  public ipw80c7(string p0, string p1) { }
+  public string b() { return default; }
+  public void b(string p0) { }
+  public string a() { return default; }
+  public void a(string p0) { }
+  public object Clone() { return default; }
+  public ipw80c7() { }
+}
+internal partial class ipw80dr {
+  public ipw80dr(string p0, string p1) { }
+  public string b() { return default; }
+  public void b(string p0) { }
+  public string a() { return default; }
+  public void a(string p0) { }
+  public object Clone() { return default; }
+  public ipw80dr() { }
+}
+internal partial class ipw80di {
+  public string i() { return default; }
+  public int g() { return default; }
+  public int b() { return default; }
+  public void a(int p0) { }
+  public string h() { return default; }
+  public byte[] f() { return default; }
+  public byte[] j() { return default; }
+  public int e() { return default; }
+  public string d() { return default; }
+  public int c() { return default; }
+  public object Clone() { return default; }
+}
+internal partial interface ipw80e {
+  void a(int p0, string p1);
+  void a(string p0, string p1);
+  void a(string p0, bool[] p1);
+  void a(string p0, int p1, string p2);
+  void a(string p0, string p1, string p2, string p3, string p4, bool p5);
+  void a(int p0, long p1, int p2, byte[] p3);
+  void a(int p0);
+  void b(int p0, string p1);
+  void b(int p0);
+  void c(int p0);
+  void c(int p0, string p1);
+}
+internal partial class ipw80am {
+  public string b() { return default; }
+  public string c() { return default; }
+  public string a() { return default; }
+  public object Clone() { return default; }
+  public ipw80am(string p0, string p1, string p2) { }
+  public ipw80am() { }
+}
+internal partial class ipw80ax {
+  public ipw80ax(string p0, string p1) { }
+  public ipw80ax(string p0, global::nsoftware.core.j2cs.ipw80w p1) { }
+  public string a() { return default; }
+  public void a(string p0) { }
+  public object b() { return default; }
+  public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
+  public string d() { return default; }
+  public void a8(string p0) { }
+  public object Clone() { return default; }
+  public ipw80ax() { }
+}
+internal partial class ipw80cu {
+  public string a() { return default; }
+  public object Clone() { return default; }
+}
+internal partial class ipw80cy {
+  public string a() { return default; }
+  public string e() { return default; }
+  public string d() { return default; }
+  public string c() { return default; }
+  public int f() { return default; }
+  public string b() { return default; }
+  public object Clone() { return default; }
+  public ipw80cy(string p0, string p1, string p2, string p3, string p4, int p5) { }
+  public ipw80cy() { }
+}
+internal partial class ipw80fa {
+  public static bool b(string p0, string p1) { return default; }
+  public static string a(string p0, int p1, int p2) { return default; }
+  public static string a(string p0, int p1) { return default; }
+  public static byte[] d(string p0) { return default; }
+  public static byte[] j(byte[] p0, int p1, int p2) { return default; }
+  public static string[] a(string p0, string p1, bool p2) { return default; }
+  public static string b(byte[] p0) { return default; }
+  public static string h(string p0) { return default; }
+  public static string a(string p0, string[] p1, int p2, int p3) { return default; }
+  public static string a(string p0, string[] p1) { return default; }
+  public static byte[] g(byte[] p0) { return default; }
+  public static byte[] a(int p0, string p1) { return default; }
+  public static byte[] a(int p0, int p1) { return default; }
+  public static byte[] c(byte[] p0) { return default; }
+  public static byte[] a(int p0, byte[] p1) { return default; }
+  public static string a(byte[] p0) { return default; }
+  public static byte[] b(string p0) { return default; }
+  public static byte[] c(string p0) { return default; }
+  public static long f(byte[] p0, int p1, int p2) { return default; }
+  public static string f(string p0) { return default; }
+  public static int g(byte[] p0, int p1, int p2) { return default; }
+  public static string c(byte[] p0, int p1, int p2) { return default; }
+  public static string[] c(string p0, string p1) { return default; }
+  public static char a(global::nsoftware.core.j2cs.ipw80a p0, int p1) { return default; }
+  public static byte[] c(int p0) { return default; }
+  public static object adb;
+  public static string d(byte[] p0, int p1, int p2) { return default; }
+  public static string b(int p0, string p1) { return default; }
+  public static void a(long p0, System.Array p1, int p2, int p3) { }
+  public static byte[] b(int p0, byte[] p1) { return default; }
+  public static int e(byte[] p0, int p1, int p2) { return default; }
+  public static string d(string p0, string p1) { return default; }
+  public static object e(byte[] p0) { return default; }
+  public static string a(int p0) { return default; }
+  public static byte[] a(string p0, string p1) { return default; }
+  public static string a(byte[] p0, string p1) { return default; }
+  public static string a(string[] p0, string p1) { return default; }
+}
+internal partial class httpencoder_inStream {
+  public int read() { return default; }
+}
+internal partial class ipw80cr_ff {
+  public void a(string p0) { }
+  public void a(int p0) { }
+  public global::nsoftware.core.ipw80cr_ff_b b() { return default; }
+  public int c() { return default; }
+  public void b(int p0) { }
+  public int e() { return default; }
+}
+internal partial class ipw80fk_q {
+  public byte[] b(string p0) { return default; }
+  public void e(string p0) { }
+  public global::nsoftware.core.ipw80fk_q_a a(byte[] p0) { return default; }
+  public string a(byte[] p0, int p1, int p2) { return default; }
+  public object a(string p0, string p1, int p2) { return default; }
+  public global::nsoftware.core.ipw80fk_q_d d() { return default; }
+  public string e() { return default; }
+  public void c(string p0) { }
+  public string a(string p0, int p1) { return default; }
+  public string d(string p0) { return default; }
+  public void a() { }
+  public void f(string p0) { }
+  public void a(string p0) { }
+  public global::nsoftware.core.ipw80fk_q_b b() { return default; }
+}
+internal partial class ipw80fk_n {
+  public long vb;
+}
+internal partial class ipw80cr_n {
+}
+internal partial class ipw80cq {
+  public ipw80cq(global::System.Net.Sockets.Socket p0, global::nsoftware.core.ipw80bk p1, object p2) { }
+}
+internal partial class ipw80cr_fu {
+}
+internal partial class ipw80cr_p {
+  public void a(bool p0) { }
+  public void d(byte[] p0) { }
+  public void e(int p0) { }
+  public object vc;
+  public void e(string p0) { }
+}
+internal partial class ipw80cr_fr {
+}
+internal partial class ipw80fk_r {
+}
+internal partial class ipw80d0 {
+  public static int atom;
+}
+internal partial class ipw80dy {
+  public ipw80dy(global::nsoftware.core.j2cs.ipw80w p0, object p1, object p2, bool p3) { }
+  public int t(byte[] p0) { return default; }
+  public void b6() { }
+}
+internal partial class ipw80cn_q {
+}
+internal partial class ipw80al {
+  public ipw80al(global::nsoftware.core.ProgressInputStream p0, object p1) { }
+  public byte[] e() { return default; }
+  public object d() { return default; }
+  public void a(global::nsoftware.core.ipw80fk_q p0) { }
+  public bool c() { return default; }
+}
+internal partial class ipw80ch {
+  public static string c;
+}
+internal partial class ipw80fe {
+}
+internal partial class ipw80ea {
+  public static string a(string p0) { return default; }
+  public static string a() { return default; }
+}
+internal partial class ipw80bh {
+  public ipw80bh(object p0) { }
+  public byte[] a(byte[] p0) { return default; }
+}
+internal partial class ipw80e1 {
+  public static string a(global::nsoftware.core.ipw80dv p0) { return default; }
+  public static string a(string p0, string p1) { return default; }
+}
+internal partial class ipw80fk_g {
+}
+internal partial class ipw80cr_dk {
+  public int Length;
+}
+internal partial class ipw80cr_ff_b {
+  public int Length;
+}
+internal partial class ipw80eg_t {
+}
+internal partial class ipw80de_d {
+  public int Length;
+}
+internal partial class ipw80eg_ang {
+  public int af() { return default; }
+  public object c(int p0) { return default; }
+}
+internal partial class ipw80o_d {
+}
+internal partial class ipw80eg_at {
+}
+internal partial class ipw80de_f {
+  public int Length;
+}
+internal partial class ipw80a6_c {
+  public void e(string p0) { }
+}
+internal partial class ipw80fa_b {
+}
+internal partial class ipw80de_aee {
+}
+internal partial class ipw80de_e {
+  public int Length;
+}
+internal partial class ipw80de_i {
+  public int Length;
+}
+internal partial class ipw80eg_ac {
+  public void Add(global::nsoftware.core.ipw80ef p0) { }
+}
+internal partial class ipw80eg_ab {
+}
+internal partial class ipw80a_a {
+  public global::nsoftware.core.ipw80a_a_a a(string p0) { return default; }
+}
+internal partial class ipw80bb_a {
+  public global::nsoftware.core.ipw80bb_a_aor aor;
+}
+internal partial class ipw80ef_b {
+}
+internal partial class ipw80by_zy {
+}
+internal partial class ipw80by_zz {
+}
+internal partial class ipw80fa_a {
+}
+internal partial class ipw80eg_ani {
+}
+internal partial class ipw80fk_q_a {
+  public string Trim() { return default; }
+}
+internal partial class ipw80bb_aov {
+}
+internal partial class ipw80bb_aoo {
+}
+internal partial class ipw80bb_n {
+  public string b() { return default; }
+  public void a(string p0) { }
+  public void a(global::nsoftware.core.j2cs.ipw80a p0) { }
+}
+internal partial class ipw80o_a {
+  public int Length;
+}
+internal partial class ipw80bb_b {
+}
+internal partial class ipw80co_m {
+  public int Length;
+}
+internal partial class ipw80co_i {
+  public int Length;
+}
+internal partial class ipw80fk_q_d {
+  public int Length;
+}
+internal partial class ipw80eg_s {
+}
+internal partial class ipw80o_aom {
+  public int Length;
+}
+internal partial class ipw80fk_q_e {
+}
+internal partial class ipw80bp_c {
+}
+internal partial class ipw80dj_a {
+  public object f() { return default; }
+}
+internal partial class ipw80cw_b {
+}
+internal partial class ipw80ap_r {
+}
+internal partial class ipw80ap_s {
+}
+internal partial class ipw80cr_p_vc {
+}
+internal partial class ipw80a0_d {
+  public int Length;
+}
+internal partial class ipw80cd_a {
+  public int Length;
+}
+internal partial class ipw80cd_aro {
+  public int Length;
+}
+internal partial class ipw80fk_q_b {
+  public int Length;
+}
+internal partial class ipw80ah_arm {
+  public int Length;
+}
+internal partial class ipw80ah_ari {
+  public string arg;
+}
+internal partial class ipw80ah_arj {
+  public int Length;
+}
+internal partial class ipw80ah_ark {
+  public int Length;
+}
+internal partial class ipw80eg_aj {
+}
+internal partial class ipw80bb_a_aor {
+}
+internal partial class ipw80a_a_a {
+  public global::nsoftware.core.ipw80a_a_a_a a(string p0) { return default; }
+}
+internal partial class ipw80a_a_a_a {
+  public void a(string p0) { }
+}
+}
