@@ -57,8 +57,8 @@ internal partial class ipw80eg {
   public void a(char[] p0, int p1, int p2) { }
   public void i(bool p0) { }
 }
-internal partial class ipw80by {
-  public ipw80by(global::nsoftware.BribeNex.Netcode p0, global::nsoftware.BribeNex.Netcode p1) { }
+internal partial class ipw80by : ipw80cn {
+  public ipw80by(object owner, object events) : base(owner) { }
   public void a(byte[] p0) { }
   public void h(string p0) { }
   public void b(byte[] p0) { }
@@ -87,8 +87,8 @@ internal partial class ipw80by {
   public void ac() { }
   public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
   public void b(global::nsoftware.core.j2cs.ipw80w p0) { }
-  public global::nsoftware.core.ipw80dy zy;
-  public global::nsoftware.core.j2cs.ipw80p zz;
+  public global::nsoftware.core.j2cs.ipw80w zy;
+  public global::nsoftware.core.j2cs.ipw80w zz;
   public void w() { }
   public void at() { }
   public void e(int p0) { }

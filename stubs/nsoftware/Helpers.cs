@@ -1,6 +1,8 @@
 // Stand-in for the library's missing internals.
 #pragma warning disable
 namespace nsoftware.core {
+// Other name of the j2cs string buffer, as the core files name it.
+internal class ipw80a : j2cs.ipw80a { public ipw80a() { } public ipw80a(string s) : base(s) { } }
 internal partial class ipw80de {
   public static bool c() { return default; }
   public static string b() { return default; }
@@ -32,14 +34,28 @@ internal partial class ipw80ck {
   public object c() { return default; }
   public ipw80ck() { }
 }
-internal partial class ipw80an {
-  public bool a(string p0) { return default; }
-  public bool a() { return default; }
-  public int b() { return default; }
-  public bool d() { return default; }
-  public string f() { return default; }
-  public string c() { return default; }
-  public long e() { return default; }
+/// <summary>One configuration setting: "Name" reads it, "Name=value" writes it.</summary>
+internal class ipw80an {
+  internal readonly string Name, Value;
+  readonly bool read;
+  public ipw80an(string setting) {
+    setting = setting ?? "";
+    int i = setting.IndexOf('=');
+    read = i < 0;
+    Name = (read ? setting : setting.Substring(0, i)).Trim();
+    Value = read ? "" : setting.Substring(i + 1);
+  }
+  public bool a(string name) { return string.Equals(Name, name, System.StringComparison.OrdinalIgnoreCase); }
+  public bool a() { return read; }
+  public string c() { return Value; }
+  public string f() { return Value; }
+  public int b() { return (int)e(); }
+  public long e() {
+    long v;
+    if (!long.TryParse(Value.Trim(), out v)) throw new ipw80dh(201, "Invalid value for " + Name + ": '" + Value + "'.");
+    return v;
+  }
+  public bool d() { string v = Value.Trim(); return v == "1" || v.Equals("true", System.StringComparison.OrdinalIgnoreCase); }
 }
 internal partial class ipw80a6 {
   public void c() { }
@@ -319,8 +335,6 @@ internal partial class ipw80bb {
   public void a(object p0, int p1) { }
   public ipw80bb() { }
 }
-internal partial class ipw80a : global::nsoftware.core.j2cs.ipw80a {
-}
 internal partial class ipw80fm {
 }
 internal partial class ipw80ef {
@@ -545,8 +559,8 @@ internal partial class ipw80co {
   public void f(string p0) { }
   public void i(string p0) { }
   public void a(int p0) { }
-  public object s;
-  public object t;
+  public long s;
+  public long t;
   public int o() { return default; }
   public void d(string p0) { }
   public byte[] q() { return default; }
@@ -562,8 +576,8 @@ internal partial class ipw80co {
   public string l() { return default; }
   public string h() { return default; }
   public global::nsoftware.core.j2cs.ipw80w g() { return default; }
-  public global::nsoftware.core.ipw80co_m m() { return default; }
-  public global::nsoftware.core.ipw80co_i i() { return default; }
+  public string m() { return default; }
+  public byte[] i() { return default; }
   public ipw80co() { }
 }
 internal partial class ipw80a1 {
@@ -782,44 +796,75 @@ internal partial class ipw80cy {
   public ipw80cy(string p0, string p1, string p2, string p3, string p4, int p5) { }
   public ipw80cy() { }
 }
-internal partial class ipw80fa {
-  public static bool b(string p0, string p1) { return default; }
-  public static string a(string p0, int p1, int p2) { return default; }
-  public static string a(string p0, int p1) { return default; }
-  public static byte[] d(string p0) { return default; }
-  public static byte[] j(byte[] p0, int p1, int p2) { return default; }
-  public static string[] a(string p0, string p1, bool p2) { return default; }
-  public static string b(byte[] p0) { return default; }
-  public static string h(string p0) { return default; }
-  public static string a(string p0, string[] p1, int p2, int p3) { return default; }
-  public static string a(string p0, string[] p1) { return default; }
-  public static byte[] g(byte[] p0) { return default; }
-  public static byte[] a(int p0, string p1) { return default; }
-  public static byte[] a(int p0, int p1) { return default; }
-  public static byte[] c(byte[] p0) { return default; }
-  public static byte[] a(int p0, byte[] p1) { return default; }
-  public static string a(byte[] p0) { return default; }
-  public static byte[] b(string p0) { return default; }
-  public static byte[] c(string p0) { return default; }
-  public static long f(byte[] p0, int p1, int p2) { return default; }
-  public static string f(string p0) { return default; }
-  public static int g(byte[] p0, int p1, int p2) { return default; }
-  public static string c(byte[] p0, int p1, int p2) { return default; }
-  public static string[] c(string p0, string p1) { return default; }
-  public static char a(global::nsoftware.core.j2cs.ipw80a p0, int p1) { return default; }
-  public static byte[] c(int p0) { return default; }
-  public static object adb;
-  public static string d(byte[] p0, int p1, int p2) { return default; }
-  public static string b(int p0, string p1) { return default; }
-  public static void a(long p0, System.Array p1, int p2, int p3) { }
-  public static byte[] b(int p0, byte[] p1) { return default; }
-  public static int e(byte[] p0, int p1, int p2) { return default; }
-  public static string d(string p0, string p1) { return default; }
-  public static object e(byte[] p0) { return default; }
-  public static string a(int p0) { return default; }
-  public static byte[] a(string p0, string p1) { return default; }
-  public static string a(byte[] p0, string p1) { return default; }
-  public static string a(string[] p0, string p1) { return default; }
+/// <summary>String, byte and number helpers (Java-style substring and split, one byte per
+/// character text, big-endian numbers, base64/hex/MD5 encodings).</summary>
+internal static class ipw80fa {
+  static readonly System.Text.Encoding L1 = System.Text.Encoding.GetEncoding(28591);
+  internal static readonly string adb = "UTF-8";
+  public static bool b(string x, string y) { return string.Equals(x, y, System.StringComparison.OrdinalIgnoreCase); }
+  public static string h(string s) { return s ?? ""; }
+  public static string f(string s) { return s ?? ""; }
+  public static string a(string s, int begin, int end) { return s.Substring(begin, end - begin); }
+  public static string a(string s, int begin) { return s.Substring(begin); }
+  public static char a(j2cs.ipw80a sb, int index) { return sb.a(index); }
+  public static string[] c(string s, string separator) { return s.Split(new[] { separator }, System.StringSplitOptions.None); }
+  public static string[] a(string s, string separators, bool trim) {
+    string[] parts = s.Split(separators.ToCharArray());
+    if (trim) for (int i = 0; i < parts.Length; i++) parts[i] = parts[i].Trim();
+    return parts;
+  }
+  public static string a(string separator, string[] parts) { return string.Join(separator, parts); }
+  public static string a(string separator, string[] parts, int start, int count) { return string.Join(separator, parts, start, count); }
+  public static string a(string[] parts, string separator) { return string.Join(separator, parts); }
+  // text <-> bytes
+  public static byte[] d(string s) { return L1.GetBytes(s ?? ""); }
+  public static byte[] c(string s) { return L1.GetBytes(s ?? ""); }
+  public static byte[] b(string s) { return System.Text.Encoding.UTF8.GetBytes(s ?? ""); }
+  public static string b(byte[] b) { return b == null ? "" : L1.GetString(b); }
+  public static string c(byte[] b) { return b == null ? "" : L1.GetString(b); }
+  public static string a(byte[] b) { return b == null ? "" : L1.GetString(b); }
+  public static string c(byte[] b, int offset, int length) { return L1.GetString(b, offset, length); }
+  public static string d(byte[] b, int offset, int length) { return L1.GetString(b, offset, length); }
+  public static byte[] a(string s, string charset) { return (charset.Length == 0 ? L1 : System.Text.Encoding.GetEncoding(charset)).GetBytes(s); }
+  public static string a(byte[] b, string charset) { return (charset.Length == 0 ? L1 : System.Text.Encoding.GetEncoding(charset)).GetString(b); }
+  public static byte[] j(byte[] b, int offset, int length) { byte[] r = new byte[length]; System.Array.Copy(b, offset, r, 0, length); return r; }
+  public static byte[] g(byte[] b) { return b == null ? null : (byte[])b.Clone(); }
+  // big-endian numbers
+  public static byte[] a(int value, int size) { byte[] r = new byte[size]; a(value, r, 0, size); return r; }
+  public static void a(long value, System.Array dst, int offset, int size) {
+    for (int i = size - 1; i >= 0; i--) { ((byte[])dst)[offset + i] = (byte)value; value >>= 8; }
+  }
+  public static long f(byte[] b, int offset, int size) { long v = 0; for (int i = 0; i < size; i++) v = (v << 8) | b[offset + i]; return v; }
+  public static int e(byte[] b, int offset, int size) { return (int)f(b, offset, size); }
+  public static int g(byte[] b, int offset, int size) { return (int)f(b, offset, size); }
+  public static byte[] c(int value) { return a(value, 4); }
+  public static string a(int value) { return value.ToString("X"); }
+  // encodings: 1 base64, 6 MD5, 8 hex; other numbers are not in this build
+  public static byte[] e(byte[] b) { return L1.GetBytes(System.Convert.ToBase64String(b)); }
+  public static byte[] f(byte[] b) { using (var md5 = System.Security.Cryptography.MD5.Create()) return md5.ComputeHash(b); }
+  public static string a(int encoding, string s) { return b(a(encoding, d(s))); }
+  public static string b(int encoding, string s) { return b(b(encoding, d(s))); }
+  public static byte[] a(int encoding, byte[] b) {
+    switch (encoding) {
+      case 1: return e(b);
+      case 6: return f(b);
+      case 8: { var sb = new System.Text.StringBuilder(); foreach (byte x in b) sb.Append(x.ToString("x2")); return d(sb.ToString()); }
+    }
+    throw Missing.Code();
+  }
+  public static byte[] b(int encoding, byte[] b) {
+    switch (encoding) {
+      case 1: return System.Convert.FromBase64String(c(b));
+      case 8: { string h = c(b); byte[] r = new byte[h.Length / 2]; for (int i = 0; i < r.Length; i++) r[i] = System.Convert.ToByte(h.Substring(2 * i, 2), 16); return r; }
+    }
+    throw Missing.Code();
+  }
+  // percent-escapes the characters of chars in s
+  public static string d(string s, string chars) {
+    var sb = new System.Text.StringBuilder();
+    foreach (char ch in s) { if (chars.IndexOf(ch) >= 0 || ch == '%') sb.Append('%').Append(((int)ch).ToString("X2")); else sb.Append(ch); }
+    return sb.ToString();
+  }
 }
 internal partial class httpencoder_inStream {
   public int read() { return default; }
@@ -872,19 +917,20 @@ internal partial class ipw80fk_r {
 internal partial class ipw80d0 {
   public static int atom;
 }
-internal partial class ipw80dy {
-  public ipw80dy(global::nsoftware.core.j2cs.ipw80w p0, object p1, object p2, bool p3) { }
-  public int t(byte[] p0) { return default; }
-  public void b6() { }
+/// <summary>Part of a stream (joins the present BoundedInputStream).</summary>
+internal class ipw80dy : BoundedInputStream {
+  public ipw80dy(global::nsoftware.core.j2cs.ipw80w source, long offset, long length, bool closeSource) : base(source, offset, length, closeSource) { }
 }
 internal partial class ipw80cn_q {
 }
-internal partial class ipw80al {
-  public ipw80al(global::nsoftware.core.ProgressInputStream p0, object p1) { }
-  public byte[] e() { return default; }
-  public object d() { return default; }
-  public void a(global::nsoftware.core.ipw80fk_q p0) { }
-  public bool c() { return default; }
+/// <summary>Reads lines (up to a given end-of-line sequence) from a stream.</summary>
+internal class ipw80al {
+  public ipw80al(global::nsoftware.core.j2cs.ipw80w stream, byte[] eol) { }
+  public byte[] e() { throw Missing.Code(); }
+  public long d() { throw Missing.Code(); }
+  public void a(byte[] eol) { throw Missing.Code(); }
+  public void a(CharsetCodec charset) { throw Missing.Code(); }
+  public bool c() { throw Missing.Code(); }
 }
 internal partial class ipw80ch {
   public static string c;
@@ -977,12 +1023,6 @@ internal partial class ipw80o_a {
   public int Length;
 }
 internal partial class ipw80bb_b {
-}
-internal partial class ipw80co_m {
-  public int Length;
-}
-internal partial class ipw80co_i {
-  public int Length;
 }
 internal partial class ipw80fk_q_d {
   public int Length;

@@ -1,170 +1,147 @@
-// Stand-in for the library's missing internals.
-#pragma warning disable
+// Stand-in for the library's missing internals: the missing classes of its j2cs runtime (the
+// small Java-style library the engines are written against). Only the members the present code
+// calls. The vector joins the present ListBase, which holds the same logic under plain names.
+using System;
+using System.IO;
+
 namespace nsoftware.core.j2cs {
-internal partial class ipw80f {
-  public static string a(byte[] p0) { return default; }
-  public static byte[] a(string p0) { return default; }
-}
-internal partial class ipw80c {
-  public void Add(global::nsoftware.core.ipw80bs p0) { }
-  public int af() { return default; }
-  public void Clear() { }
-  public virtual object Clone() { return default; }
-  public void b(global::nsoftware.core.ipw80ck p0) { }
-  public object e(int p0) { return default; }
-  public void b(global::nsoftware.core.ipw80c7 p0) { }
-  public void d(int p0) { }
-  public object c(int p0) { return default; }
-  public void a(global::nsoftware.core.ipw80aw p0, int p1) { }
-  public void a(global::nsoftware.core.ipw80ck p0, int p1) { }
-  public void b(global::nsoftware.core.ipw80aw p0) { }
-  public void a(global::nsoftware.core.ipw80co p0, int p1) { }
-  public void Add(string p0) { }
-  public object ToArray(global::System.Type p0) { return default; }
-  public void b(string p0) { }
-  public void b(int p0) { }
-  public void Add(global::nsoftware.core.ipw80ef p0) { }
-  public void b(global::nsoftware.core.ipw80ef p0) { }
-  public void Add(global::nsoftware.core.ipw80co p0) { }
-  public bool ae() { return default; }
-  public object ad() { return default; }
-  public void Add(global::nsoftware.core.ipw80o p0) { }
-  public void a(global::nsoftware.core.ipw80ef p0, int p1) { }
-  public void bq(global::nsoftware.core.ipw80bs p0, int p1) { }
-  public void a(global::nsoftware.core.ipw80c4 p0, int p1) { }
-  public void a(global::nsoftware.core.ipw80dq p0, int p1) { }
-  public void Add(global::nsoftware.core.j2cs.ipw80u p0) { }
-  public void a(global::nsoftware.core.ipw80bp p0, int p1) { }
-  public void bp(int p0) { }
-  public int Count;
-  public void b(global::nsoftware.core.XmlElementNode p0) { }
-  public void b(global::nsoftware.core.ipw80am p0) { }
-  public int IndexOf(global::nsoftware.core.XmlElementNode p0) { return default; }
-  public void b(global::nsoftware.core.ipw80cy p0) { }
-  public void b(global::nsoftware.core.ipw80s p0) { }
-  public void a(global::nsoftware.core.XmlElementNode p0, int p1) { }
-  public void a(string p0, int p1) { }
-  public void bq(global::nsoftware.core.XmlElementNode p0, int p1) { }
-  public void bq(string p0, int p1) { }
-  public void a(global::nsoftware.core.ipw80ah p0, int p1) { }
-  public void Add(global::nsoftware.core.ipw80bp p0) { }
-  public void Add(global::nsoftware.core.ipw80ah p0) { }
-  public void Remove(global::nsoftware.core.ipw80o p0) { }
-}
-internal partial class Stream {
-}
-internal partial class ipw80a {
-  public int a() { return default; }
-  public void a(string p0) { }
-  public string b() { return default; }
-  public ipw80a(string p0) { }
-  public global::nsoftware.core.j2cs.ipw80a_a a(char p0) { return default; }
-  public void a(string p0, string p1, bool p2, long p3, string p4) { }
-  public void b(int p0) { }
-  public void a(char[] p0, int p1, int p2) { }
-  public ipw80a() { }
-  public global::nsoftware.core.ipw80a_a a(global::nsoftware.core.ipw80o_d p0) { return default; }
-}
-internal partial class ipw80j {
-  public ipw80j(string p0, string p1) { }
-  public string b() { return default; }
-  public int b(byte[] p0, int p1, int p2) { return default; }
-  public void a() { }
-  public void b(long p0) { }
-  public void a(long p0) { }
-  public void a(byte[] p0, int p1, int p2) { }
-  public void a(byte[] p0) { }
-}
-internal partial class ipw80n {
-  public ipw80n(int p0, int p1, string p2) { }
-  public ipw80n(int p0) { }
-  public void a(System.AsyncCallback p0, global::nsoftware.core.j2cs.ipw80n p1) { }
-  public void a(int p0) { }
-  public void a() { }
-  public global::System.Net.Sockets.Socket a(System.IAsyncResult p0) { return default; }
-}
-internal partial class ipw80p {
-  public ipw80p(string p0) { }
-  public void b6() { }
-  public void bb(byte[] p0) { }
-  public ipw80p(global::nsoftware.core.j2cs.ipw80t p0) { }
-  public ipw80p(string p0, bool p1) { }
-  public void bc(byte[] p0, int p1, int p2) { }
-}
-internal partial class ipw80k {
-}
-internal partial class ipw80t {
-  public ipw80t(string p0) { }
-  public long i() { return default; }
-  public static global::nsoftware.core.j2cs.ipw80t a(string p0) { return default; }
-  public string e() { return default; }
-  public bool f() { return default; }
-  public string[] a(global::nsoftware.core.ipw80c2 p0) { return default; }
-  public static global::nsoftware.core.j2cs.ipw80t a(string p0, string p1) { return default; }
-  public void d() { }
-  public string c() { return default; }
-  public static string a() { return default; }
-  public bool a(global::nsoftware.core.j2cs.ipw80t p0) { return default; }
-  public ipw80t(string p0, string p1) { }
-}
-internal partial class ipw80g {
-  public ipw80g(string p0, string p1) { }
-  public bool c() { return default; }
-  public string b() { return default; }
-  public ipw80g(string p0) { }
-  public string a(string p0) { return default; }
-  public ipw80g(global::nsoftware.core.ipw80ah_arm p0, string p1) { }
-}
-internal partial class ipw80q {
-  public static global::nsoftware.core.j2cs.ipw80q_a a(string p0) { return default; }
-}
-internal partial class ipw80d {
-}
-internal partial class ipw80b {
-  public static string a() { return default; }
-  public static void a(byte[] p0, int p1, byte[] p2, int p3, int p4) { }
-}
-internal partial class ipw80o {
-  public ipw80o(string p0) { }
-  public int t(byte[] p0) { return default; }
-  public void b6() { }
-}
-internal partial class StreamAdapter {
-  public static object Wrap(global::System.IO.Stream p0) { return default; }
-}
-internal partial class StreamWrapper {
-  public static object FromStream(global::System.IO.Stream p0) { return default; }
-  public static object CreateStreams(global::System.IO.Stream p0) { return default; }
-}
-internal partial class ByteText {
-  public static string ToText(object p0) { return default; }
-  public static byte[] ToBytes(string p0) { return default; }
-}
-internal partial class EncodingConverter {
-  public static string BytesToString(object p0) { return default; }
-}
-internal partial class StringBytes {
-  public static byte[] GetBytes(string p0) { return default; }
-  public static string GetString(byte[] p0) { return default; }
-}
-internal partial class StringUtil {
-  public static string B2S(byte[] p0) { return default; }
-  public static byte[] S2B(string p0) { return default; }
-}
-internal partial class TextCodec {
-  public static string Decode(byte[] p0) { return default; }
-  public static byte[] Encode(string p0) { return default; }
-}
-internal partial class StringUtilities {
-  public static string FromByteArray(object p0) { return default; }
-}
-internal partial class ipw80a_a {
-  public void a(object p0) { }
-}
-internal partial class ipw80g_b {
-}
-internal partial class ipw80q_a {
-}
-internal partial class ipw80a_b {
-}
+    /// <summary>Vector (ListBase under its obfuscated member names).</summary>
+    internal class ipw80c : ListBase {
+        public int af() { return Size(); }
+        public bool ae() { return IsEmpty(); }
+        public object ad() { return Peek(); }
+        public object c(int i) { return ElementAt(i); }
+        public object e(int i) { return ElementAt(i); }
+        public void b(object o) { Append(o); }
+        public void a(object o, int i) { SetAt(o, i); }
+        public void bq(object o, int i) { InsertAt(o, i); }
+        public void bp(int i) { RemoveItemAt(i); }
+        public void d(int size) { SetSize(size); }
+    }
+
+    /// <summary>String buffer.</summary>
+    internal class ipw80a {
+        readonly System.Text.StringBuilder sb;
+        public ipw80a() { sb = new System.Text.StringBuilder(); }
+        public ipw80a(string s) { sb = new System.Text.StringBuilder(s); }
+        public int a() { return sb.Length; }
+        public ipw80a a(string s) { sb.Append(s); return this; }
+        public ipw80a a(char c) { sb.Append(c); return this; }
+        public ipw80a a(char[] c, int offset, int count) { sb.Append(c, offset, count); return this; }
+        public char a(int index) { return sb[index]; }
+        public void b(int length) { sb.Length = length; }
+        public string b() { return sb.ToString(); }
+        public override string ToString() { return sb.ToString(); }
+    }
+
+    /// <summary>Text/bytes conversion, one byte per character.</summary>
+    internal static class ipw80f {
+        public static string a(byte[] b) { return b == null ? null : ipw80fa.b(b); }
+        public static byte[] a(string s) { return ipw80fa.d(s); }
+    }
+
+    /// <summary>System helpers: the clock in milliseconds and array copy.</summary>
+    internal static class ipw80b {
+        public static long a() { return DateTime.UtcNow.Ticks / TimeSpan.TicksPerMillisecond; }
+        public static void a(Array src, int srcIndex, Array dst, int dstIndex, int length) { Array.Copy(src, srcIndex, dst, dstIndex, length); }
+    }
+
+    /// <summary>File name.</summary>
+    internal class ipw80t {
+        readonly string path;
+        public ipw80t(string path) { this.path = path; }
+        public ipw80t(string dir, string name) { path = Path.Combine(dir, name); }
+        public static ipw80t a(string path) { return new ipw80t(path); }
+        public static ipw80t a(string prefix, string suffix) { return new ipw80t(Path.Combine(Path.GetTempPath(), prefix + Guid.NewGuid().ToString("N") + "." + suffix)); }
+        public static string a() { return Path.DirectorySeparatorChar.ToString(); }
+        public string e() { return path; }
+        public string c() { return Path.GetFileName(path); }
+        public bool f() { return File.Exists(path) || Directory.Exists(path); }
+        public long i() { return File.Exists(path) ? new FileInfo(path).Length : 0; }
+        public void d() { if (File.Exists(path)) File.Delete(path); }
+        public bool a(ipw80t to) { try { File.Move(path, to.path); return true; } catch (IOException) { return false; } }
+        public string[] a(ipw80k filter) {
+            if (!Directory.Exists(path)) return new string[0];
+            System.Collections.ArrayList names = new System.Collections.ArrayList();
+            foreach (string f in Directory.GetFiles(path)) if (filter == null || filter.a7(this, Path.GetFileName(f))) names.Add(Path.GetFileName(f));
+            return (string[])names.ToArray(typeof(string));
+        }
+    }
+    /// <summary>File name filter.</summary>
+    internal class ipw80k { public bool a7(ipw80t dir, string name) { return true; } }
+
+    /// <summary>File input stream.</summary>
+    internal class ipw80o : ipw80w {
+        public ipw80o(string file) : base(File.OpenRead(file)) { }
+        public ipw80o(byte[] data) : base(new MemoryStream(data)) { }
+    }
+    /// <summary>File output stream.</summary>
+    internal class ipw80p : ipw80w {
+        public ipw80p(string file) : this(file, false) { }
+        public ipw80p(string file, bool append) : base(new FileStream(file, append ? FileMode.Append : FileMode.Create)) { }
+        public ipw80p(ipw80t file) : this(file.e(), false) { }
+    }
+    /// <summary>Byte array input stream.</summary>
+    internal class ipw80e : ipw80w { public ipw80e(byte[] data) : base(new MemoryStream(data ?? new byte[0])) { } }
+    /// <summary>Byte array output stream.</summary>
+    internal class ipw80l : ipw80w {
+        public ipw80l() : base(new MemoryStream()) { }
+        public byte[] a() { return ((MemoryStream)ipw80w.a(this)).ToArray(); }
+    }
+    /// <summary>Random access file ("r" or "w").</summary>
+    internal class ipw80j {
+        readonly FileStream fs;
+        public ipw80j(string file, string mode) { fs = mode == "r" ? File.OpenRead(file) : new FileStream(file, FileMode.OpenOrCreate); }
+        public string b() {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder();
+            int c;
+            while ((c = fs.ReadByte()) != -1 && c != '\n') if (c != '\r') sb.Append((char)c);
+            return sb.ToString();
+        }
+        public int b(byte[] buf, int offset, int count) { return fs.Read(buf, offset, count); }
+        public void a() { fs.Close(); }
+        public void b(long length) { fs.SetLength(length); }
+        public void a(long position) { fs.Seek(position, SeekOrigin.Begin); }
+        public void a(byte[] buf, int offset, int count) { fs.Write(buf, offset, count); }
+        public void a(byte[] buf) { fs.Write(buf, 0, buf.Length); }
+    }
+
+    /// <summary>String tokenizer.</summary>
+    internal class ipw80g {
+        readonly string s; string delims; int pos;
+        public ipw80g(string s) : this(s, " \t\n\r\f") { }
+        public ipw80g(string s, string delims) { this.s = s ?? ""; this.delims = delims; }
+        void Skip() { while (pos < s.Length && delims.IndexOf(s[pos]) >= 0) pos++; }
+        public bool c() { Skip(); return pos < s.Length; }
+        public string b() {
+            Skip();
+            if (pos >= s.Length) throw new ipw80i();
+            int start = pos;
+            while (pos < s.Length && delims.IndexOf(s[pos]) < 0) pos++;
+            return s.Substring(start, pos - start);
+        }
+        public string a(string newDelims) { delims = newDelims; return b(); }
+    }
+
+    /// <summary>Host name lookup.</summary>
+    internal static class ipw80q {
+        public static System.Net.IPAddress a(string host) {
+            try { return System.Net.Dns.GetHostAddresses(host)[0]; }
+            catch (Exception e) { throw new ipw80d(e.Message); }
+        }
+    }
+    /// <summary>Unknown host / input-output error.</summary>
+    internal class ipw80d : Exception { public ipw80d(string message) : base(message) { } }
+    /// <summary>No more elements.</summary>
+    internal class ipw80i : Exception { }
+
+    /// <summary>Listening and accepting sockets of the daemon engines (not in this build).</summary>
+    internal class ipw80n {
+        public ipw80n(int port) { throw Missing.Code(); }
+        public ipw80n(int port, int backlog, string host) { throw Missing.Code(); }
+        public void a() { }
+        public void a(int timeout) { }
+        public void a(AsyncCallback callback, ipw80n state) { }
+        public System.Net.Sockets.Socket a(IAsyncResult result) { throw Missing.Code(); }
+    }
 }

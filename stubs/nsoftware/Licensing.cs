@@ -11,7 +11,6 @@ namespace nsoftware.core {
     internal static class ipw80d9 {
         // No development licence is installed, so no runtime key can be derived.
         internal static string a(int product, Type type, ref int level) { return null; }
-        internal static string a(int product, Type type, out int level) { level = 0; return null; }
         // Refuses: no runtime key is valid here.
         internal static void a(int product, Type type, string runtimeKey) {
             throw new BribeNexException("No valid runtime license for " + (type == null ? "this component" : type.Name) + ".");

@@ -1,149 +1,106 @@
-// Stand-in for the library's missing internals.
-#pragma warning disable
+// Stand-in for the library's missing internals: its Win32 interop layer (RAS dialing,
+// IP helper, ICMP, Winsock service lookup, kernel32 memory helpers). Only the members the
+// present code calls are declared; none of these Windows calls exists here, so each one
+// raises the library's system error (CSystemException). Structures carry only the fields read.
+using System;
+using nsoftware.core;
+
 namespace nsoftware.Sys.Internal.Private {
-internal partial class NetworkParameters {
-  public bool proxyEnabled;
-  public bool routingEnabled;
-  public string scopeId;
-  public string domainName;
-  public int nodeType;
-  public string dnsServer;
-  public string otherDNSServers;
-  public bool dnsEnabled;
-}
-internal partial class RasDialFunc {
-  public RasDialFunc(object p0) { }
-}
-internal enum RASCONNSTATE { RASCS_OpenPort, RASCS_PortOpened, RASCS_ConnectDevice, RASCS_DeviceConnected, RASCS_AllDevicesConnected, RASCS_Authenticate, RASCS_AuthNotify, RASCS_AuthRetry, RASCS_AuthCallback, RASCS_AuthChangePassword, RASCS_AuthProject, RASCS_AuthLinkSpeed, RASCS_AuthAck, RASCS_ReAuthenticate, RASCS_Authenticated, RASCS_PrepareForCallback, RASCS_WaitForModemReset, RASCS_WaitForCallback, RASCS_Projected, RASCS_StartAuthentication, RASCS_CallbackComplete, RASCS_LogonNetwork, RASCS_Interactive, RASCS_RetryAuthentication, RASCS_CallbackSetByCaller, RASCS_PasswordExpired, RASCS_Connected, RASCS_Disconnected }
-internal partial class RASENTRY {
-  public string szDeviceName;
-  public string szDeviceType;
-  public int ipaddrDns;
-  public int ipaddr;
-  public string szLocalPhoneNumber;
-  public int ipaddrWins;
-  public int dwfOptions;
-  public int dwfNetProtocols;
-  public int dwFramingProtocol;
-}
-internal partial class CICMPDLL {
-  public static System.IntPtr IcmpCreateFile() { return default; }
-  public static void IcmpCloseHandle(System.IntPtr p0) { }
-  public static int IcmpSendEcho(System.IntPtr p0, int p1, byte[] p2, short p3, ref global::nsoftware.Sys.Internal.Private.ip_option_information p4, System.IntPtr p5, int p6, int p7) { return default; }
-}
-internal partial class CSystem {
-  public static string FormatLastError() { return default; }
-  public static System.IntPtr AllocHLocal(int p0) { return default; }
-  public static void ClearLastError() { }
-  public static int GetLastError() { return default; }
-  public static void FreeHLocal(ref System.IntPtr p0) { }
-  public static byte[] PtrToByteArray(object p0, int p1) { return default; }
-  public static string FormatMessage(int p0) { return default; }
-}
-internal partial class ip_option_information {
-  public byte Ttl;
-  public byte Tos;
-  public int Flags;
-  public int OptionsSize;
-  public System.IntPtr OptionsData;
-}
-internal partial class icmp_echo_reply {
-  public int Status;
-  public object Data;
-  public int DataSize;
-  public uint Address;
-}
-internal partial class RASAUTODIALENTRY {
-  public string szEntry;
-}
-internal partial class Ras {
-  public static int RasGetAutodialAddress(object p0, int p1, System.IntPtr p2, ref int p3, out int p4) { p4 = default; return default; }
-  public static int RasGetEntryProperties(string p0, string p1, System.IntPtr p2, ref int p3, int p4, int p5) { return default; }
-  public static void RasHangUp(System.IntPtr p0) { }
-  public static void RasGetConnectStatus(System.IntPtr p0, System.IntPtr p1) { }
-  public static int RasGetCredentials(string p0, string p1, System.IntPtr p2) { return default; }
-  public static int RasGetEntryDialParams(string p0, System.IntPtr p1, ref bool p2) { return default; }
-  public static int RasDial(System.IntPtr p0, string p1, System.IntPtr p2, int p3, System.Delegate p4, ref System.IntPtr p5) { return default; }
-  public static int RasDialDlg(string p0, string p1, string p2, ref global::nsoftware.Sys.Internal.Private.MY_RASDIALDLG p3) { return default; }
-  public static int RasSetEntryProperties(string p0, string p1, System.IntPtr p2, object p3, int p4, int p5) { return default; }
-  public static int RasSetEntryDialParams(string p0, System.IntPtr p1, bool p2) { return default; }
-  public static int RasDeleteEntry(string p0, string p1) { return default; }
-  public static int RasEnumEntries(object p0, string p1, System.IntPtr p2, ref int p3, out int p4) { p4 = default; return default; }
-  public static int RasEnumConnections(System.IntPtr p0, ref int p1, out int p2) { p2 = default; return default; }
-  public static int RasEnumDevices(System.IntPtr p0, ref int p1, out int p2) { p2 = default; return default; }
-}
-internal partial class RASCONNSTATUS {
-  public int dwError;
-  public global::nsoftware.Sys.Internal.Private.RASCONNSTATE RasConnState;
-  public string szDeviceName;
-  public string szDeviceType;
-}
-internal partial class RASDIALPARAMS {
-  public string szEntryName;
-  public string szUserName;
-  public string szPassword;
-  public string szDomain;
-  public string szPhoneNumber;
-  public string szCallbackNumber;
-}
-internal partial class RASCREDENTIALS {
-  public int dwMask;
-  public string szUserName;
-  public string szPassword;
-  public string szDomain;
-}
-internal partial class RASDIALEXTENSIONS {
-  public int dwfOptions;
-}
-internal partial class MY_RASDIALDLG {
-  public int dwSize;
-  public int dwError;
-}
-internal partial class RASENTRYNAME {
-  public string szEntryName;
-}
-internal partial class RASCONN {
-  public object hrasConn;
-  public string szEntryName;
-}
-internal partial class RASDEVINFO {
-  public string szDeviceName;
-  public string szDeviceType;
-}
-internal partial class CIPHlpAPI {
-  public static global::nsoftware.Sys.Internal.Private.NetworkParameters GetNetworkParams() { return default; }
-  public static void GetAdapterInfo(global::System.Collections.IList p0, bool p1) { }
-  public static string GetMacAddress(string p0) { return default; }
-}
-internal partial class TNetworkParameterNodeType {
-  public static int Broadcast;
-  public static int Hybrid;
-  public static int Mixed;
-  public static int POINTTOPOINT;
-}
-internal partial class TAdapterInfoType {
-  public static int Ethernet;
-  public static int Other;
-  public static int TokenRing;
-  public static int Fddi;
-  public static int Ppp;
-  public static int Loopback;
-  public static int Slip;
-}
-internal partial class AdapterInfo {
-}
-internal partial class FirewallData {
-}
-internal partial class ProxyData {
-}
-internal partial class servent {
-  public int port;
-  public object protocol;
-  public object name;
-}
-internal partial class Ws2_32 {
-  public static global::nsoftware.Sys.Internal.Private.servent GetServiceByName(string p0, string p1) { return default; }
-  public static string GetAliases(global::nsoftware.Sys.Internal.Private.servent p0) { return default; }
-  public static global::nsoftware.Sys.Internal.Private.servent GetServiceByPort(int p0, string p1) { return default; }
-}
+    internal static class Unavailable {
+        internal static CSystemException Call(string api) { return new CSystemException(-1, api + " is not available in this build."); }
+    }
+
+    // RAS structures: passed to the RAS calls as pointers through StructBase.
+    internal class StructBase {
+        public int dwSize;
+        public static explicit operator IntPtr(StructBase s) { throw Unavailable.Call("Marshal.StructureToPtr"); }
+    }
+    internal class RASENTRY : StructBase {
+        public string szDeviceName, szDeviceType, szLocalPhoneNumber;
+        public int ipaddrDns, ipaddr, ipaddrWins, dwfOptions, dwfNetProtocols, dwFramingProtocol;
+    }
+    internal class RASAUTODIALENTRY : StructBase { public string szEntry; }
+    internal class RASCONNSTATUS : StructBase {
+        public int dwError; public RASCONNSTATE RasConnState; public string szDeviceName, szDeviceType;
+    }
+    internal class RASDIALPARAMS : StructBase {
+        public string szEntryName, szUserName, szPassword, szDomain, szPhoneNumber, szCallbackNumber;
+    }
+    internal class RASCREDENTIALS : StructBase { public int dwMask; public string szUserName, szPassword, szDomain; }
+    internal class RASDIALEXTENSIONS : StructBase { public int dwfOptions; }
+    internal class RASENTRYNAME : StructBase { public string szEntryName; }
+    internal class RASCONN : StructBase { public IntPtr hrasConn; public string szEntryName; }
+    internal class RASDEVINFO : StructBase { public string szDeviceName, szDeviceType; }
+    internal struct MY_RASDIALDLG { public int dwSize, dwError; }
+    // Connection states as the RAS API numbers them.
+    internal enum RASCONNSTATE {
+        RASCS_OpenPort, RASCS_PortOpened, RASCS_ConnectDevice, RASCS_DeviceConnected, RASCS_AllDevicesConnected,
+        RASCS_Authenticate, RASCS_AuthNotify, RASCS_AuthRetry, RASCS_AuthCallback, RASCS_AuthChangePassword,
+        RASCS_AuthProject, RASCS_AuthLinkSpeed, RASCS_AuthAck, RASCS_ReAuthenticate, RASCS_Authenticated,
+        RASCS_PrepareForCallback, RASCS_WaitForModemReset, RASCS_WaitForCallback, RASCS_Projected,
+        RASCS_StartAuthentication, RASCS_CallbackComplete, RASCS_LogonNetwork,
+        RASCS_Interactive = 0x1000, RASCS_RetryAuthentication, RASCS_CallbackSetByCaller, RASCS_PasswordExpired,
+        RASCS_Connected = 0x2000, RASCS_Disconnected
+    }
+    internal delegate void RasDialFunc(int uMsg, int dwProcess, int hwndProcess);
+
+    internal static class Ras {
+        public static int RasGetAutodialAddress(string a, int r, IntPtr e, ref int size, out int count) { throw Unavailable.Call("RasGetAutodialAddress"); }
+        public static int RasGetEntryProperties(string book, string entry, IntPtr e, ref int size, int dev, int devSize) { throw Unavailable.Call("RasGetEntryProperties"); }
+        public static int RasSetEntryProperties(string book, string entry, IntPtr e, int size, int dev, int devSize) { throw Unavailable.Call("RasSetEntryProperties"); }
+        public static int RasHangUp(IntPtr conn) { throw Unavailable.Call("RasHangUp"); }
+        public static int RasGetConnectStatus(IntPtr conn, IntPtr status) { throw Unavailable.Call("RasGetConnectStatus"); }
+        public static int RasGetCredentials(string book, string entry, IntPtr creds) { throw Unavailable.Call("RasGetCredentials"); }
+        public static int RasGetEntryDialParams(string book, IntPtr p, ref bool password) { throw Unavailable.Call("RasGetEntryDialParams"); }
+        public static int RasSetEntryDialParams(string book, IntPtr p, bool removePassword) { throw Unavailable.Call("RasSetEntryDialParams"); }
+        public static int RasDial(IntPtr ext, string book, IntPtr p, int notifierType, Delegate notifier, ref IntPtr conn) { throw Unavailable.Call("RasDial"); }
+        public static int RasDialDlg(string book, string entry, string number, ref MY_RASDIALDLG dlg) { throw Unavailable.Call("RasDialDlg"); }
+        public static int RasDeleteEntry(string book, string entry) { throw Unavailable.Call("RasDeleteEntry"); }
+        public static int RasEnumEntries(string r, string book, IntPtr buf, ref int size, out int count) { throw Unavailable.Call("RasEnumEntries"); }
+        public static int RasEnumConnections(IntPtr buf, ref int size, out int count) { throw Unavailable.Call("RasEnumConnections"); }
+        public static int RasEnumDevices(IntPtr buf, ref int size, out int count) { throw Unavailable.Call("RasEnumDevices"); }
+    }
+
+    internal static class CSystem {
+        public static IntPtr AllocHLocal(int size) { throw Unavailable.Call("LocalAlloc"); }
+        public static void FreeHLocal(ref IntPtr p) { throw Unavailable.Call("LocalFree"); }
+        public static void ClearLastError() { }
+        public static int GetLastError() { return 0; }
+        public static string FormatLastError() { return FormatMessage(GetLastError()); }
+        public static string FormatMessage(int code) { return "System error " + code + "."; }
+        public static byte[] PtrToByteArray(IntPtr p, int size) { throw Unavailable.Call("PtrToByteArray"); }
+    }
+
+    // ICMP (icmp.dll).
+    internal struct ip_option_information { public byte Ttl, Tos; public int Flags, OptionsSize; public IntPtr OptionsData; }
+    internal struct icmp_echo_reply { public uint Address; public int Status, DataSize; public IntPtr Data; }
+    internal static class CICMPDLL {
+        public static IntPtr IcmpCreateFile() { throw Unavailable.Call("IcmpCreateFile"); }
+        public static bool IcmpCloseHandle(IntPtr h) { throw Unavailable.Call("IcmpCloseHandle"); }
+        public static int IcmpSendEcho(IntPtr h, int address, byte[] data, short size, ref ip_option_information info, IntPtr reply, int replySize, int timeout) { throw Unavailable.Call("IcmpSendEcho"); }
+    }
+
+    // IP helper (iphlpapi.dll).
+    internal class NetworkParameters {
+        public bool proxyEnabled, routingEnabled, dnsEnabled;
+        public string scopeId, domainName, dnsServer, otherDNSServers;
+        public int nodeType;
+    }
+    // Node types and adapter types as the IP helper API numbers them.
+    internal enum TNetworkParameterNodeType { Broadcast = 1, POINTTOPOINT = 2, Mixed = 4, Hybrid = 8 }
+    internal enum TAdapterInfoType { Other = 1, Ethernet = 6, TokenRing = 9, Fddi = 15, Ppp = 23, Loopback = 24, Slip = 28 }
+    internal class AdapterInfo { }
+    internal static class CIPHlpAPI {
+        public static NetworkParameters GetNetworkParams() { throw Unavailable.Call("GetNetworkParams"); }
+        public static void GetAdapterInfo(System.Collections.IList list, bool oldApi) { throw Unavailable.Call("GetAdaptersInfo"); }
+        public static string GetMacAddress(string address) { throw Unavailable.Call("SendARP"); }
+    }
+
+    // Winsock service database (ws2_32.dll).
+    internal class servent { public int port; public string name, protocol; }
+    internal static class Ws2_32 {
+        public static servent GetServiceByName(string name, string protocol) { throw Unavailable.Call("getservbyname"); }
+        public static servent GetServiceByPort(int port, string protocol) { throw Unavailable.Call("getservbyport"); }
+        public static string GetAliases(servent entry) { throw Unavailable.Call("getservbyname"); }
+    }
 }

@@ -13,7 +13,7 @@ public class Netdial : System.Web.UI.Control, ipw80cs
 {
   #region Runtime License
   private static readonly object licenseManagerLock = new object();
-  internal ipw80cp obj;
+  internal NetdialCore obj;
   private string rtk;
   private License lob;
 
@@ -67,7 +67,7 @@ public class Netdial : System.Web.UI.Control, ipw80cs
     {
       // The core object receives this instance twice, and the events raised through the explicit
       // ipw80cs methods below come back here.
-      obj = new ipw80cp(this, this);
+      obj = new NetdialCore(this, this);
       // Every setting starts empty, except the one set to 60, which matches the DefaultValue of
       // Timeout. An ipw80dh thrown during this setup is swallowed, leaving the component with
       // whatever was set before the failure.

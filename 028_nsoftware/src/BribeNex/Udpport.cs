@@ -121,7 +121,7 @@ using nsoftware.BribeNex;
 				try
 				{
 					int status = 0;
-					rtk = ipw80d9.a(13,typeof(Udpport),out status);
+					rtk = ipw80d9.a(13,typeof(Udpport),ref status);
 				}
 				catch(System.Exception eee2997)
 				{
@@ -612,7 +612,7 @@ public delegate void OnReadyToSendHandler(object sender, UdpportReadyToSendEvent
 				try {
 					// A failure to derive the key is ignored, so tmp stays null and nothing is
 					// saved.
-					tmp = ipw80d9.a(13, type, out status);
+					tmp = ipw80d9.a(13, type, ref status);
 				}
 				catch (Exception) {}
 				if (tmp != null) context.SetSavedLicenseKey(type, tmp);

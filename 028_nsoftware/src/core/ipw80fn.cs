@@ -326,7 +326,7 @@ namespace nsoftware.core
 						break;
 					
 					
-					case 2:  source = new ipw80e(messageData); break;
+					case 2:  source = new j2cs.ipw80e(messageData); break;
 					
 					// The remaining byte count is captured so that the finally block can return
 					// the caller's stream to the position it had on entry.
@@ -359,7 +359,7 @@ namespace nsoftware.core
 				}
 				else
 				{
-					coder.zz = new ipw80l();
+					coder.zz = new j2cs.ipw80l();
 				}
 				
 				try
@@ -392,7 +392,7 @@ namespace nsoftware.core
 				}
 				else
 				{
-					part.oh = ((ipw80l) coder.zz).a();
+					part.oh = ((j2cs.ipw80l) coder.zz).a();
 				}
 			}
 			finally
@@ -923,7 +923,7 @@ namespace nsoftware.core
 				}
 				else
 				{
-					source = new ipw80e(part.oh);
+					source = new j2cs.ipw80e(part.oh);
 				}
 
 				int size = part.k();
@@ -1079,7 +1079,7 @@ namespace nsoftware.core
 								headerBytes = ipw80fa.a(t(), base.q.d());
 							else
 								headerBytes = ipw80fa.d(t());
-							input = new ipw80e(message.oh);
+							input = new j2cs.ipw80e(message.oh);
 							u();
 							message.oh = messageData;
 							this.a(input, (long) messageData.Length);
@@ -1103,9 +1103,9 @@ namespace nsoftware.core
 							break;
 						// Encode to string
 						case 4:
-							output = new ipw80l();
+							output = new j2cs.ipw80l();
 							WriteMessage(output);
-							message.oh = ((ipw80l) output).a();
+							message.oh = ((j2cs.ipw80l) output).a();
 							break;
 						// Encode to stream
 						case 7:
