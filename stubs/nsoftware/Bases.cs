@@ -13,7 +13,7 @@ using nsoftware.core.j2cs;
 
 namespace nsoftware.core {
     internal static class Missing {
-        internal static ipw80dh Code() { return new ipw80dh(-1, "This part of the library is not included in this build."); }
+        internal static LibraryError Code() { return new LibraryError(-1, "This part of the library is not included in this build."); }
     }
 
     internal class ipw80fk {
@@ -48,19 +48,20 @@ namespace nsoftware.core {
         internal int timeout;
         internal bool e;   // set while the engine runs without events
         internal long f = 1000;
-        internal int d;    // nesting depth of the current operation
+        internal long d;   // nesting depth of the current operation
+        internal object g; // the thread the events are delivered on
 
         public ipw80cn(object owner) { Owner = owner; }
 
         public int da() { return timeout; }
         public virtual void aq(int value) {
-            if (value < 0) throw new ipw80dh(201, "Timeout must not be negative.");
+            if (value < 0) throw new LibraryError(201, "Timeout must not be negative.");
             timeout = value;
         }
         // Config: "name" reads a setting, "name=value" writes it.
         public string a2(string setting) { return cf(new ipw80an(setting)); }
         protected internal virtual string cf(ipw80an setting) {
-            throw new ipw80dh(201, "Unknown configuration setting: '" + setting.Name + "'.");
+            throw new LibraryError(201, "Unknown configuration setting: '" + setting.Name + "'.");
         }
         public virtual void ck(int code, string description) { }
         internal virtual void bu() { }
@@ -76,12 +77,14 @@ namespace nsoftware.core {
         public void ap(int seconds) { throw Missing.Code(); }
         public int de() { return 0; }
         public void bh(object syncRoot) { d(syncRoot); }
+        public void m(bool value) { throw Missing.Code(); }
         public void w(int value) { throw Missing.Code(); }
     }
 
     internal class ipw80cr : ipw80cn {
         internal string fr, ft = "", fu = "";
-        internal object fs, i;
+        internal object fs;
+        internal object i_;   // named i in the vendor code, which also has the method i (see ipw80r)
         internal ipw80ae ff = new ipw80ae();
         internal bool ac;
         internal int l, m;
@@ -90,7 +93,7 @@ namespace nsoftware.core {
         string remoteHost = "", localHost = "";
         int remotePort, localPort;
         byte[] eol = ipw80fk.l;
-        bool blocking = true, keepAlive, linger = true, inline;
+        bool blocking = true, keepAlive, linger = true, inline, acceptData = true;
 
         public ipw80cr(object owner, object events) : this(owner, null, events) { }
         public ipw80cr(object owner, Socket socket, object events) : base(owner) { Socket = socket; }
@@ -100,7 +103,7 @@ namespace nsoftware.core {
         public void a0(string host) { remoteHost = host ?? ""; }
         public int c2() { return remotePort; }
         public void v(int port) {
-            if (port < 0 || port > 65535) throw new ipw80dh(201, "Port out of range.");
+            if (port < 0 || port > 65535) throw new LibraryError(201, "Port out of range.");
             remotePort = port;
         }
         public virtual string z() { return localHost; }
@@ -112,14 +115,17 @@ namespace nsoftware.core {
         public byte[] ct() { return eol; }
         public void k(byte[] value) { eol = value ?? ipw80fk.b; }
         public void k(string value) { k(ipw80fa.d(value)); }
-        public bool cn() { return keepAlive; }
-        public void j(bool value) { keepAlive = value; }
-        public bool bw() { return linger; }
-        public void h(bool value) { linger = value; }
+        public bool cn() { return acceptData; }         // AcceptData
+        public void f(bool value) { acceptData = value; }
+        public bool bw() { return keepAlive; }          // KeepAlive
+        public void e(bool value) { keepAlive = value; }
+        public bool cx() { return linger; }             // Linger
+        public void j(bool value) { linger = value; }
         public bool cv() { return inline; }
-        public void e(bool value) { inline = value; }
+        public void h(bool value) { inline = value; }
         public bool cl() { return blocking; }
-        public void n(bool value) { blocking = value; }
+        // Named n in the vendor code, which also has the field n (see ipw80fp's constructor).
+        public void n_(bool value) { blocking = value; }
         public bool cu() { return Socket != null && Socket.Connected; }
         // Setting Connected: false closes the connection, true opens one (not in this build).
         public void d(bool connect) { if (connect) throw Missing.Code(); cm(); }
@@ -149,14 +155,34 @@ namespace nsoftware.core {
         // The socket layer (not in this build).
         public void cm() { if (Socket != null) { try { Socket.Close(); } catch (Exception) { } Socket = null; } }
         public void a(bool sendQuit, bool wait) { cm(); }
-        public void f(bool readLine) { throw Missing.Code(); }
         public void a(byte[] data, int offset, int length, int target) { throw Missing.Code(); }
         public void h(byte[] data) { throw Missing.Code(); }
         public void g(string line) { throw Missing.Code(); }
+        public void g(bool urgent) { throw Missing.Code(); }
+        public void i(byte[] data) { throw Missing.Code(); }
+        public void e(string command, string arguments, string eol) { throw Missing.Code(); }
         public void g(string line, object destination) { throw Missing.Code(); }
-        public void a(object source, ipw80p destination) { throw Missing.Code(); }
+        public void a(string text, ipw80w destination) { ((ipw80fp)this).Response(text, destination); }
+        public void b(string file, int target, int type, bool crlf, ipw80w destination) { ((ipw80fp)this).SendfileMethodname(file, target, type, crlf, destination); }
+        public byte[] a(byte[] challenge, string user, string password) { return ((ipw80fp)this).Digest(challenge, user, password); }
+        public void c(byte[] data, int offset, int length) { throw Missing.Code(); }
+        public void c(byte[] data) { throw Missing.Code(); }
+        public void a(byte[] data, int target, ipw80w destination) { ((ipw80fp)this).PreEncodedResponse(data, target, destination); }
         public void aw(string line) { throw Missing.Code(); }
         public void b(string host, int port) { throw Missing.Code(); }
+        public void f(byte[] data) { throw Missing.Code(); }
+        public void g(byte[] data) { throw Missing.Code(); }
+        public long cg() { throw Missing.Code(); }
+        public void ck() { throw Missing.Code(); }
+        // Bytes of the last send (Rexec's BytesSent).
+        internal int bytesSent;
+        public int cw() { return bytesSent; }
+        // The same operations of ipw80fp under the names other engines call them by.
+        public void b(string file, int target, int type, bool crlf) { ((ipw80fp)this).SendfileMethodname(file, target, type, crlf); }
+        public void a(byte[] data, byte[] extra) { ((ipw80fp)this).WriteData(data, extra); }
+        public void cc() { ((ipw80fp)this).closeOutputFile(); }
+        public byte[] a(string challenge, string user, string password) { return ((ipw80fp)this).Digest(ipw80fa.d(challenge), user, password); }
+        public string a(string scheme, string user, string password, string host, string challenge) { return ((ipw80fp)this).fwBase64Md5WithRealm(scheme, user, password, host, challenge); }
         public void b(byte[] data, int target) { throw Missing.Code(); }
         public void b(long count) { throw Missing.Code(); }
         public void w(Socket socket) { Socket = socket; }
@@ -171,12 +197,15 @@ namespace nsoftware.core {
 
     /// <summary>Read state of a connection: where received data goes and how it is split.</summary>
     internal class ReadState {
-        internal object vc;
+        internal FileSet vc;
         public void a(bool enabled) { }
         public void d(byte[] buffer) { }
         public void e(int mode) { }
         public void e(string mode) { }
     }
+
+    /// <summary>Files of a transfer and the counter used to name their parts.</summary>
+    internal class FileSet { internal string[] g; internal int aud; }
 
     /// <summary>Character set used to turn the connection's text into bytes and back.</summary>
     internal class CharsetCodec {
@@ -197,6 +226,10 @@ namespace nsoftware.core {
         public string d(string s) { return s; }
         // A header line "name value" folded at the given width.
         public string a(string name, string value, int width) { return name + value; }
+        public string a(string header, int width) { return header; }
+        public string b() { return name; }
+        // Takes the charset from a Content-Type value.
+        public void a(string contentType) { throw Missing.Code(); }
     }
 
     /// <summary>Builds and reads the binary packets (PDUs) of the SMPP engine.</summary>

@@ -1,62 +1,6 @@
 // Stand-in for the library's missing internals.
 #pragma warning disable
 namespace nsoftware.core {
-internal partial class ipw80eg {
-  public ipw80eg(object p0, object p1) { }
-  public void dl() { }
-  public void ag(global::nsoftware.core.ipw80dh p0) { }
-  public void d(bool p0) { }
-  public void e(bool p0) { }
-  public void p(string p0) { }
-  public string o(string p0) { return default; }
-  protected internal virtual void aj(char p0) { }
-  public virtual void ak() { }
-  public virtual void al(string p0, string p1, string p2, bool p3) { }
-  public virtual void am(string p0, string p1, string p2, bool p3) { }
-  public void r(string p0) { }
-  public void f(bool p0) { }
-  public void h(string p0) { }
-  public bool f(string p0) { return default; }
-  public global::nsoftware.core.j2cs.ipw80c t() { return default; }
-  public global::nsoftware.core.ipw80eg_ang ang;
-  public global::nsoftware.core.ipw80eg_at at() { return default; }
-  public string cf(global::nsoftware.core.ipw80an p0) { return default; }
-  public global::nsoftware.core.ipw80eg_ac ac() { return default; }
-  public global::nsoftware.core.ipw80ef b(int p0) { return default; }
-  public int ao() { return default; }
-  public global::nsoftware.core.j2cs.ipw80c aq() { return default; }
-  public string aj() { return default; }
-  public string s() { return default; }
-  public string aa() { return default; }
-  public string @as() { return default; }
-  public string ab() { return default; }
-  public void a(string p0, bool p1) { }
-  public void h(bool p0) { }
-  public void Dispose() { }
-  public object dj() { return default; }
-  public void ar() { }
-  public void l(string p0) { }
-  public string q() { return default; }
-  public string ag() { return default; }
-  public global::nsoftware.core.ipw80bb ani;
-  public void q(string p0) { }
-  public bool ap() { return default; }
-  public bool ah() { return default; }
-  public string v() { return default; }
-  public string al() { return default; }
-  public void g(string p0) { }
-  public string ad() { return default; }
-  public void k(string p0) { }
-  public bool an() { return default; }
-  public int u() { return default; }
-  public string a2(string p0) { return default; }
-  public void r() { }
-  public object anj;
-  public void a(string p0, bool p1, bool p2) { }
-  public void a1(global::nsoftware.core.ipw80cr_dk p0) { }
-  public void a(char[] p0, int p1, int p2) { }
-  public void i(bool p0) { }
-}
 internal partial class ipw80by : ipw80cn {
   public ipw80by(object owner, object events) : base(owner) { }
   public void a(byte[] p0) { }
@@ -150,10 +94,10 @@ internal partial class WebdavCore {
   public void set_Firewall(global::nsoftware.core.ipw80ae p0) { }
   public global::nsoftware.core.j2cs.ipw80c get_Namespaces() { return default; }
   public global::nsoftware.core.j2cs.ipw80c get_ParsedHeaders() { return default; }
-  public object get_Properties() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c get_Properties() { return default; }
   public global::nsoftware.core.ProxyCore get_Proxy() { return default; }
   public void set_Proxy(object p0) { }
-  public object get_Resources() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c get_Resources() { return default; }
   public string get_Accept() { return default; }
   public int get_AuthScheme() { return default; }
   public bool get_Connected() { return default; }
@@ -223,10 +167,10 @@ internal partial class Cimap {
   public void setSyncRoot(object p0) { }
   public global::nsoftware.core.FirewallBase getFirewall() { return default; }
   public void setFirewall(global::nsoftware.core.ipw80ae p0) { }
-  public object getMailboxList() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c getMailboxList() { return default; }
   public global::nsoftware.core.j2cs.ipw80c getMessageHeaders() { return default; }
-  public object getMessageInfo() { return default; }
-  public object getMessageParts() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c getMessageInfo() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c getMessageParts() { return default; }
   public global::nsoftware.core.j2cs.ipw80c getMessageRecipients() { return default; }
   public int getAuthMechanism() { return default; }
   public bool getAutoDecodeParts() { return default; }
@@ -325,7 +269,7 @@ internal partial class DaemonCore {
   public void Dispose() { }
   public object target;
   public void FireError(global::nsoftware.core.BribeNexAsyncException p0) { }
-  public object get_Connections() { return default; }
+  public System.Collections.IDictionary get_Connections() { return default; }
   public int get_ConnectionBacklog() { return default; }
   public void set_ConnectionBacklog(int p0) { }
   public byte[] get_DefaultEOLB() { return default; }
@@ -347,8 +291,8 @@ internal partial class DaemonCore {
   public void SendLine(string p0, string p1) { }
   public void Shutdown() { }
 }
-internal partial class ipw80ed {
-  public ipw80ed(global::nsoftware.BribeNex.Ping p0, global::nsoftware.BribeNex.Ping p1) { }
+internal partial class ipw80ed : ipw80eb {
+  public ipw80ed(object owner, object events) : base(owner) { }
   public void b(int p0) { }
   public void f(string p0) { }
   public void aq(int p0) { }
@@ -376,8 +320,8 @@ internal partial class ipw80ed {
   public void a(string p0) { }
   public void a(string p0, string p1) { }
 }
-internal partial class ipw80c5 {
-  public ipw80c5(global::nsoftware.BribeNex.Ldap p0, global::nsoftware.BribeNex.Ldap p1) { }
+internal partial class ipw80c5 : ipw80cr {
+  public ipw80c5(object owner, object events) : base(owner, events) { }
   public void i(string p0) { }
   public void f(int p0) { }
   public void q(int p0) { }
@@ -391,10 +335,10 @@ internal partial class ipw80c5 {
   public void Dispose() { }
   public object dj() { return default; }
   public void ag(global::nsoftware.core.ipw80dh p0) { }
-  public object ac() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c ac() { return default; }
   public global::nsoftware.core.ipw80ae cz() { return default; }
   public void a(global::nsoftware.core.ipw80ae p0) { }
-  public object r() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c r() { return default; }
   public bool cn() { return default; }
   public void f(bool p0) { }
   public bool cu() { return default; }
@@ -450,18 +394,18 @@ internal partial class RssEngine {
   public string Cpassword;
   public int RSSVersion;
   public int Ctimeout;
-  public int CmaxTransferredDataSize;
+  public long CmaxTransferredDataSize;
   public string Cuser;
   public void Dispose() { }
   public object syncRoot;
   public void handleException(global::nsoftware.core.CoreException p0) { }
   public global::nsoftware.core.RSSChannelData rssChannel;
-  public object cookies;
-  public global::nsoftware.Sys.Internal.Private.FirewallData firewall;
-  public object rssItems;
-  public object namespaces;
-  public object parsedHeaders;
-  public global::nsoftware.Sys.Internal.Private.ProxyData proxy;
+  public global::nsoftware.core.j2cs.ipw80c cookies;
+  public global::nsoftware.core.FirewallData firewall;
+  public global::nsoftware.core.j2cs.ipw80c rssItems;
+  public global::nsoftware.core.j2cs.ipw80c namespaces;
+  public global::nsoftware.core.j2cs.ipw80c parsedHeaders;
+  public global::nsoftware.core.ProxyData proxy;
   public bool Cconnected;
   public bool Cidle;
   public string CifModifiedSince;
@@ -498,7 +442,7 @@ internal partial class ipw80i {
   public object dj() { return default; }
   public void d(object p0) { }
   public void ag(global::nsoftware.core.ipw80dh p0) { }
-  public object e() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c e() { return default; }
   public int g() { return default; }
   public int f() { return default; }
   public bool d() { return default; }
@@ -514,8 +458,8 @@ internal partial class ipw80i {
   public void a(string p0) { }
   public ipw80i() { }
 }
-internal partial class ipw80et {
-  public ipw80et(global::nsoftware.BribeNex.Webform p0, global::nsoftware.BribeNex.Webform p1) { }
+internal partial class ipw80et : ipw80t {
+  public ipw80et(object owner, object events) : base(owner, events) { }
   public void ab(string p0) { }
   public void n(int p0) { }
   public void c(int p0) { }
@@ -531,7 +475,7 @@ internal partial class ipw80et {
   public global::nsoftware.core.j2cs.ipw80c bq() { return default; }
   public global::nsoftware.core.ipw80ae cz() { return default; }
   public void a(global::nsoftware.core.ipw80ae p0) { }
-  public object c() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c c() { return default; }
   public global::nsoftware.core.j2cs.ipw80c a2() { return default; }
   public global::nsoftware.core.ipw80de bh() { return default; }
   public string bb() { return default; }
@@ -609,7 +553,7 @@ internal partial class SoapCore {
   public global::nsoftware.core.FirewallCore GetFirewall() { return default; }
   public void SetFirewall(global::nsoftware.core.ipw80ae p0) { }
   public global::nsoftware.core.j2cs.ipw80c GetNamespaces() { return default; }
-  public object GetParams() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c GetParams() { return default; }
   public global::nsoftware.core.j2cs.ipw80c GetParsedHeaders() { return default; }
   public global::nsoftware.core.ProxyCore GetProxy() { return default; }
   public void SetProxy(object p0) { }
@@ -752,7 +696,7 @@ internal partial class MimeCore {
   public object GetSyncRoot() { return default; }
   public void SetEventError(global::nsoftware.core.BribeNexCoreException p0) { }
   public global::nsoftware.core.j2cs.ipw80c GetMessageHeaders() { return default; }
-  public object GetParts() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c GetParts() { return default; }
   public string GetBoundary() { return default; }
   public string GetContentType() { return default; }
   public string GetContentTypeAttr() { return default; }
@@ -784,8 +728,8 @@ internal partial class NetclockCore {
   public void GetTime() { }
   public void Interrupt() { }
 }
-internal partial class ipw80ez {
-  public ipw80ez(global::nsoftware.BribeNex.Webupload p0, global::nsoftware.BribeNex.Webupload p1) { }
+internal partial class ipw80ez : ipw80t {
+  public ipw80ez(object owner, object events) : base(owner, events) { }
   public void ab(string p0) { }
   public void n(int p0) { }
   public void o(int p0) { }
@@ -798,13 +742,13 @@ internal partial class ipw80ez {
   public void ag(global::nsoftware.core.ipw80dh p0) { }
   public object dj() { return default; }
   public global::nsoftware.core.j2cs.ipw80c bq() { return default; }
-  public object d() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c d() { return default; }
   public global::nsoftware.core.ipw80ae cz() { return default; }
   public void a(global::nsoftware.core.ipw80ae p0) { }
   public void f(string p0, string p1) { }
   public void a(string p0, string p1) { }
   public void b(string p0, string p1) { }
-  public object b() { return default; }
+  public global::nsoftware.core.j2cs.ipw80c b() { return default; }
   public string a2(string p0) { return default; }
   public void c9() { }
   public global::nsoftware.core.j2cs.ipw80c a2() { return default; }
@@ -837,85 +781,6 @@ internal partial class ipw80ez {
   public string a7() { return default; }
   public string bs() { return default; }
   public string bm() { return default; }
-}
-internal partial class SmtpEngine {
-  public SmtpEngine(global::nsoftware.BribeNex.Smtp p0, global::nsoftware.BribeNex.Smtp p1) { }
-  public void SetAuthMechanism(int p0) { }
-  public void SetBCc(string p0) { }
-  public void InternalSetCc(string p0) { }
-  public void SetDeliveryNotificationTo(string p0) { }
-  public void InternalSetFrom(string p0) { }
-  public void InternalSetImportance(int p0) { }
-  public void SetMailServer(string p0) { }
-  public void InternalSetMessageText(string p0) { }
-  public void InternalSetPriority(int p0) { }
-  public void SetReadReceiptTo(string p0) { }
-  public void InternalSetReplyTo(string p0) { }
-  public void SetReturnPath(string p0) { }
-  public void InternalSetSendTo(string p0) { }
-  public void InternalSetSensitivity(int p0) { }
-  public void SetSubject(string p0) { }
-  public void InternalSetTimeout(int p0) { }
-  public void Dispose() { }
-  public object GetSyncRoot() { return default; }
-  public void SetLastError(global::nsoftware.core.CoreException p0) { }
-  public global::nsoftware.core.CoreFirewall GetFirewall() { return default; }
-  public void SetFirewall(global::nsoftware.core.ipw80ae p0) { }
-  public global::nsoftware.core.j2cs.ipw80c CreateSmtpMessageHeadersList() { return default; }
-  public global::nsoftware.core.j2cs.ipw80c CreateSmtpMessageRecipientsList() { return default; }
-  public bool IsAllowExtensions() { return default; }
-  public void InternalSetAllowExtensions(bool p0) { }
-  public int GetAuthMechanism() { return default; }
-  public string GetBCc() { return default; }
-  public string GetCc() { return default; }
-  public void SetCommand(string p0) { }
-  public bool IsConnected() { return default; }
-  public void InternalSetConnected(bool p0) { }
-  public string GetDeliveryNotificationTo() { return default; }
-  public string GetFrom() { return default; }
-  public bool GetIdle() { return default; }
-  public int GetImportance() { return default; }
-  public string GetLastReply() { return default; }
-  public string GetLocalHost() { return default; }
-  public void SetLocalHost(string p0) { }
-  public int IsMailPort() { return default; }
-  public void InternalSetMailPort(int p0) { }
-  public string GetMailServer() { return default; }
-  public string GetMessageDate() { return default; }
-  public void SetMessageDate(string p0) { }
-  public string GetMessageHeadersString() { return default; }
-  public string GetMessageId() { return default; }
-  public void SetMessageId(string p0) { }
-  public string GetMessageText() { return default; }
-  public string GetOtherHeaders() { return default; }
-  public void SetOtherHeaders(string p0) { }
-  public string GetPassword() { return default; }
-  public void SetPassword(string p0) { }
-  public int GetPriority() { return default; }
-  public string GetReadReceiptTo() { return default; }
-  public string GetReplyTo() { return default; }
-  public string GetReturnPath() { return default; }
-  public string GetSendTo() { return default; }
-  public int GetSensitivity() { return default; }
-  public string GetSubject() { return default; }
-  public int GetTimeout() { return default; }
-  public string GetUser() { return default; }
-  public void SetUser(string p0) { }
-  public string Config(string p0) { return default; }
-  public void Connect() { }
-  public void Disconnect() { }
-  public void DoEvents() { }
-  public void Expand(string p0) { }
-  public void Interrupt() { }
-  public void ProcessQueue(string p0) { }
-  public string Queue(string p0) { return default; }
-  public void ResetHeaders() { }
-  public void Send() { }
-  public void SendToTerminalAndEmail() { }
-  public void SendToTerminalOnly() { }
-  public void SendToTerminalOrEmail() { }
-  public void SetMessageStream(object p0) { }
-  public void Verify(string p0) { }
 }
 internal partial class Nntp {
   public string RuntimeLicense;
@@ -958,9 +823,9 @@ internal partial class Xmpp {
   public void SubscribeTo(string p0) { }
   public void Unregister() { }
   public void UnsubscribeTo(string p0) { }
-  public object Buddies;
+  public global::nsoftware.core.j2cs.ipw80c Buddies;
   public global::nsoftware.mibeno.Firewall Firewall;
-  public object UserInfo;
+  public System.Collections.IDictionary UserInfo;
   public bool Connected;
   public string LocalHost;
   public string MessageHTML;

@@ -17,39 +17,49 @@ namespace nsoftware.BribeNex {
 }
 
 namespace nsoftware.core {
-    // Other names of ipw80dh (code, description, inner exception) used by some components.
-    internal class CoreException : ipw80dh {
-        public CoreException(int code, string description) : base(code, description) { }
-        public CoreException(Exception inner, int code, string description) : base(inner, code, description) { }
-    }
-    internal class ComponentException : CoreException {
+    // Other names of the internal error class ipw80dh. In the vendor code they are one class;
+    // here they form one chain below ipw80dh, so that every conversion the components make
+    // between them is legal and an error raised by these stand-ins (Missing.Code, the
+    // most derived class) is caught by every catch clause the components use.
+    internal class ComponentException : ipw80dh {
         public ComponentException(int code, string description) : base(code, description) { }
         public ComponentException(Exception inner, int code, string description) : base(inner, code, description) { }
     }
-    internal class BribeNexCoreException : CoreException {
+    internal class BribeNexCoreException : ComponentException {
         public BribeNexCoreException(int code, string description) : base(code, description) { }
         public BribeNexCoreException(Exception inner, int code, string description) : base(inner, code, description) { }
+    }
+    internal class CoreException : BribeNexCoreException {
+        public CoreException(int code, string description) : base(code, description) { }
+        public CoreException(Exception inner, int code, string description) : base(inner, code, description) { }
     }
     internal class BribeNexW80Exception : CoreException {
         public BribeNexW80Exception(int code, string description) : base(code, description) { }
         public BribeNexW80Exception(Exception inner, int code, string description) : base(inner, code, description) { }
     }
-    internal class BribeNexAsyncException : CoreException {
+    internal class BribeNexAsyncException : BribeNexW80Exception {
         public BribeNexAsyncException(int code, string description) : base(code, description) { }
         public BribeNexAsyncException(Exception inner, int code, string description) : base(inner, code, description) { }
     }
 }
 
 namespace nsoftware.mibeno {
-    internal class MibeNoException : nsoftware.core.CoreException {
+    internal class MibeNoException : nsoftware.core.BribeNexAsyncException {
         public MibeNoException(int code, string description) : base(code, description) { }
         public MibeNoException(Exception inner, int code, string description) : base(inner, code, description) { }
     }
 }
 
 namespace nsoftware.Sys.Internal.Private {
-    internal class CSystemException : nsoftware.core.CoreException {
+    internal class CSystemException : nsoftware.mibeno.MibeNoException {
         public CSystemException(int code, string description) : base(code, description) { }
+    }
+}
+
+namespace nsoftware.core {
+    /// <summary>The error the stand-ins raise: the most derived of the names above.</summary>
+    internal class LibraryError : nsoftware.Sys.Internal.Private.CSystemException {
+        public LibraryError(int code, string description) : base(code, description) { }
     }
 }
 

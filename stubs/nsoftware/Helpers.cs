@@ -3,22 +3,24 @@
 namespace nsoftware.core {
 // Other name of the j2cs string buffer, as the core files name it.
 internal class ipw80a : j2cs.ipw80a { public ipw80a() { } public ipw80a(string s) : base(s) { } }
-internal partial class ipw80de {
-  public static bool c() { return default; }
-  public static string b() { return default; }
-  public void a(object p0) { }
-  public bool h() { return default; }
-  public global::nsoftware.core.ipw80de_d d() { return default; }
-  public int j() { return default; }
-  public int g() { return default; }
-  public global::nsoftware.core.ipw80de_f f() { return default; }
-  public int k() { return default; }
-  public void d(string p0) { }
-  public void b(string p0) { }
-  public string aee;
-  public global::nsoftware.core.ipw80de_e e() { return default; }
-  public global::nsoftware.core.ipw80de_i i() { return default; }
-  public void c(object p0) { }
+/// <summary>Proxy settings record (ProxyServer, ProxyPort, ProxyUser, ProxyPassword, ProxyAuthScheme...).</summary>
+internal class ipw80de : System.ICloneable {
+  string server = "", user = "", password = "", authorization = "";
+  int port, authScheme, ssl; bool autoDetect;
+  internal string aee = "";  // Proxy-Authorization value built for the current request
+  public string d() { return server; }        public void a(string v) { server = v ?? ""; }
+  public int g() { return port; }             public void a(int v) { port = v; }
+  public string e() { return user; }          public void d(string v) { user = v ?? ""; }
+  public string i() { return password; }      public void b(string v) { password = v ?? ""; }
+  public string f() { return authorization; } public void c(string v) { authorization = v ?? ""; }
+  public int k() { return authScheme; }       public void b(int v) { authScheme = v; }
+  public bool h() { return autoDetect; }      public void a(bool v) { autoDetect = v; }
+  public int j() { return ssl; }              public void c(int v) { ssl = v; }
+  public object Clone() { return MemberwiseClone(); }
+  // The proxy configured for the machine (Internet settings in the registry), through ipw80b2.
+  const string Settings = @"Software\Microsoft\Windows\CurrentVersion\Internet Settings";
+  public static bool c() { return new ipw80b2().a(Settings, "ProxyEnable") == "1"; }
+  public static string b() { return new ipw80b2().a(Settings, "ProxyServer"); }
 }
 internal partial class ipw80ck {
   public string f() { return default; }
@@ -57,29 +59,42 @@ internal class ipw80an {
   }
   public bool d() { string v = Value.Trim(); return v == "1" || v.Equals("true", System.StringComparison.OrdinalIgnoreCase); }
 }
-internal partial class ipw80a6 {
-  public void c() { }
-  public global::nsoftware.core.ipw80a6_c c(byte[] p0) { return default; }
-  public void b(byte[] p0, int p1, int p2) { }
-  public byte[] f() { return default; }
-  public void a(byte p0) { }
-  public string d() { return default; }
-  public string a() { return default; }
-  public void e(byte[] p0) { }
-  public void e(int p0) { }
-  public void c(byte[] p0, int p1, int p2) { }
-  public static bool b(byte[] p0, byte[] p1) { return default; }
-  public void a(string p0) { }
-  public void c(string p0) { }
-  public void e(string p0) { }
-  public static bool b(byte[] p0, string p1) { return default; }
-  public void a(byte[] p0) { }
-  public int d(byte[] p0) { return default; }
-  public int b() { return default; }
-  public byte[] e() { return default; }
-  public void a(int p0, int p1) { }
-  public static int b(byte[] p0, byte[] p1, int p2, int p3) { return default; }
-  public void b(string p0) { }
+/// <summary>Growable byte buffer (append, search for a terminator, remove, read as text).</summary>
+internal class ipw80a6 {
+  byte[] data = new byte[256]; int count;
+  public int b() { return count; }
+  public void c() { count = 0; }
+  public byte[] e() { return f(); }
+  public byte[] f() { byte[] r = new byte[count]; System.Array.Copy(data, r, count); return r; }
+  public string d() { return ipw80fa.c(data, 0, count); }
+  public string a() { return d(); }
+  void Room(int n) { if (count + n > data.Length) System.Array.Resize(ref data, System.Math.Max(data.Length * 2, count + n)); }
+  public ipw80a6 c(byte[] b, int offset, int length) { Room(length); System.Array.Copy(b, offset, data, count, length); count += length; return this; }
+  public ipw80a6 b(byte[] b, int offset, int length) { return c(b, offset, length); }
+  public ipw80a6 c(byte[] b) { return c(b, 0, b.Length); }
+  public ipw80a6 e(byte[] b) { return c(b, 0, b.Length); }
+  public ipw80a6 a(byte[] b) { count = 0; return c(b); }
+  public ipw80a6 c(string s) { return c(ipw80fa.d(s)); }
+  public ipw80a6 e(string s) { return c(ipw80fa.d(s)); }
+  public ipw80a6 a(string s) { return c(ipw80fa.d(s)); }
+  public ipw80a6 b(string s) { return c(ipw80fa.d(s)); }
+  public ipw80a6 a(byte v) { Room(1); data[count++] = v; return this; }
+  public ipw80a6 e(int v) { return a((byte)v); }
+  public ipw80a6 a(long v) { return c(v.ToString()); }
+  // Removes length bytes from offset.
+  public void a(int offset, int length) { System.Array.Copy(data, offset + length, data, offset, count - offset - length); count -= length; }
+  // Appends b and returns the index where the terminator ipw80fk.l first occurs, or -1.
+  public int d(byte[] more) { c(more); return b(data, ipw80fk.l, 0, count); }
+  public static bool b(byte[] b, byte[] prefix) { if (b.Length < prefix.Length) return false; for (int i = 0; i < prefix.Length; i++) if (b[i] != prefix[i]) return false; return true; }
+  public static bool b(byte[] bytes, string prefix) { return b(bytes, ipw80fa.d(prefix)); }
+  // Index of pattern in b[start..start+length), or -1.
+  public static int b(byte[] b, byte[] pattern, int start, int length) {
+    for (int i = start; i + pattern.Length <= start + length; i++) {
+      int j = 0; while (j < pattern.Length && b[i + j] == pattern[j]) j++;
+      if (j == pattern.Length) return i;
+    }
+    return -1;
+  }
 }
 internal partial interface ipw80em {
   void a(int p0, string p1);
@@ -94,11 +109,12 @@ internal partial interface ipw80em {
   void b(string p0, int p1, string p2);
   void c(int p0, string p1);
 }
-internal partial class ipw80e7 {
-  public ipw80e7(global::nsoftware.core.ipw80t p0, object p1) { }
-  public static object c;
-  public void a(byte[] p0) { }
-  public static object aup;
+/// <summary>Decompresses an HTTP body (c gzip, aup deflate).</summary>
+internal class ipw80e7 {
+  internal static readonly int c = 1, aup = 2;
+  public ipw80e7(ipw80t owner, object syncRoot) { }
+  public void a(int format) { }
+  public byte[] a(byte[] data) { throw Missing.Code(); }
 }
 internal partial interface ipw80fr {
   void a(int p0);
@@ -168,7 +184,7 @@ internal partial class ipw80dg {
   public string q() { return default; }
   public void w(string p0) { }
   public object Clone() { return default; }
-  public object r() { return default; }
+  public global::nsoftware.core.ipw80bb r() { return default; }
   public void b(global::nsoftware.core.j2cs.ipw80c p0) { }
   public void a(global::nsoftware.core.ipw80a6 p0) { }
   public ipw80dg(object p0, global::nsoftware.core.ipw80bb p1, int p2, object p3) { }
@@ -187,19 +203,17 @@ internal partial class ipw80cw {
   public static string a(string p0) { return default; }
 }
 internal partial class ipw80o {
-  public global::nsoftware.core.ipw80o_d d() { return default; }
+  public string d() { return default; }
   public string b() { return default; }
   public ipw80o(string p0, string p1, string p2, string p3) { }
   public string aon;
-  public global::nsoftware.core.ipw80o_a a() { return default; }
+  public string a() { return default; }
   public string aok;
-  public global::nsoftware.core.ipw80o_aom aom;
+  public string aom;
   public ipw80o() { }
 }
-internal partial class ipw80d4 {
+internal partial class ipw80d4 : global::nsoftware.core.j2cs.ipw80c {
   public ipw80d4(global::nsoftware.core.ipw80bb p0) { }
-  public int af() { return default; }
-  public object c(int p0) { return default; }
   public void a(global::nsoftware.core.ipw80dg p0) { }
 }
 internal partial interface ipw80fq {
@@ -257,8 +271,8 @@ internal partial class ipw80ap {
   public bool o;
   public string p;
   public string q;
-  public global::nsoftware.core.ipw80ap_r r;
-  public global::nsoftware.core.ipw80ap_s s;
+  public object r;
+  public object s;
   public int t;
   public string n;
   public ipw80ap(global::nsoftware.Sys.Internal.Private.AdapterInfo p0) { }
@@ -308,7 +322,7 @@ internal partial class ipw80bb {
   public string e() { return default; }
   public string b() { return default; }
   public int c() { return default; }
-  public global::nsoftware.core.ipw80bb_a a(int p0) { return default; }
+  public global::nsoftware.core.ipw80bb a(int p0) { return default; }
   public global::nsoftware.core.ipw80bb h(string p0) { return default; }
   public void g(string p0) { }
   public void b(int p0) { }
@@ -318,7 +332,7 @@ internal partial class ipw80bb {
   public ipw80bb(global::nsoftware.core.ipw80bb p0, string p1, string p2, string p3, string p4, global::nsoftware.core.j2cs.ipw80c p5, global::nsoftware.core.j2cs.ipw80c p6, int p7, int p8) { }
   public global::nsoftware.core.j2cs.ipw80c i;
   public string aos;
-  public object aot;
+  public string aot;
   public string aop;
   public string aoq;
   public void a(global::nsoftware.core.ipw80bb p0) { }
@@ -329,7 +343,7 @@ internal partial class ipw80bb {
   public int r;
   public global::nsoftware.core.ipw80bb aoo;
   public void b(global::nsoftware.core.ipw80bb p0) { }
-  public global::nsoftware.core.ipw80bb_n n;
+  public global::nsoftware.core.j2cs.ipw80a n;
   public global::nsoftware.core.ipw80bb a(global::nsoftware.core.j2cs.ipw80g p0, bool p1) { return default; }
   public global::nsoftware.core.j2cs.ipw80c aou;
   public void a(object p0, int p1) { }
@@ -366,7 +380,7 @@ internal partial class ipw80c4 {
   public ipw80c4(string p0, global::nsoftware.core.j2cs.ipw80w p1) { }
   public string a() { return default; }
   public void a(string p0) { }
-  public object b() { return default; }
+  public global::nsoftware.core.j2cs.ipw80w b() { return default; }
   public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
   public string d() { return default; }
   public void a8(string p0) { }
@@ -407,49 +421,40 @@ internal partial class ipw80bp {
   public void a(int p0) { }
   public object Clone() { return default; }
   public ipw80bp(string p0, string p1, string p2, int p3) { }
-  public object b() { return default; }
+  public string b() { return default; }
   public ipw80bp() { }
 }
-internal partial class ipw80da {
-  public void a(string p0, int p1, string p2) { }
-  public void a(int p0) { }
-  public void a(int p0, long p1, object p2) { }
-  public void b(int p0) { }
-  public void b(int p0, string p1) { }
-  public void a(int p0, string p1) { }
-  public void a(string p0) { }
+/// <summary>Events of the SMTP engine ipw80dv.</summary>
+internal interface ipw80da {
+  void a(string connectionEvent, int statusCode, string description);
+  void a(int direction);
+  void a(int direction, long bytesTransferred, int percentDone);
+  void b(int direction);
+  void b(int errorCode, string description);
+  void a(int direction, string message);
+  void a(string address);
 }
 internal partial class ipw80cd {
   public ipw80cd(string p0, string p1) { }
-  public global::nsoftware.core.ipw80cd_a a() { return default; }
+  public string a() { return default; }
   public void a(string p0) { }
-  public global::nsoftware.core.ipw80cd_aro aro;
+  public string aro;
   public string arn;
 }
-internal partial class ipw80a0 {
-  public ipw80a0(string p0, string p1, string p2) { }
-  public string c;
-  public global::nsoftware.core.ipw80a0_d d;
-  public string e;
-  public ipw80a0(string p0, string p1) { }
-  public string b;
-  public void a() { }
-  public void a(string p0, string p1, string p2) { }
-  public string arg;
-  public ipw80a0(string p0) { }
-}
 internal partial class ipw80ah {
-  public global::nsoftware.core.ipw80ah_arm arm;
-  public global::nsoftware.core.ipw80ah_ari ari;
-  public global::nsoftware.core.ipw80ah_arj arj;
-  public global::nsoftware.core.ipw80ah_ark ark;
+  public string arm;
+  public global::nsoftware.core.ipw80a0 ari;
+  public string arj;
+  public string ark;
   public string e() { return default; }
   public string f;
   public int arl;
   public ipw80ah() { }
 }
-internal partial class ipw80dj {
-  public static global::nsoftware.core.ipw80dj_a a(global::nsoftware.core.ipw80a6 p0) { return default; }
+/// <summary>Transforms message text for sending (static) and decodes received text (instance).</summary>
+internal class ipw80dj {
+  public static ipw80a6 a(ipw80a6 text) { throw Missing.Code(); }
+  public string a(byte[] data) { throw Missing.Code(); }
 }
 internal partial class ipw80df {
   public void a(int p0) { }
@@ -577,7 +582,7 @@ internal partial class ipw80co {
   public string h() { return default; }
   public global::nsoftware.core.j2cs.ipw80w g() { return default; }
   public string m() { return default; }
-  public byte[] i() { return default; }
+  public string i() { return default; }
   public ipw80co() { }
 }
 internal partial class ipw80a1 {
@@ -774,7 +779,7 @@ internal partial class ipw80ax {
   public ipw80ax(string p0, global::nsoftware.core.j2cs.ipw80w p1) { }
   public string a() { return default; }
   public void a(string p0) { }
-  public object b() { return default; }
+  public global::nsoftware.core.j2cs.ipw80w b() { return default; }
   public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
   public string d() { return default; }
   public void a8(string p0) { }
@@ -806,7 +811,7 @@ internal static class ipw80fa {
   public static string f(string s) { return s ?? ""; }
   public static string a(string s, int begin, int end) { return s.Substring(begin, end - begin); }
   public static string a(string s, int begin) { return s.Substring(begin); }
-  public static char a(j2cs.ipw80a sb, int index) { return sb.a(index); }
+  public static char a(j2cs.ipw80a sb, int index) { return sb.CharAt(index); }
   public static string[] c(string s, string separator) { return s.Split(new[] { separator }, System.StringSplitOptions.None); }
   public static string[] a(string s, string separators, bool trim) {
     string[] parts = s.Split(separators.ToCharArray());
@@ -821,6 +826,7 @@ internal static class ipw80fa {
   public static byte[] c(string s) { return L1.GetBytes(s ?? ""); }
   public static byte[] b(string s) { return System.Text.Encoding.UTF8.GetBytes(s ?? ""); }
   public static string b(byte[] b) { return b == null ? "" : L1.GetString(b); }
+  public static string d(byte[] b) { return b == null ? "" : L1.GetString(b); }
   public static string c(byte[] b) { return b == null ? "" : L1.GetString(b); }
   public static string a(byte[] b) { return b == null ? "" : L1.GetString(b); }
   public static string c(byte[] b, int offset, int length) { return L1.GetString(b, offset, length); }
@@ -866,53 +872,8 @@ internal static class ipw80fa {
     return sb.ToString();
   }
 }
-internal partial class httpencoder_inStream {
-  public int read() { return default; }
-}
-internal partial class ipw80cr_ff {
-  public void a(string p0) { }
-  public void a(int p0) { }
-  public global::nsoftware.core.ipw80cr_ff_b b() { return default; }
-  public int c() { return default; }
-  public void b(int p0) { }
-  public int e() { return default; }
-}
-internal partial class ipw80fk_q {
-  public byte[] b(string p0) { return default; }
-  public void e(string p0) { }
-  public global::nsoftware.core.ipw80fk_q_a a(byte[] p0) { return default; }
-  public string a(byte[] p0, int p1, int p2) { return default; }
-  public object a(string p0, string p1, int p2) { return default; }
-  public global::nsoftware.core.ipw80fk_q_d d() { return default; }
-  public string e() { return default; }
-  public void c(string p0) { }
-  public string a(string p0, int p1) { return default; }
-  public string d(string p0) { return default; }
-  public void a() { }
-  public void f(string p0) { }
-  public void a(string p0) { }
-  public global::nsoftware.core.ipw80fk_q_b b() { return default; }
-}
-internal partial class ipw80fk_n {
-  public long vb;
-}
-internal partial class ipw80cr_n {
-}
 internal partial class ipw80cq {
   public ipw80cq(global::System.Net.Sockets.Socket p0, global::nsoftware.core.ipw80bk p1, object p2) { }
-}
-internal partial class ipw80cr_fu {
-}
-internal partial class ipw80cr_p {
-  public void a(bool p0) { }
-  public void d(byte[] p0) { }
-  public void e(int p0) { }
-  public object vc;
-  public void e(string p0) { }
-}
-internal partial class ipw80cr_fr {
-}
-internal partial class ipw80fk_r {
 }
 internal partial class ipw80d0 {
   public static int atom;
@@ -920,8 +881,6 @@ internal partial class ipw80d0 {
 /// <summary>Part of a stream (joins the present BoundedInputStream).</summary>
 internal class ipw80dy : BoundedInputStream {
   public ipw80dy(global::nsoftware.core.j2cs.ipw80w source, long offset, long length, bool closeSource) : base(source, offset, length, closeSource) { }
-}
-internal partial class ipw80cn_q {
 }
 /// <summary>Reads lines (up to a given end-of-line sequence) from a stream.</summary>
 internal class ipw80al {
@@ -948,137 +907,5 @@ internal partial class ipw80bh {
 internal partial class ipw80e1 {
   public static string a(global::nsoftware.core.ipw80dv p0) { return default; }
   public static string a(string p0, string p1) { return default; }
-}
-internal partial class ipw80fk_g {
-}
-internal partial class ipw80cr_dk {
-  public int Length;
-}
-internal partial class ipw80cr_ff_b {
-  public int Length;
-}
-internal partial class ipw80eg_t {
-}
-internal partial class ipw80de_d {
-  public int Length;
-}
-internal partial class ipw80eg_ang {
-  public int af() { return default; }
-  public object c(int p0) { return default; }
-}
-internal partial class ipw80o_d {
-}
-internal partial class ipw80eg_at {
-}
-internal partial class ipw80de_f {
-  public int Length;
-}
-internal partial class ipw80a6_c {
-  public void e(string p0) { }
-}
-internal partial class ipw80fa_b {
-}
-internal partial class ipw80de_aee {
-}
-internal partial class ipw80de_e {
-  public int Length;
-}
-internal partial class ipw80de_i {
-  public int Length;
-}
-internal partial class ipw80eg_ac {
-  public void Add(global::nsoftware.core.ipw80ef p0) { }
-}
-internal partial class ipw80eg_ab {
-}
-internal partial class ipw80a_a {
-  public global::nsoftware.core.ipw80a_a_a a(string p0) { return default; }
-}
-internal partial class ipw80bb_a {
-  public global::nsoftware.core.ipw80bb_a_aor aor;
-}
-internal partial class ipw80ef_b {
-}
-internal partial class ipw80by_zy {
-}
-internal partial class ipw80by_zz {
-}
-internal partial class ipw80fa_a {
-}
-internal partial class ipw80eg_ani {
-}
-internal partial class ipw80fk_q_a {
-  public string Trim() { return default; }
-}
-internal partial class ipw80bb_aov {
-}
-internal partial class ipw80bb_aoo {
-}
-internal partial class ipw80bb_n {
-  public string b() { return default; }
-  public void a(string p0) { }
-  public void a(global::nsoftware.core.j2cs.ipw80a p0) { }
-}
-internal partial class ipw80o_a {
-  public int Length;
-}
-internal partial class ipw80bb_b {
-}
-internal partial class ipw80fk_q_d {
-  public int Length;
-}
-internal partial class ipw80eg_s {
-}
-internal partial class ipw80o_aom {
-  public int Length;
-}
-internal partial class ipw80fk_q_e {
-}
-internal partial class ipw80bp_c {
-}
-internal partial class ipw80dj_a {
-  public object f() { return default; }
-}
-internal partial class ipw80cw_b {
-}
-internal partial class ipw80ap_r {
-}
-internal partial class ipw80ap_s {
-}
-internal partial class ipw80cr_p_vc {
-}
-internal partial class ipw80a0_d {
-  public int Length;
-}
-internal partial class ipw80cd_a {
-  public int Length;
-}
-internal partial class ipw80cd_aro {
-  public int Length;
-}
-internal partial class ipw80fk_q_b {
-  public int Length;
-}
-internal partial class ipw80ah_arm {
-  public int Length;
-}
-internal partial class ipw80ah_ari {
-  public string arg;
-}
-internal partial class ipw80ah_arj {
-  public int Length;
-}
-internal partial class ipw80ah_ark {
-  public int Length;
-}
-internal partial class ipw80eg_aj {
-}
-internal partial class ipw80bb_a_aor {
-}
-internal partial class ipw80a_a_a {
-  public global::nsoftware.core.ipw80a_a_a_a a(string p0) { return default; }
-}
-internal partial class ipw80a_a_a_a {
-  public void a(string p0) { }
 }
 }

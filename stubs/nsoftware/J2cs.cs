@@ -28,7 +28,10 @@ namespace nsoftware.core.j2cs {
         public ipw80a a(string s) { sb.Append(s); return this; }
         public ipw80a a(char c) { sb.Append(c); return this; }
         public ipw80a a(char[] c, int offset, int count) { sb.Append(c, offset, count); return this; }
-        public char a(int index) { return sb[index]; }
+        public ipw80a a(int v) { sb.Append(v); return this; }
+        public ipw80a a(object o) { sb.Append(o); return this; }
+        public ipw80a a(ipw80a other) { sb.Append(other.sb); return this; }
+        internal char CharAt(int index) { return sb[index]; }
         public void b(int length) { sb.Length = length; }
         public string b() { return sb.ToString(); }
         public override string ToString() { return sb.ToString(); }
@@ -58,7 +61,7 @@ namespace nsoftware.core.j2cs {
         public string c() { return Path.GetFileName(path); }
         public bool f() { return File.Exists(path) || Directory.Exists(path); }
         public long i() { return File.Exists(path) ? new FileInfo(path).Length : 0; }
-        public void d() { if (File.Exists(path)) File.Delete(path); }
+        public bool d() { if (!File.Exists(path)) return false; File.Delete(path); return true; }
         public bool a(ipw80t to) { try { File.Move(path, to.path); return true; } catch (IOException) { return false; } }
         public string[] a(ipw80k filter) {
             if (!Directory.Exists(path)) return new string[0];

@@ -12,7 +12,7 @@ namespace nsoftware.core {
         // No development licence is installed, so no runtime key can be derived.
         internal static string a(int product, Type type, ref int level) { return null; }
         // Refuses: no runtime key is valid here.
-        internal static void a(int product, Type type, string runtimeKey) {
+        internal static int a(int product, Type type, string runtimeKey) {
             throw new BribeNexException("No valid runtime license for " + (type == null ? "this component" : type.Name) + ".");
         }
     }

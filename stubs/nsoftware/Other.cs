@@ -31,6 +31,13 @@ namespace nsoftware.core {
         public static implicit operator ipw80ae(FirewallData f) { return f == null ? null : f.Core; }
         public static implicit operator FirewallData(ipw80ae c) { return c == null ? null : new FirewallData(c); }
     }
+    /// <summary>Channel data of the Rss engine.</summary>
+    internal class RSSChannelData {
+        public void a(j2cs.ipw80a xml) { throw Missing.Code(); }
+        public void b(j2cs.ipw80a xml) { throw Missing.Code(); }
+        public void c(j2cs.ipw80a xml) { throw Missing.Code(); }
+        public void g(j2cs.ipw80a xml) { throw Missing.Code(); }
+    }
     // Other names of the proxy record ipw80de.
     internal class ProxyCore {
         internal readonly ipw80de Core;
@@ -87,9 +94,20 @@ namespace nsoftware.core {
     }
     internal class httpencoder_in { public int read() { throw Missing.Code(); } }
     internal class Inflater { }
+    internal class ChecksumException : Exception { public ChecksumException(string message) : base(message) { } }
     internal class Adler32 {
         public void update(byte[] buf, int off, int len) { throw Missing.Code(); }
         public byte[] getBytes() { throw Missing.Code(); }
+    }
+}
+
+namespace nsoftware.mibeno {
+    // Xmpp's name for the firewall record.
+    internal partial class Firewall {
+        internal readonly nsoftware.core.ipw80ae Core;
+        Firewall(nsoftware.core.ipw80ae c) { Core = c; }
+        public static implicit operator nsoftware.core.ipw80ae(Firewall f) { return f == null ? null : f.Core; }
+        public static implicit operator Firewall(nsoftware.core.ipw80ae c) { return c == null ? null : new Firewall(c); }
     }
 }
 
@@ -152,5 +170,4 @@ namespace nsoftware.BribeNex {
         internal RSSChannel(nsoftware.core.RSSChannelData obj) { this.obj = obj; }
         internal nsoftware.core.RSSChannelData Unwrap() { return obj; }
     }
-    public class ChecksumException : Exception { public ChecksumException(string message) : base(message) { } }
 }

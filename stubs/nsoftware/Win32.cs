@@ -7,12 +7,13 @@ using nsoftware.core;
 
 namespace nsoftware.Sys.Internal.Private {
     internal static class Unavailable {
-        internal static CSystemException Call(string api) { return new CSystemException(-1, api + " is not available in this build."); }
+        internal static CSystemException Call(string api) { return new LibraryError(-1, api + " is not available in this build."); }
     }
 
     // RAS structures: passed to the RAS calls as pointers through StructBase.
     internal class StructBase {
         public int dwSize;
+        public IntPtr ptr;
         public static explicit operator IntPtr(StructBase s) { throw Unavailable.Call("Marshal.StructureToPtr"); }
     }
     internal class RASENTRY : StructBase {

@@ -16,6 +16,6 @@ namespace nsoftware.BribeNex {
 		/// <summary>
 		/// Wraps a core async exception in the public exception type.
 		/// </summary>
-		internal BribeNexIpinfoException(nsoftware.core.BribeNexAsyncException e) : base(e) { }
+		internal BribeNexIpinfoException(nsoftware.core.ipw80dh e) : base(e) { }
 	}
 }

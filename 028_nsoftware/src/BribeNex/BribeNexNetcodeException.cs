@@ -29,6 +29,6 @@ namespace nsoftware.BribeNex{
 		/// <summary>
 		/// Wraps a CoreException. It is internal so only this assembly creates such wrappers.
 		/// </summary>
-		internal BribeNexNetcodeException(CoreException e) : base(e) {}
+		internal BribeNexNetcodeException(ipw80dh e) : base(e) {}
 	}
 }

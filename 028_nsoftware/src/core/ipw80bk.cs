@@ -82,9 +82,9 @@ internal abstract class ipw80bk: ipw80cr
       {
         return ipw80b.c(listenSocket);
       }
-      if (n != null && n.Length > 0)
+      if (base.z() != null && base.z().Length > 0)
       {
-        return n;
+        return base.z();
       }
       return c();
     }

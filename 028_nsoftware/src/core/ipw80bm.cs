@@ -59,7 +59,7 @@ internal class ipw80bm : ipw80a5 {
 
 		string final_msg = "<" + prio + ">" + timestamp + hostname + " " + message;
 
-		lock(this.t) {
+		lock(((ipw80fk)this).t) {
 			if(!this.j()) this.e(true);
 			a(ipw80fa.c(final_msg));
 		}

@@ -281,7 +281,7 @@ namespace nsoftware.core {
 								// The challenge is the text after the first space of the
 								// continuation reply.
 								string challenge = ipw80fa.a(fr, fr.IndexOf(" ") + 1);
-								string decodedChallenge = ipw80fa.d(challenge);
+								string decodedChallenge = ipw80fa.b(1, challenge);
 								byte[] response = a(decodedChallenge, user, password);
 								sendCommand(ipw80fa.c(response));
 								break;

@@ -27,7 +27,7 @@ internal class ipw80cv
     this.b = format;
   }
 
-  public void a(string line, ipw80a handler)
+  public void a(string line, IFtpEvents handler)
   {
     string fileName = "";
     bool isDirectory = false;

@@ -304,7 +304,7 @@ internal class ipw80dc : ipw80bs, ICloneable {
 
 
  [MethodImpl(MethodImplOptions.Synchronized)]
- public void b(ipw80a writer) {
+ public void b(j2cs.ipw80a writer) {
   // The image block is written only when title, url and link are all non-empty; description,
   // height and width are optional and skipped when empty. Values are written as they are stored,
   // with no escaping.
@@ -312,7 +312,7 @@ internal class ipw80dc : ipw80bs, ICloneable {
  }
 
  [MethodImpl(MethodImplOptions.Synchronized)]
- public void a(ipw80a writer) {
+ public void a(j2cs.ipw80a writer) {
   // The text-input block needs all four fields; if any is empty nothing is written. The element
   // name is written as lowercase "textinput".
   if ((p().Length == 0 || k().Length == 0 || u().Length == 0 || w().Length == 0)) return; writer.a("<textinput>\r\n" + "<description>" + p() + "</description>\r\n"); writer.a("<link>" + k() + "</link>\r\n"); writer.a("<name>" + u() + "</name>\r\n"); writer.a("<title>" + w() + "</title>\r\n" + "</textinput>\r\n");

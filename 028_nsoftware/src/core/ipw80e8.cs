@@ -615,7 +615,7 @@ internal class ipw80e8 : ipw80fp, ipw80b7 {
 
     stanzaParser.h("/iq/query/");
     int count = stanzaParser.t().af();
-    ipw80a reply = new nsoftware.core.j2cs.ipw80a();
+    j2cs.ipw80a reply = new nsoftware.core.j2cs.ipw80a();
     reply.a("<iq type='set' id='"+NextIqId()+"'>");
     reply.a("<query xmlns='" + nsIqAuth + "'>");
     bool hasDigest = stanzaParser.f("digest");

@@ -16,7 +16,7 @@ internal class ipw80fp : ipw80cr
 	internal ipw80fp(Object A_0, System.Net.Sockets.Socket A_1, Object A_2) : base(A_0, A_1, A_2)
 	{
         aq(60);
-        n(true);
+        n_(true);
 	}
 
     internal ipw80fp(Object A_0, Object A_1) : this(A_0, null, A_1)

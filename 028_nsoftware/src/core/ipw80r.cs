@@ -820,7 +820,7 @@ namespace nsoftware.core
 							{
 								throw new ipw80dh(146, "Plese specify a remote file for download.");
 							}
-							dataConnection.a((fu.Length > 0 || base.i != null) ? 3 : 1);
+							dataConnection.a((fu.Length > 0 || base.i_ != null) ? 3 : 1);
 							OpenDataConnection();
 							if (restartOffset.Length > 0 && !restartOffset.Equals("0"))
 							{
