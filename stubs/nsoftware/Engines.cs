@@ -40,36 +40,6 @@ internal partial class ipw80by : ipw80cn {
   public void @as() { }
   public int l;
 }
-internal partial class RshellCore {
-  public RshellCore(global::nsoftware.BribeNex.Rshell p0, global::nsoftware.BribeNex.Rshell p1) { }
-  public string LocalUser;
-  public string RemoteHost;
-  public string RemoteUser;
-  public int Timeout;
-  public void Dispose() { }
-  public void GetLastError(global::nsoftware.core.ComponentException p0) { }
-  public object SyncRoot;
-  public global::nsoftware.core.FirewallCore Firewall;
-  public int BytesSent;
-  public string Command;
-  public bool Connected;
-  public bool EOF;
-  public byte[] EOL;
-  public byte[] ErrEOL;
-  public string ErrorMessage;
-  public string LocalHost;
-  public int LocalPort;
-  public int RemotePort;
-  public byte[] Stderr;
-  public byte[] Stdin;
-  public byte[] Stdout;
-  public string Config(string p0) { return default; }
-  public void Disconnect() { }
-  public void DoEvents() { }
-  public void Execute(string p0) { }
-  public void Interrupt() { }
-  public void Send(byte[] p0) { }
-}
 internal partial class WebdavCore {
   public WebdavCore(global::nsoftware.BribeNex.Webdav p0, global::nsoftware.BribeNex.Webdav p1) { }
   public void set_Accept(string p0) { }
@@ -676,57 +646,6 @@ internal partial class McastEngine {
   public string config(string p0) { return default; }
   public void doEvents() { }
   public void send(byte[] p0) { }
-}
-internal partial class MimeCore {
-  public MimeCore(global::nsoftware.BribeNex.Mime p0, global::nsoftware.BribeNex.Mime p1) { }
-  public void SetBoundary(string p0) { }
-  public void SetContentType(string p0) { }
-  public void SetContentTypeAttr(string p0) { }
-  public void SetMessage(byte[] p0) { }
-  public void SetMessageHeadersString(string p0) { }
-  public void Dispose() { }
-  public string GetConfig(string p0) { return default; }
-  public void DecodeFromFile() { }
-  public void DecodeFromStream(object p0) { }
-  public void DecodeFromString() { }
-  public void EncodeToFile() { }
-  public void EncodeToStream(object p0) { }
-  public void EncodeToString() { }
-  public void ResetData() { }
-  public object GetSyncRoot() { return default; }
-  public void SetEventError(global::nsoftware.core.BribeNexCoreException p0) { }
-  public global::nsoftware.core.j2cs.ipw80c GetMessageHeaders() { return default; }
-  public global::nsoftware.core.j2cs.ipw80c GetParts() { return default; }
-  public string GetBoundary() { return default; }
-  public string GetContentType() { return default; }
-  public string GetContentTypeAttr() { return default; }
-  public byte[] GetMessage() { return default; }
-  public string GetMessageHeadersString() { return default; }
-}
-internal partial class NetclockCore {
-  public NetclockCore(global::nsoftware.BribeNex.Netclock p0, global::nsoftware.BribeNex.Netclock p1) { }
-  public void set_Protocol(int p0) { }
-  public void set_Timeout(int p0) { }
-  public void set_TimeServer(string p0) { }
-  public void Dispose() { }
-  public object get_SyncObject() { return default; }
-  public void set_SyncObject(object p0) { }
-  public void RaiseError(global::nsoftware.core.CoreException p0) { }
-  public bool get_Idle() { return default; }
-  public string get_LocalHost() { return default; }
-  public void set_LocalHost(string p0) { }
-  public string get_LocalTime() { return default; }
-  public int get_Protocol() { return default; }
-  public string get_ServerTime() { return default; }
-  public int get_Timeout() { return default; }
-  public int get_TimePort() { return default; }
-  public void set_TimePort(int p0) { }
-  public string get_TimeServer() { return default; }
-  public string SetConfig(string p0) { return default; }
-  public void DoEvents() { }
-  public void GetAndSetTime() { }
-  public void GetTime() { }
-  public void Interrupt() { }
 }
 internal partial class ipw80ez : ipw80t {
   public ipw80ez(object owner, object events) : base(owner, events) { }

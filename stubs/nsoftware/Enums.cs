@@ -1,5 +1,7 @@
-// Stand-in for the library's missing internals.
-#pragma warning disable
+// Stand-in for the library's missing internals: the public enums of the components. Only the
+// members the present code names are declared. Each of them is the default of its property
+// ([DefaultValue]); the engines start those properties at 0, so they are 0 (for Smpp the
+// engine's constructor sets priority, service type and version to 0 too).
 namespace nsoftware.BribeNex {
 public enum NetcodeFormats { fmtUUEncode }
 public enum WebdavAuthSchemes { authBasic }
@@ -42,8 +44,8 @@ public enum NetclockProtocols { tpTime }
 public enum WebuploadAuthSchemes { authBasic }
 public enum WebuploadFollowRedirects { frNever }
 public enum EmailRecipientTypes { rtTo }
-public enum SmppMessagePriorities { smppMessagePriorityLow, mpePriority0 }
-public enum SmppServiceTypes { smppServiceDefault, stNULL }
+public enum SmppMessagePriorities { smppMessagePriorityLow = 0, mpePriority0 = 0 }
+public enum SmppServiceTypes { smppServiceDefault = 0, stNULL = 0 }
 public enum SmppSMPPVersions { smppVersion50 }
 public enum SmtpAuthMechanisms { amUserPassword }
 public enum SmtpImportances { miUnspecified }

@@ -585,9 +585,10 @@ internal partial class ipw80co {
   public string i() { return default; }
   public ipw80co() { }
 }
-internal partial class ipw80a1 {
-  public void a(int p0, string p1, byte[] p2) { }
-  public void a(int p0) { }
+/// <summary>Events of the MIME engine ipw80fn.</summary>
+internal interface ipw80a1 {
+  void a(int partIndex, string field, byte[] value);
+  void a(int percentDone);
 }
 internal partial interface ipw80do {
   void a(int p0, string p1);
@@ -626,9 +627,8 @@ internal partial interface ipw80b0 {
   void a(int p0, string p1);
   void a();
 }
-internal partial class ipw80c0 {
-  public void a(int p0, string p1) { }
-}
+/// <summary>Events of the time client NetworkTimeClient.</summary>
+internal interface ipw80c0 { void a(int errorCode, string description); }
 internal partial interface ipw80cm {
   void a(string p0, int p1, string p2);
   void a(int p0, string p1);
@@ -653,13 +653,14 @@ internal partial interface ipw80cs {
   void a(string p0);
   void a(int p0, int p1, string p2, string p3);
 }
-internal partial class ipw80dx {
-  public void a(int p0, string p1) { }
-  public void a(string p0, int p1, string p2) { }
-  public void b(int p0, string p1) { }
-  public void b(byte[] p0, bool p1) { }
-  public void a(byte[] p0, bool p1) { }
-  public void c(int p0, string p1) { }
+/// <summary>Events of the Rshell engine ipw80er.</summary>
+internal interface ipw80dx {
+  void a(int statusCode, string description);
+  void a(string connectionEvent, int statusCode, string description);
+  void b(int statusCode, string description);
+  void b(byte[] stderr, bool isEol);
+  void a(byte[] stdout, bool isEol);
+  void c(int errorCode, string description);
 }
 internal partial interface ipw80eh {
   void a(int p0, int p1, byte[] p2, int p3, string p4);
