@@ -229,17 +229,18 @@ internal partial interface ipw80fq {
   void b(string p0, int p1, string p2);
   void c(int p0, string p1);
 }
-internal partial class ipw80ab {
-  public void a(string p0, int p1, string p2) { }
-  public void a(int p0) { }
-  public void b(int p0) { }
-  public void a(string p0, string p1) { }
-  public void a(int p0, string p1) { }
-  public void a(string p0, string p1, string p2) { }
-  public void b(string p0, string p1, string p2) { }
-  public void a(string p0, string p1, string p2, string p3, string p4, int p5) { }
-  public void a(string p0, int p1, string p2, string p3, string p4, string p5, string p6) { }
-  public void a(int p0, int p1, int p2, string p3) { }
+/// <summary>Events of the IMAP engine ipw80dl.</summary>
+internal interface ipw80ab {
+  void a(string connectionEvent, int statusCode, string description);
+  void a(int direction);
+  void b(int direction);
+  void a(string field, string value);
+  void a(int direction, string message);
+  void a(string mailbox, string user, string rights);
+  void b(string mailbox, string separator, string flags);
+  void a(string messageId, string subject, string messageDate, string from, string flags, int size);
+  void a(string partId, int size, string contentType, string fileName, string contentEncoding, string parameters, string multipartMode);
+  void a(int direction, int bytesTransferred, int percentDone, string text);
 }
 internal partial interface ipw80cf {
   void a(int p0);
@@ -456,18 +457,19 @@ internal class ipw80dj {
   public static ipw80a6 a(ipw80a6 text) { throw Missing.Code(); }
   public string a(byte[] data) { throw Missing.Code(); }
 }
-internal partial class ipw80df {
-  public void a(int p0) { }
-  public void a(string p0, int p1, string p2) { }
-  public void a(int p0, string p1) { }
-  public void b(int p0, string p1) { }
-  public void c(int p0, string p1) { }
-  public void a(string p0, object p1, object p2, object p3, int p4, string p5, string p6, string p7, string p8, string p9) { }
-  public void d(int p0, string p1) { }
-  public void a(string p0, string p1, string p2) { }
-  public void a() { }
-  public void a(object p0, object p1, object p2, int p3, string p4) { }
-  public void a(object p0, object p1, bool[] p2) { }
+/// <summary>Events of the XMPP engine ipw80e8.</summary>
+internal interface ipw80df {
+  void a(int buddyIndex);
+  void a(string connectionEvent, int statusCode, string description);
+  void a(int statusCode, string description);
+  void b(int statusCode, string description);
+  void c(int errorCode, string description);
+  void a(string messageId, string from, string domain, string resource, int messageType, string subject, string thread, string text, string html, string other);
+  void d(int direction, string pi);
+  void a(string iq, string id, string type);
+  void a();
+  void a(string user, string domain, string resource, int availability, string status);
+  void a(string from, string domain, bool[] accept);
 }
 internal partial interface ipw80ep {
   void e(string p0, string p1);
@@ -523,20 +525,21 @@ internal partial class ipw80eq {
   public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
   public object Clone() { return default; }
 }
-internal partial class ipw80c8 {
-  public void a(int p0, string p1) { }
-  public void a(string p0, int p1, string p2) { }
-  public void b(int p0, string p1) { }
-  public void a(int p0) { }
-  public void a(int p0, long p1, object p2, byte[] p3) { }
-  public void b(int p0) { }
-  public void c(int p0, string p1) { }
-  public void a(string p0, string p1) { }
-  public void a(string p0, bool[] p1) { }
-  public void a(string p0, string p1, string p2, string p3, string p4, bool p5) { }
-  public void b(string p0, int p1, string p2) { }
-  public void b(string p0, string p1) { }
-  public void a(int p0, string p1, string p2, string p3, string p4, string p5, string p6, string p7, string p8, string p9) { }
+/// <summary>Events of the RSS engine ipw80l.</summary>
+internal interface ipw80c8 {
+  void a(int statusCode, string description);
+  void a(string connectionEvent, int statusCode, string description);
+  void b(int statusCode, string description);
+  void a(int direction);
+  void a(int direction, long bytesTransferred, int percentDone, byte[] text);
+  void b(int direction);
+  void c(int errorCode, string description);
+  void a(string field, string value);
+  void a(string location, bool[] accept);
+  void a(string name, string value, string expires, string domain, string path, bool secure);
+  void b(string httpVersion, int statusCode, string description);
+  void b(string field, string value);
+  void a(int level, string text, string type, string title, string url, string xmlUrl, string htmlUrl, string created, string description, string otherAttrs);
 }
 internal partial class ipw80p {
   public ipw80p(string p0) { }
@@ -634,17 +637,18 @@ internal partial interface ipw80cm {
   void a(int p0, string p1);
   void b(int p0, string p1);
 }
-internal partial class ipw80d2 {
-  public void a(int p0, string p1) { }
-  public void a(string p0, int p1, string p2) { }
-  public void a(string p0, bool[] p1) { }
-  public void b(int p0, string p1) { }
-  public void a(string p0, string p1) { }
-  public void a(string p0, string p1, string p2, string p3, string p4, bool p5) { }
-  public void a(int p0) { }
-  public void a(int p0, long p1, object p2) { }
-  public void b(int p0) { }
-  public void c(int p0, string p1) { }
+/// <summary>Events of the SOAP engine ipw80bl.</summary>
+internal interface ipw80d2 {
+  void a(int statusCode, string description);
+  void a(string connectionEvent, int statusCode, string description);
+  void a(string location, bool[] accept);
+  void b(int statusCode, string description);
+  void a(string field, string value);
+  void a(string name, string value, string expires, string domain, string path, bool secure);
+  void a(int direction);
+  void a(int direction, long bytesTransferred, int percentDone);
+  void b(int direction);
+  void c(int errorCode, string description);
 }
 internal partial interface ipw80cs {
   void a(string p0, string p1);

@@ -159,4 +159,320 @@ namespace nsoftware.core {
         public void EncodeToStream(j2cs.ipw80w stream) { c(stream); }
         public void ResetData() { o(); }
     }
+
+    /// <summary>RssEngine, the engine Rss names: the present ipw80l (an ipw80t HTTP client);
+    /// the HTTP settings use the ipw80t members Http uses for the same properties.</summary>
+    internal class RssEngine : ipw80l {
+        internal RssEngine(IRssEventSink events, object owner) : base(new Events(events), owner) { }
+        class Events : ipw80c8 {
+            readonly IRssEventSink sink;
+            internal Events(IRssEventSink sink) { this.sink = sink; }
+            public void a(int statusCode, string description) { sink.fireConnected(statusCode, description); }
+            public void a(string connectionEvent, int statusCode, string description) { sink.fireConnectionStatus(connectionEvent, statusCode, description); }
+            public void b(int statusCode, string description) { sink.fireDisconnected(statusCode, description); }
+            public void a(int direction) { sink.fireStartTransfer(direction); }
+            public void a(int direction, long bytes, int percent, byte[] text) { sink.fireTransfer(direction, bytes, percent, text); }
+            public void b(int direction) { sink.fireEndTransfer(direction); }
+            public void c(int errorCode, string description) { sink.fireError(errorCode, description); }
+            public void a(string field, string value) { sink.fireHeader(field, value); }
+            public void a(string location, bool[] accept) { sink.fireRedirect(location, accept); }
+            public void a(string name, string value, string expires, string domain, string path, bool secure) { sink.fireSetCookie(name, value, expires, domain, path, secure); }
+            public void b(string httpVersion, int statusCode, string description) { sink.fireStatus(httpVersion, statusCode, description); }
+            public void b(string field, string value) { sink.fireOPMLHeader(field, value); }
+            public void a(int level, string text, string type, string title, string url, string xmlUrl, string htmlUrl, string created, string description, string other) { sink.fireOPMLOutline(level, text, type, title, url, xmlUrl, htmlUrl, created, description, other); }
+        }
+        internal string Caccept { get { return bb(); } set { ab(value); } }
+        internal int CauthScheme { get { return ax(); } set { n(value); } }
+        internal int Cpermissions { get { return bp(); } set { o(value); } }
+        internal string Cfile { get { return bv(); } set { ai(value); } }
+        internal string Cpassword { get { return ay(); } set { al(value); } }
+        internal string Cuser { get { return bm(); } set { ah(value); } }
+        internal int RSSVersion { get { return e(); } set { i(value); } }
+        internal int Ctimeout { get { return da(); } set { aq(value); } }
+        internal long CmaxTransferredDataSize { get { return a5(); } set { a(value); } }
+        internal bool Cconnected { get { return cu(); } set { d(value); } }
+        internal bool Cidle { get { return az(); } }
+        internal string CifModifiedSince { get { return a6(); } set { aa(value); } }
+        internal string Clocalhost { get { return z(); } set { ap(value); } }
+        internal string Cotherheaders { get { return v(); } set { n(value); } }
+        internal string Creferer { get { return bc(); } set { an(value); } }
+        internal string RSSData { get { return f(); } }
+        internal byte[] TransferredDataB { get { return a4(); } }
+        internal string TransferredHeaders { get { return a7(); } }
+        internal object syncRoot { get { return dj(); } set { d(value); } }
+        internal RSSChannelData rssChannel { get { return d(); } set { a((ipw80dc)value); } }
+        internal FirewallData firewall { get { return cz(); } set { a((ipw80ae)value); } }
+        internal ProxyData proxy { get { return bh(); } set { a((ipw80de)value); } }
+        internal j2cs.ipw80c cookies { get { return bq(); } }
+        internal j2cs.ipw80c rssItems { get { return q(); } }
+        internal j2cs.ipw80c namespaces { get { return o(); } }
+        internal j2cs.ipw80c parsedHeaders { get { return a2(); } }
+        public void handleException(CoreException e) { ag(e); }
+        public string config(string setting) { return a2(setting); }
+        public void doEvents() { c9(); }
+        public void interrupt() { a0(); }
+        public void reset() { r(); }
+        public void addCookie(string name, string value) { f(name, value); }
+        public void addItem(string title, string description, string link) { a(title, description, link); }
+        public void addNamespace(string prefix, string uri) { b(prefix, uri); }
+        public string getProperty(string name) { return j(name); }
+        public void setProperty(string name, string value) { a(name, value); }
+        public string OPMLAttr(string name) { return i(name); }
+        public void getFeed(string url) { g(url); }
+        public void getURL(string url) { l(url); }
+        public void put(string url) { o(url); }
+        public void readFile(string file) { k(file); }
+        public void readOPML(string url) { h(url); }
+        public void writeFile(string file) { m(file); }
+    }
+
+    /// <summary>SoapCore, the engine Soap names: the present ipw80bl (an ipw80t HTTP client);
+    /// the HTTP settings use the ipw80t members Http uses for the same properties.</summary>
+    internal class SoapCore : ipw80bl {
+        internal SoapCore(ISoapEvents events, object owner) : base(new Events(events), owner) { }
+        class Events : ipw80d2 {
+            readonly ISoapEvents sink;
+            internal Events(ISoapEvents sink) { this.sink = sink; }
+            public void a(int statusCode, string description) { sink.FireConnected(statusCode, description); }
+            public void a(string connectionEvent, int statusCode, string description) { sink.FireConnectionStatus(connectionEvent, statusCode, description); }
+            public void a(string location, bool[] accept) { sink.FireRedirect(location, accept); }
+            public void b(int statusCode, string description) { sink.FireDisconnected(statusCode, description); }
+            public void a(string field, string value) { sink.FireHeader(field, value); }
+            public void a(string name, string value, string expires, string domain, string path, bool secure) { sink.FireSetCookie(name, value, expires, domain, path, secure); }
+            public void a(int direction) { sink.FireStartTransfer(direction); }
+            public void a(int direction, long bytes, int percent) { sink.FireTransfer(direction, bytes, percent); }
+            public void b(int direction) { sink.FireEndTransfer(direction); }
+            public void c(int errorCode, string description) { sink.FireError(errorCode, description); }
+        }
+        public string GetAccept() { return bb(); }                      public void SetAccept(string value) { ab(value); }
+        public string GetActionURI() { return ac(); }                   public void SetActionURI(string value) { j(value); }
+        public int GetAuthScheme() { return ax(); }                     public void SetAuthScheme(int value) { n(value); }
+        public bool GetConnected() { return cu(); }                     public void SetConnected(bool value) { d(value); }
+        public string GetContentType() { return ag(); }                 public void SetContentType(string value) { p(value); }
+        public int GetFollowRedirects() { return bp(); }                public void SetFollowRedirects(int value) { o(value); }
+        public string GetIfModifiedSince() { return a6(); }             public void SetIfModifiedSince(string value) { aa(value); }
+        public string GetLocalFile() { return bv(); }                   public void SetLocalFile(string value) { ai(value); }
+        public string GetLocalHost() { return z(); }                    public void SetLocalHost(string value) { ap(value); }
+        public string GetMethod() { return f(); }                       public void SetMethod(string value) { i(value); }
+        public string GetMethodURI() { return o(); }                    public void SetMethodURI(string value) { e(value); }
+        public string GetOtherHeaders() { return v(); }                 public void SetOtherHeaders(string value) { n(value); }
+        public string GetPassword() { return ay(); }                    public void SetPassword(string value) { al(value); }
+        public string GetPragma() { return bo(); }                      public void SetPragma(string value) { ak(value); }
+        public string GetReferer() { return bc(); }                     public void SetReferer(string value) { an(value); }
+        public string GetSOAPEncoding() { return h(); }                 public void SetSOAPEncoding(string value) { f(value); }
+        public string GetSOAPHeader() { return s(); }                   public void SetSOAPHeader(string value) { d(value); }
+        public string GetSOAPPacket() { return ab(); }                  public void SetSOAPPacket(string value) { k(value); }
+        public int GetTimeout() { return da(); }                        public void SetTimeout(int value) { aq(value); }
+        public long GetTransferredDataLimit() { return a5(); }          public void SetTransferredDataLimit(long value) { a(value); }
+        public string GetURL() { return bs(); }                         public void SetURL(string value) { y(value); }
+        public string GetUser() { return bm(); }                        public void SetUser(string value) { ah(value); }
+        public int GetValueFormat() { return ad(); }                    public void SetValueFormat(int value) { d(value); }
+        public string GetXPath() { return t(); }                        public void SetXPath(string value) { h(value); }
+        public object GetSyncRoot() { return dj(); }                    public void SetSyncRoot(object value) { d(value); }
+        public FirewallCore GetFirewall() { return cz(); }              public void SetFirewall(ipw80ae value) { a(value); }
+        public ProxyCore GetProxy() { return bh(); }                    public void SetProxy(ipw80de value) { a(value); }
+        public j2cs.ipw80c GetCookies() { return bq(); }
+        public j2cs.ipw80c GetNamespaces() { return af(); }
+        public j2cs.ipw80c GetParams() { return aw(); }
+        public j2cs.ipw80c GetParsedHeaders() { return a2(); }
+        public j2cs.ipw80c GetXAttributes() { return @as(); }
+        public string GetFaultActor() { return ar(); }
+        public string GetFaultCode() { return g(); }
+        public string GetFaultString() { return at(); }
+        public bool GetIdle() { return az(); }
+        public string GetReturnValue() { return aa(); }
+        public string GetStatusLine() { return br(); }
+        public byte[] GetTransferredData() { return a4(); }
+        public string GetTransferredHeaders() { return a7(); }
+        public int GetXChildren() { return u(); }
+        public string GetXElement() { return b(); }
+        public string GetXNamespace() { return ao(); }
+        public string GetXParent() { return e(); }
+        public string GetXPrefix() { return r(); }
+        public string GetXText() { return am(); }
+        public void Shutdown(CoreException e) { ag(e); }
+        public void AddCookie(string name, string value) { f(name, value); }
+        public void AddNamespace(string prefix, string uri) { a(prefix, uri); }
+        public void AddParam(string name, string value) { b(name, value); }
+        public string Attr(string name) { return a(name); }
+        public string Value(string name) { return g(name); }
+        public string Config(string setting) { return a2(setting); }
+        public void DoEvents() { c9(); }
+        public void BuildPacket() { w(); }
+        public void EvalPacket() { av(); }
+        public void Interrupt() { a0(); }
+        public void Reset() { ap(); }
+        public void SendPacket() { ah(); }
+        public void SendRequest() { q(); }
+    }
+
+    /// <summary>Cimap, the engine Imap names: the present ipw80dl. Methods are matched by the
+    /// IMAP command each ipw80dl action sends.</summary>
+    internal class Cimap : ipw80dl {
+        internal Cimap(IImapEventSink events, object owner) : base(new Events(events), owner) { }
+        class Events : ipw80ab {
+            readonly IImapEventSink sink;
+            internal Events(IImapEventSink sink) { this.sink = sink; }
+            public void a(string connectionEvent, int statusCode, string description) { sink.FireConnectionStatus(connectionEvent, statusCode, description); }
+            public void a(int direction) { sink.FireStartTransfer(direction); }
+            public void b(int direction) { sink.FireEndTransfer(direction); }
+            public void a(string field, string value) { sink.FireHeader(field, value); }
+            public void a(int direction, string message) { sink.FirePITrail(direction, message); }
+            public void a(string mailbox, string user, string rights) { sink.FireMailboxACL(mailbox, user, rights); }
+            public void b(string mailbox, string separator, string flags) { sink.FireMailboxList(mailbox, separator, flags); }
+            public void a(string id, string subject, string date, string from, string flags, int size) { sink.FireMessageInfo(id, subject, date, from, flags, size); }
+            public void a(string partId, int size, string type, string file, string encoding, string parameters, string mode) { sink.FireMessagePart(partId, size, type, file, encoding, parameters, mode); }
+            public void a(int direction, int bytes, int percent, string text) { sink.FireTransfer(direction, bytes, percent, text); }
+        }
+        public int getAuthMechanism() { return cb(); }                  public void setAuthMechanism(int value) { t(value); }
+        public bool getAutoDecodeParts() { return am(); }               public void setAutoDecodeParts(bool value) { a(value); }
+        public bool getConnected() { return cu(); }                     public void setConnected(bool value) { d(value); }
+        public int getEndByte() { return ag(); }                        public void setEndByte(int value) { b(value); }
+        public int getStartByte() { return ax(); }                      public void setStartByte(int value) { e(value); }
+        public string getLocalFile() { return bv(); }                   public void setLocalFile(string value) { ai(value); }
+        public string getLocalHost() { return z(); }                    public void setLocalHost(string value) { ap(value); }
+        public string getMailbox() { return bg(); }                     public void setMailbox(string value) { ab(value); }
+        public int getMailPort() { return b7(); }                       public void setMailPort(int value) { d(value); }
+        public string getMailServer() { return b0(); }                  public void setMailServer(string value) { n(value); }
+        public string getMessageFlags() { return a3(); }                public void setMessageFlags(string value) { u(value); }
+        public string getMessageHeadersString() { return bc(); }        public void setMessageHeadersString(string value) { l(value); }
+        public string getMessageSet() { return t(); }                   public void setMessageSet(string value) { r(value); }
+        public string getMessageText() { return ac(); }                 public void setMessageText(string value) { s(value); }
+        public string getPassword() { return af(); }                    public void setPassword(string value) { w(value); }
+        public bool getPeekMode() { return a2(); }                      public void setPeekMode(bool value) { b(value); }
+        public string getSortCriteria() { return bm(); }                public void setSortCriteria(string value) { x(value); }
+        public int getTimeout() { return da(); }                        public void setTimeout(int value) { aq(value); }
+        public bool getUIDMode() { return bl(); }                       public void setUIDMode(bool value) { c(value); }
+        public string getUser() { return a8(); }                        public void setUser(string value) { t(value); }
+        public object getSyncRoot() { return dj(); }                    public void setSyncRoot(object value) { d(value); }
+        public FirewallBase getFirewall() { return cz(); }              public void setFirewall(ipw80ae value) { a(value); }
+        public void setCommand(string value) { m(value); }
+        public void setLastError(BribeNexW80Exception e) { ag(e); }
+        public j2cs.ipw80c getMailboxList() { return az(); }
+        public j2cs.ipw80c getMessageHeaders() { return a4(); }
+        public j2cs.ipw80c getMessageInfo() { return b4(); }
+        public j2cs.ipw80c getMessageParts() { return bb(); }
+        public j2cs.ipw80c getMessageRecipients() { return ab(); }
+        public bool getIdle() { return b6(); }
+        public string getLastReply() { return ch(); }
+        public string getMailboxFlags() { return br(); }
+        public string getMessageContentEncoding() { return b9(); }
+        public string getMessageContentType() { return an(); }
+        public int getMessageCount() { return s(); }
+        public string getMessageDate() { return bz(); }
+        public string getMessageDeliveryTime() { return bt(); }
+        public string getMessageFrom() { return @as(); }
+        public string getMessageId() { return ap(); }
+        public string getMessageInReplyTo() { return w(); }
+        public string getMessageNetId() { return ar(); }
+        public string getMessageReplyTo() { return ba(); }
+        public string getMessageSender() { return bh(); }
+        public int getMessageSize() { return bq(); }
+        public string getMessageSubject() { return a5(); }
+        public int getRecentMessageCount() { return at(); }
+        public string getUIDValidity() { return b1(); }
+        public string config(string setting) { return a2(setting); }
+        public string localizeDate(string date) { return aa(date); }
+        public void doEvents() { c9(); }
+        public void interrupt() { a0(); }
+        public void connect() { b5(); }
+        public void disconnect() { aq(); }
+        public void noop() { bd(); }
+        public void selectMailbox() { bo(); }
+        public void examineMailBox() { ay(); }
+        public void createMailbox() { bf(); }
+        public void deleteMailbox() { b2(); }
+        public void renameMailbox(string newName) { y(newName); }
+        public void searchMailbox(string criteria) { o(criteria); }
+        public void appendToMailbox() { r(); }
+        public void copyToMailbox() { aa(); }
+        public void moveToMailbox() { aw(); }
+        public void deleteFromMailbox() { a6(); }
+        public void checkMailbox() { bs(); }
+        public void expungeMailbox() { a9(); }
+        public void closeMailbox() { b8(); }
+        public void listMailboxes() { aj(); }
+        public void listSubscribedMailboxes() { be(); }
+        public void subscribeMailbox() { bp(); }
+        public void unsubscribeMailbox() { b3(); }
+        public void fetchMessageInfo() { v(); }
+        public void fetchMessageHeaders() { av(); }
+        public void fetchMessageText() { ad(); }
+        public void fetchMessagePart(string part) { q(part); }
+        public void resetMessageFlags() { a1(); }
+        public void addMessageFlags(string flags) { p(flags); }
+        public void unsetMessageFlags() { a7(); }
+        public void getMailboxACL() { bn(); }
+        public void setMailboxACL(string user, string rights) { c(user, rights); }
+        public void deleteMailboxACL(string user) { v(user); }
+        public void setMessageStream(j2cs.ipw80w stream) { a(stream); }
+    }
+}
+
+namespace nsoftware.mibeno {
+    using nsoftware.core;
+    /// <summary>The engine Xmpp names: the present ipw80e8.</summary>
+    internal class Xmpp : ipw80e8 {
+        internal Xmpp(MibeNoControl events, object owner) : base(new Events(events), owner) { }
+        class Events : ipw80df {
+            readonly MibeNoControl sink;
+            internal Events(MibeNoControl sink) { this.sink = sink; }
+            public void a(int buddyIndex) { sink.cf_OnBuddyUpdate(buddyIndex); }
+            public void a(string connectionEvent, int statusCode, string description) { sink.cf_OnConnectionStatus(connectionEvent, statusCode, description); }
+            public void a(int statusCode, string description) { sink.cf_OnConnected(statusCode, description); }
+            public void b(int statusCode, string description) { sink.cf_OnDisconnected(statusCode, description); }
+            public void c(int errorCode, string description) { sink.cf_OnError(errorCode, description); }
+            public void a(string id, string from, string domain, string resource, int type, string subject, string thread, string text, string html, string other) { sink.cf_OnMessageIn(id, from, domain, resource, type, subject, thread, text, html, other); }
+            public void d(int direction, string pi) { sink.cf_OnPITrail(direction, pi); }
+            public void a(string iq, string id, string type) { sink.cf_OnIQ(iq, id, type); }
+            public void a() { sink.cf_OnSync(); }
+            public void a(string user, string domain, string resource, int availability, string status) { sink.cf_OnPresence(user, domain, resource, availability, status); }
+            public void a(string from, string domain, bool[] accept) { sink.cf_OnSubscriptionRequest(from, domain, accept); }
+        }
+        internal string AuthDomain { get { return al(); } set { k(value); } }
+        internal string AuthMethods { get { return ba(); } set { t(value); } }
+        internal int IMPort { get { return a5(); } set { f(value); } }
+        internal string IMServer { get { return a4(); } set { ao(value); } }
+        internal string MessageOtherData { get { return af(); } set { am(value); } }
+        internal string Password { get { return ad(); } set { ak(value); } }
+        internal string Resource { get { return ac(); } set { aa(value); } }
+        internal string ServerDomain { get { return am(); } set { ad(value); } }
+        internal int Timeout { get { return da(); } set { aq(value); } }
+        internal string User { get { return aw(); } set { z(value); } }
+        internal string UserDomain { get { return a6(); } set { aj(value); } }
+        internal object SyncRoot { get { return dj(); } set { d(value); } }
+        internal MibeNoException LastError { set { ag(value); } }
+        internal nsoftware.core.j2cs.ipw80c Buddies { get { return a9(); } }
+        internal Firewall Firewall { get { return cz(); } set { a((ipw80ae)value); } }
+        internal System.Collections.IDictionary UserInfo { get { return an(); } }
+        internal bool Connected { get { return cu(); } set { d(value); } }
+        internal string LocalHost { get { return z(); } set { ap(value); } }
+        internal string MessageHTML { get { return a2(); } set { af(value); } }
+        internal string MessageSubject { get { return ap(); } set { p(value); } }
+        internal string MessageText { get { return ab(); } set { o(value); } }
+        internal string MessageThread { get { return aa(); } set { ah(value); } }
+        internal int MessageType { get { return a1(); } set { c(value); } }
+        internal int Presence { get { return ar(); } set { d(value); } }
+        internal string Status { get { return a8(); } set { u(value); } }
+        public void Add(string contact, string name, string groups) { d(contact, name, groups); }
+        public void Remove(string contact, string name, string groups) { a(contact, name, groups); }
+        public void Cancel(string contact) { ac(contact); }
+        public void ChangePassword(string password) { v(password); }
+        public void ChangePresence(int presence, string status) { a(presence, status); }
+        public string Config(string setting) { return a2(setting); }
+        public void Connect(string user, string password) { b(user, password); }
+        public void Disconnect() { aq(); }
+        public void dodoEvents() { c9(); }
+        public void Interrupt() { a0(); }
+        public void ProbePresence(string contact) { j(contact); }
+        public void QueryRegister(string host) { y(host); }
+        public void Register(string host) { m(host); }
+        public void RetrieveRoster() { az(); }
+        public void SendCommand(string xml) { ae(xml); }
+        public string SendMessage(string recipient) { return w(recipient); }
+        public void SetUserInfoField(string name, string value) { c(name, value); }
+        public void SubscribeTo(string contact) { q(contact); }
+        public void UnsubscribeTo(string contact) { n(contact); }
+        public void Unregister() { ag(); }
+    }
 }

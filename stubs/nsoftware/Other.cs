@@ -31,12 +31,12 @@ namespace nsoftware.core {
         public static implicit operator ipw80ae(FirewallData f) { return f == null ? null : f.Core; }
         public static implicit operator FirewallData(ipw80ae c) { return c == null ? null : new FirewallData(c); }
     }
-    /// <summary>Channel data of the Rss engine.</summary>
+    // Rss's name for the channel record ipw80dc.
     internal class RSSChannelData {
-        public void a(j2cs.ipw80a xml) { throw Missing.Code(); }
-        public void b(j2cs.ipw80a xml) { throw Missing.Code(); }
-        public void c(j2cs.ipw80a xml) { throw Missing.Code(); }
-        public void g(j2cs.ipw80a xml) { throw Missing.Code(); }
+        internal readonly ipw80dc Core;
+        RSSChannelData(ipw80dc c) { Core = c; }
+        public static implicit operator ipw80dc(RSSChannelData d) { return d == null ? null : d.Core; }
+        public static implicit operator RSSChannelData(ipw80dc c) { return c == null ? null : new RSSChannelData(c); }
     }
     // Other names of the proxy record ipw80de.
     internal class ProxyCore {
