@@ -2,458 +2,582 @@
 #pragma warning disable
 namespace nsoftware.core {
 internal partial class ipw80by : ipw80cn {
+  internal byte[] _DecodedDataB;
+  internal string _DecodedFile = "";
+  internal byte[] _EncodedDataB;
+  internal string _EncodedFile = "";
+  internal string _FileName = "";
+  internal int _Format;
+  internal string _Mode = "";
+  internal bool _Overwrite;
+  internal int _ProgressStep;
   public ipw80by(object owner, object events) : base(owner) { }
-  public void a(byte[] p0) { }
-  public void h(string p0) { }
-  public void b(byte[] p0) { }
-  public void g(string p0) { }
-  public void f(string p0) { }
-  public void f(int p0) { }
-  public void i(string p0) { }
-  public void b(bool p0) { }
-  public void c(int p0) { }
+  public void a(byte[] p0) { _DecodedDataB = p0; }
+  public void h(string p0) { _DecodedFile = p0; }
+  public void b(byte[] p0) { _EncodedDataB = p0; }
+  public void g(string p0) { _EncodedFile = p0; }
+  public void f(string p0) { _FileName = p0; }
+  public void f(int p0) { _Format = p0; }
+  public void i(string p0) { _Mode = p0; }
+  public void b(bool p0) { _Overwrite = p0; }
+  public void c(int p0) { _ProgressStep = p0; }
   public void Dispose() { }
   public object dj() { return default; }
-  public void ag(global::nsoftware.core.ipw80dh p0) { }
-  public byte[] aw() { return default; }
-  public string aq() { return default; }
-  public byte[] q() { return default; }
-  public string al() { return default; }
+  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
+  public byte[] aw() { return _DecodedDataB; }
+  public string aq() { return _DecodedFile; }
+  public byte[] q() { return _EncodedDataB; }
+  public string al() { return _EncodedFile; }
   public int t() { return default; }
-  public string ab() { return default; }
-  public int an() { return default; }
-  public string ar() { return default; }
-  public bool am() { return default; }
-  public int s() { return default; }
-  public string a2(string p0) { return default; }
-  public void u() { }
-  public void ad() { }
-  public void ac() { }
-  public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
-  public void b(global::nsoftware.core.j2cs.ipw80w p0) { }
+  public string ab() { return _FileName; }
+  public int an() { return _Format; }
+  public string ar() { return _Mode; }
+  public bool am() { return _Overwrite; }
+  public int s() { return _ProgressStep; }
+  public string a2(string p0) { throw Missing.Code(); }
+  public void u() { throw Missing.Code(); }
+  public void ad() { throw Missing.Code(); }
+  public void ac() { throw Missing.Code(); }
+  public void a(global::nsoftware.core.j2cs.ipw80w p0) { throw Missing.Code(); }
+  public void b(global::nsoftware.core.j2cs.ipw80w p0) { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80w zy;
   public global::nsoftware.core.j2cs.ipw80w zz;
-  public void w() { }
-  public void at() { }
-  public void e(int p0) { }
-  public void ay() { }
+  public void w() { throw Missing.Code(); }
+  public void at() { throw Missing.Code(); }
+  public void e(int p0) { throw Missing.Code(); }
+  public void ay() { throw Missing.Code(); }
   public void @as() { }
   public int l;
 }
 internal partial class WebdavCore {
+  internal string _Accept = "";
+  internal int _AuthScheme;
+  internal int _Depth;
+  internal int _FollowRedirects;
+  internal string _LocalFile = "";
+  internal string _LockOwner = "";
+  internal string _LockScope = "";
+  internal int _LockTimeout;
+  internal string _LockTokens = "";
+  internal string _LockType = "";
+  internal string _Password = "";
+  internal int _Timeout;
+  internal long _TransferredDataLimit;
+  internal string _User = "";
+  internal object _SyncRoot;
+  internal global::nsoftware.core.FirewallCore _Firewall = new global::nsoftware.core.ipw80ae();
+  internal global::nsoftware.core.ipw80de _Proxy = new global::nsoftware.core.ipw80de();
+  internal bool _Connected;
+  internal string _LocalHost = "";
+  internal string _OtherHeaders = "";
+  internal string _Referer = "";
   public WebdavCore(global::nsoftware.BribeNex.Webdav p0, global::nsoftware.BribeNex.Webdav p1) { }
-  public void set_Accept(string p0) { }
-  public void set_AuthScheme(int p0) { }
-  public void set_Depth(int p0) { }
-  public void set_FollowRedirects(int p0) { }
-  public void set_LocalFile(string p0) { }
-  public void set_LockOwner(string p0) { }
-  public void set_LockScope(string p0) { }
-  public void set_LockTimeout(int p0) { }
-  public void set_LockTokens(string p0) { }
-  public void set_LockType(string p0) { }
-  public void set_Password(string p0) { }
-  public void set_Timeout(int p0) { }
-  public void set_TransferredDataLimit(long p0) { }
-  public void set_User(string p0) { }
-  public object SyncRoot() { return default; }
-  public void SetSyncRoot(object p0) { }
-  public void FireException(global::nsoftware.core.CoreException p0) { }
+  public void set_Accept(string p0) { _Accept = p0; }
+  public void set_AuthScheme(int p0) { _AuthScheme = p0; }
+  public void set_Depth(int p0) { _Depth = p0; }
+  public void set_FollowRedirects(int p0) { _FollowRedirects = p0; }
+  public void set_LocalFile(string p0) { _LocalFile = p0; }
+  public void set_LockOwner(string p0) { _LockOwner = p0; }
+  public void set_LockScope(string p0) { _LockScope = p0; }
+  public void set_LockTimeout(int p0) { _LockTimeout = p0; }
+  public void set_LockTokens(string p0) { _LockTokens = p0; }
+  public void set_LockType(string p0) { _LockType = p0; }
+  public void set_Password(string p0) { _Password = p0; }
+  public void set_Timeout(int p0) { _Timeout = p0; }
+  public void set_TransferredDataLimit(long p0) { _TransferredDataLimit = p0; }
+  public void set_User(string p0) { _User = p0; }
+  public object SyncRoot() { return _SyncRoot; }
+  public void SetSyncRoot(object p0) { _SyncRoot = p0; }
+  public void FireException(global::nsoftware.core.CoreException p0) { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80c get_Cookies() { return default; }
-  public global::nsoftware.core.FirewallCore get_Firewall() { return default; }
-  public void set_Firewall(global::nsoftware.core.ipw80ae p0) { }
+  public global::nsoftware.core.FirewallCore get_Firewall() { return _Firewall; }
+  public void set_Firewall(global::nsoftware.core.ipw80ae p0) { _Firewall = p0; }
   public global::nsoftware.core.j2cs.ipw80c get_Namespaces() { return default; }
   public global::nsoftware.core.j2cs.ipw80c get_ParsedHeaders() { return default; }
   public global::nsoftware.core.j2cs.ipw80c get_Properties() { return default; }
-  public global::nsoftware.core.ProxyCore get_Proxy() { return default; }
-  public void set_Proxy(object p0) { }
+  public global::nsoftware.core.ProxyCore get_Proxy() { return _Proxy; }
+  public void set_Proxy(global::nsoftware.core.ipw80de p0) { _Proxy = p0; }
   public global::nsoftware.core.j2cs.ipw80c get_Resources() { return default; }
-  public string get_Accept() { return default; }
-  public int get_AuthScheme() { return default; }
-  public bool get_Connected() { return default; }
-  public void set_Connected(bool p0) { }
-  public int get_Depth() { return default; }
-  public int get_FollowRedirects() { return default; }
+  public string get_Accept() { return _Accept; }
+  public int get_AuthScheme() { return _AuthScheme; }
+  public bool get_Connected() { return _Connected; }
+  public void set_Connected(bool p0) { _Connected = p0; }
+  public int get_Depth() { return _Depth; }
+  public int get_FollowRedirects() { return _FollowRedirects; }
   public bool get_Idle() { return default; }
-  public string get_LocalFile() { return default; }
-  public string get_LocalHost() { return default; }
-  public void set_LocalHost(string p0) { }
-  public string get_LockOwner() { return default; }
-  public string get_LockScope() { return default; }
-  public int get_LockTimeout() { return default; }
-  public string get_LockTokens() { return default; }
-  public string get_LockType() { return default; }
-  public string get_OtherHeaders() { return default; }
-  public void set_OtherHeaders(string p0) { }
-  public string get_Password() { return default; }
-  public string get_Referer() { return default; }
-  public void set_Referer(string p0) { }
-  public string get_StatusLine() { return default; }
-  public int get_Timeout() { return default; }
+  public string get_LocalFile() { return _LocalFile; }
+  public string get_LocalHost() { return _LocalHost; }
+  public void set_LocalHost(string p0) { _LocalHost = p0; }
+  public string get_LockOwner() { return _LockOwner; }
+  public string get_LockScope() { return _LockScope; }
+  public int get_LockTimeout() { return _LockTimeout; }
+  public string get_LockTokens() { return _LockTokens; }
+  public string get_LockType() { return _LockType; }
+  public string get_OtherHeaders() { return _OtherHeaders; }
+  public void set_OtherHeaders(string p0) { _OtherHeaders = p0; }
+  public string get_Password() { return _Password; }
+  public string get_Referer() { return _Referer; }
+  public void set_Referer(string p0) { _Referer = p0; }
+  public string get_StatusLine() { return ""; }
+  public int get_Timeout() { return _Timeout; }
   public byte[] get_TransferredDataB() { return default; }
-  public long get_TransferredDataLimit() { return default; }
-  public string get_TransferredHeaders() { return default; }
-  public string get_User() { return default; }
-  public void AddCookie(string p0, string p1) { }
-  public void AddNamespace(string p0, string p1) { }
-  public string Config(string p0) { return default; }
-  public void CopyResource(string p0, string p1) { }
-  public void DeleteResource(string p0) { }
-  public void DoEvents() { }
-  public void FindProperties(string p0) { }
-  public void FindPropertyNames(string p0) { }
-  public string GetProperty(string p0) { return default; }
-  public void GetResource(string p0) { }
-  public void Interrupt() { }
-  public void ListDirectory(string p0) { }
-  public void LockResource(string p0) { }
-  public void MakeDirectory(string p0) { }
-  public void MoveResource(string p0, string p1) { }
-  public void PatchProperties(string p0) { }
-  public void PostToResource(string p0, byte[] p1) { }
-  public void PutResource(string p0) { }
-  public void Reset() { }
-  public void SetDownloadStream(object p0) { }
-  public void SetProperty(string p0, string p1) { }
-  public void SetUploadStream(object p0) { }
-  public void UnLockResource(string p0) { }
+  public long get_TransferredDataLimit() { return _TransferredDataLimit; }
+  public string get_TransferredHeaders() { return ""; }
+  public string get_User() { return _User; }
+  public void AddCookie(string p0, string p1) { throw Missing.Code(); }
+  public void AddNamespace(string p0, string p1) { throw Missing.Code(); }
+  public string Config(string p0) { throw Missing.Code(); }
+  public void CopyResource(string p0, string p1) { throw Missing.Code(); }
+  public void DeleteResource(string p0) { throw Missing.Code(); }
+  public void DoEvents() { throw Missing.Code(); }
+  public void FindProperties(string p0) { throw Missing.Code(); }
+  public void FindPropertyNames(string p0) { throw Missing.Code(); }
+  public string GetProperty(string p0) { throw Missing.Code(); }
+  public void GetResource(string p0) { throw Missing.Code(); }
+  public void Interrupt() { throw Missing.Code(); }
+  public void ListDirectory(string p0) { throw Missing.Code(); }
+  public void LockResource(string p0) { throw Missing.Code(); }
+  public void MakeDirectory(string p0) { throw Missing.Code(); }
+  public void MoveResource(string p0, string p1) { throw Missing.Code(); }
+  public void PatchProperties(string p0) { throw Missing.Code(); }
+  public void PostToResource(string p0, byte[] p1) { throw Missing.Code(); }
+  public void PutResource(string p0) { throw Missing.Code(); }
+  public void Reset() { throw Missing.Code(); }
+  public void SetDownloadStream(object p0) { throw Missing.Code(); }
+  public void SetProperty(string p0, string p1) { throw Missing.Code(); }
+  public void SetUploadStream(object p0) { throw Missing.Code(); }
+  public void UnLockResource(string p0) { throw Missing.Code(); }
   public void Dispose() { }
 }
 internal partial class DaemonCore {
+  internal byte[] _DefaultEOLB;
+  internal int _DefaultMaxLineLength;
+  internal bool _DefaultSingleLineMode;
+  internal int _DefaultTimeout;
+  internal bool _KeepAlive;
+  internal bool _Linger;
+  internal int _LocalPort;
+  internal int _ConnectionBacklog;
+  internal bool _Listening;
+  internal string _LocalHost = "";
   public DaemonCore(global::nsoftware.BribeNex.Ipdaemon p0, global::nsoftware.BribeNex.Ipdaemon p1) { }
-  public void set_DefaultEOLB(byte[] p0) { }
-  public void set_DefaultMaxLineLength(int p0) { }
-  public void set_DefaultSingleLineMode(bool p0) { }
-  public void set_DefaultTimeout(int p0) { }
-  public void set_KeepAlive(bool p0) { }
-  public void set_Linger(bool p0) { }
-  public void set_LocalPort(int p0) { }
+  public void set_DefaultEOLB(byte[] p0) { _DefaultEOLB = p0; }
+  public void set_DefaultMaxLineLength(int p0) { _DefaultMaxLineLength = p0; }
+  public void set_DefaultSingleLineMode(bool p0) { _DefaultSingleLineMode = p0; }
+  public void set_DefaultTimeout(int p0) { _DefaultTimeout = p0; }
+  public void set_KeepAlive(bool p0) { _KeepAlive = p0; }
+  public void set_Linger(bool p0) { _Linger = p0; }
+  public void set_LocalPort(int p0) { _LocalPort = p0; }
   public void Dispose() { }
   public object target;
-  public void FireError(global::nsoftware.core.BribeNexAsyncException p0) { }
+  public void FireError(global::nsoftware.core.BribeNexAsyncException p0) { throw Missing.Code(); }
   public System.Collections.IDictionary get_Connections() { return default; }
-  public int get_ConnectionBacklog() { return default; }
-  public void set_ConnectionBacklog(int p0) { }
-  public byte[] get_DefaultEOLB() { return default; }
-  public int get_DefaultMaxLineLength() { return default; }
-  public bool get_DefaultSingleLineMode() { return default; }
-  public int get_DefaultTimeout() { return default; }
-  public bool get_KeepAlive() { return default; }
-  public bool get_Linger() { return default; }
-  public bool get_Listening() { return default; }
-  public void set_Listening(bool p0) { }
-  public string get_LocalHost() { return default; }
-  public void set_LocalHost(string p0) { }
-  public int get_LocalPort() { return default; }
-  public string Config(string p0) { return default; }
-  public void Disconnect(string p0) { }
-  public void DoEvents() { }
-  public void Send(string p0, byte[] p1) { }
-  public void SendFile(string p0, string p1) { }
-  public void SendLine(string p0, string p1) { }
-  public void Shutdown() { }
+  public int get_ConnectionBacklog() { return _ConnectionBacklog; }
+  public void set_ConnectionBacklog(int p0) { _ConnectionBacklog = p0; }
+  public byte[] get_DefaultEOLB() { return _DefaultEOLB; }
+  public int get_DefaultMaxLineLength() { return _DefaultMaxLineLength; }
+  public bool get_DefaultSingleLineMode() { return _DefaultSingleLineMode; }
+  public int get_DefaultTimeout() { return _DefaultTimeout; }
+  public bool get_KeepAlive() { return _KeepAlive; }
+  public bool get_Linger() { return _Linger; }
+  public bool get_Listening() { return _Listening; }
+  public void set_Listening(bool p0) { _Listening = p0; }
+  public string get_LocalHost() { return _LocalHost; }
+  public void set_LocalHost(string p0) { _LocalHost = p0; }
+  public int get_LocalPort() { return _LocalPort; }
+  public string Config(string p0) { throw Missing.Code(); }
+  public void Disconnect(string p0) { throw Missing.Code(); }
+  public void DoEvents() { throw Missing.Code(); }
+  public void Send(string p0, byte[] p1) { throw Missing.Code(); }
+  public void SendFile(string p0, string p1) { throw Missing.Code(); }
+  public void SendLine(string p0, string p1) { throw Missing.Code(); }
+  public void Shutdown() { throw Missing.Code(); }
 }
 internal partial class ipw80ed : ipw80eb {
+  internal int _PacketSize;
+  internal string _RemoteHost = "";
+  internal int _Timeout;
+  internal object _SyncRoot;
+  internal string _LocalHost = "";
+  internal int _TimeToLive;
+  internal int _TypeOfService;
   public ipw80ed(object owner, object events) : base(owner) { }
-  public void b(int p0) { }
-  public void f(string p0) { }
-  public void aq(int p0) { }
+  public void b(int p0) { _PacketSize = p0; }
+  public void f(string p0) { _RemoteHost = p0; }
+  public void aq(int p0) { _Timeout = p0; }
   public void Dispose() { }
   public object dj() { return default; }
-  public void d(object p0) { }
-  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public void d(object p0) { _SyncRoot = p0; }
+  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
   public bool j() { return default; }
   public bool b() { return default; }
-  public string t() { return default; }
-  public void h(string p0) { }
-  public int d() { return default; }
-  public string u() { return default; }
+  public string t() { return _LocalHost; }
+  public void h(string p0) { _LocalHost = p0; }
+  public int d() { return _PacketSize; }
+  public string u() { return _RemoteHost; }
   public int e() { return default; }
-  public string c() { return default; }
+  public string c() { return ""; }
   public int g() { return default; }
-  public int da() { return default; }
-  public int b8() { return default; }
-  public void b9(int p0) { }
-  public int f() { return default; }
-  public void c(int p0) { }
-  public string a2(string p0) { return default; }
-  public void c9() { }
-  public void a0() { }
-  public void a(string p0) { }
-  public void a(string p0, string p1) { }
+  public int da() { return _Timeout; }
+  public int b8() { return _TimeToLive; }
+  public void b9(int p0) { _TimeToLive = p0; }
+  public int f() { return _TypeOfService; }
+  public void c(int p0) { _TypeOfService = p0; }
+  public string a2(string p0) { throw Missing.Code(); }
+  public void c9() { throw Missing.Code(); }
+  public void a0() { throw Missing.Code(); }
+  public void a(string p0) { throw Missing.Code(); }
+  public void a(string p0, string p1) { throw Missing.Code(); }
 }
 internal partial class ipw80c5 : ipw80cr {
+  internal string _DN = "";
+  internal int _PageSize;
+  internal int _SearchDerefAliases;
+  internal bool _SearchReturnValues;
+  internal int _SearchScope;
+  internal int _SearchSizeLimit;
+  internal int _SearchTimeLimit;
+  internal string _ServerName = "";
+  internal string _SortAttributes = "";
+  internal int _Timeout;
+  internal global::nsoftware.core.ipw80ae _Firewall = new global::nsoftware.core.ipw80ae();
+  internal bool _AcceptData;
+  internal bool _DeleteOldRDN;
+  internal int _LDAPVersion;
+  internal string _LocalHost = "";
+  internal int _MessageId;
+  internal string _Password = "";
+  internal int _ServerPort;
   public ipw80c5(object owner, object events) : base(owner, events) { }
-  public void i(string p0) { }
-  public void f(int p0) { }
-  public void q(int p0) { }
-  public void b(bool p0) { }
-  public void d(int p0) { }
-  public void l(int p0) { }
-  public void p(int p0) { }
-  public void a(string p0) { }
-  public void d(string p0) { }
-  public void aq(int p0) { }
+  public void i(string p0) { _DN = p0; }
+  public void f(int p0) { _PageSize = p0; }
+  public void q(int p0) { _SearchDerefAliases = p0; }
+  public void b(bool p0) { _SearchReturnValues = p0; }
+  public void d(int p0) { _SearchScope = p0; }
+  public void l(int p0) { _SearchSizeLimit = p0; }
+  public void p(int p0) { _SearchTimeLimit = p0; }
+  public void a(string p0) { _ServerName = p0; }
+  public void d(string p0) { _SortAttributes = p0; }
+  public void aq(int p0) { _Timeout = p0; }
   public void Dispose() { }
   public object dj() { return default; }
-  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80c ac() { return default; }
-  public global::nsoftware.core.ipw80ae cz() { return default; }
-  public void a(global::nsoftware.core.ipw80ae p0) { }
+  public global::nsoftware.core.ipw80ae cz() { return _Firewall; }
+  public void a(global::nsoftware.core.ipw80ae p0) { _Firewall = p0; }
   public global::nsoftware.core.j2cs.ipw80c r() { return default; }
-  public bool cn() { return default; }
-  public void f(bool p0) { }
+  public bool cn() { return _AcceptData; }
+  public void f(bool p0) { _AcceptData = p0; }
   public bool cu() { return default; }
-  public bool c() { return default; }
-  public void c(bool p0) { }
-  public string al() { return default; }
+  public bool c() { return _DeleteOldRDN; }
+  public void c(bool p0) { _DeleteOldRDN = p0; }
+  public string al() { return _DN; }
   public bool am() { return default; }
-  public int ab() { return default; }
-  public void j(int p0) { }
-  public string z() { return default; }
-  public void ap(string p0) { }
-  public int f() { return default; }
-  public void e(int p0) { }
-  public int aa() { return default; }
-  public string d() { return default; }
-  public void h(string p0) { }
+  public int ab() { return _LDAPVersion; }
+  public void j(int p0) { _LDAPVersion = p0; }
+  public string z() { return _LocalHost; }
+  public void ap(string p0) { _LocalHost = p0; }
+  public int f() { return _MessageId; }
+  public void e(int p0) { _MessageId = p0; }
+  public int aa() { return _PageSize; }
+  public string d() { return _Password; }
+  public void h(string p0) { _Password = p0; }
   public int ap() { return default; }
-  public string b() { return default; }
-  public string ah() { return default; }
-  public int af() { return default; }
-  public bool s() { return default; }
-  public int ao() { return default; }
-  public int e() { return default; }
-  public int t() { return default; }
-  public string v() { return default; }
-  public int w() { return default; }
-  public void o(int p0) { }
-  public string q() { return default; }
-  public int da() { return default; }
-  public void n(int p0) { }
-  public void ag() { }
-  public string e(string p0) { return default; }
-  public void ad() { }
-  public void aj() { }
-  public string a2(string p0) { return default; }
-  public void j(string p0) { }
-  public void an() { }
-  public void c9() { }
-  public void a(string p0, byte[] p1) { }
-  public void a0() { }
-  public void u() { }
-  public void g(string p0) { }
-  public void k(string p0) { }
-  public void f(string p0) { }
-  public void o() { }
+  public string b() { return ""; }
+  public string ah() { return ""; }
+  public int af() { return _SearchDerefAliases; }
+  public bool s() { return _SearchReturnValues; }
+  public int ao() { return _SearchScope; }
+  public int e() { return _SearchSizeLimit; }
+  public int t() { return _SearchTimeLimit; }
+  public string v() { return _ServerName; }
+  public int w() { return _ServerPort; }
+  public void o(int p0) { _ServerPort = p0; }
+  public string q() { return _SortAttributes; }
+  public int da() { return _Timeout; }
+  public void n(int p0) { throw Missing.Code(); }
+  public void ag() { throw Missing.Code(); }
+  public string e(string p0) { throw Missing.Code(); }
+  public void ad() { throw Missing.Code(); }
+  public void aj() { throw Missing.Code(); }
+  public string a2(string p0) { throw Missing.Code(); }
+  public void j(string p0) { throw Missing.Code(); }
+  public void an() { throw Missing.Code(); }
+  public void c9() { throw Missing.Code(); }
+  public void a(string p0, byte[] p1) { throw Missing.Code(); }
+  public void a0() { throw Missing.Code(); }
+  public void u() { throw Missing.Code(); }
+  public void g(string p0) { throw Missing.Code(); }
+  public void k(string p0) { throw Missing.Code(); }
+  public void f(string p0) { throw Missing.Code(); }
+  public void o() { throw Missing.Code(); }
 }
 internal partial class ipw80i {
+  internal int _HopLimit;
+  internal int _HopTimeout;
+  internal bool _ResolveNames;
+  internal int _Timeout;
+  internal object _SyncRoot;
+  internal string _LocalHost = "";
+  internal string _RemoteHost = "";
   public ipw80i(global::nsoftware.BribeNex.Traceroute p0, global::nsoftware.BribeNex.Traceroute p1) { }
-  public void a(int p0) { }
-  public void b(int p0) { }
-  public void b(bool p0) { }
-  public void aq(int p0) { }
+  public void a(int p0) { _HopLimit = p0; }
+  public void b(int p0) { _HopTimeout = p0; }
+  public void b(bool p0) { _ResolveNames = p0; }
+  public void aq(int p0) { _Timeout = p0; }
   public void Dispose() { }
   public object dj() { return default; }
-  public void d(object p0) { }
-  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public void d(object p0) { _SyncRoot = p0; }
+  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80c e() { return default; }
-  public int g() { return default; }
-  public int f() { return default; }
+  public int g() { return _HopLimit; }
+  public int f() { return _HopTimeout; }
   public bool d() { return default; }
-  public string t() { return default; }
-  public void h(string p0) { }
-  public string u() { return default; }
-  public void f(string p0) { }
-  public bool h() { return default; }
-  public int da() { return default; }
-  public string a2(string p0) { return default; }
-  public void c9() { }
-  public void a0() { }
-  public void a(string p0) { }
+  public string t() { return _LocalHost; }
+  public void h(string p0) { _LocalHost = p0; }
+  public string u() { return _RemoteHost; }
+  public void f(string p0) { _RemoteHost = p0; }
+  public bool h() { return _ResolveNames; }
+  public int da() { return _Timeout; }
+  public string a2(string p0) { throw Missing.Code(); }
+  public void c9() { throw Missing.Code(); }
+  public void a0() { throw Missing.Code(); }
+  public void a(string p0) { throw Missing.Code(); }
   public ipw80i() { }
 }
 internal partial class ipw80et : ipw80t {
+  internal string _Accept = "";
+  internal int _AuthScheme;
+  internal int _Encoding;
+  internal int _FollowRedirects;
+  internal string _LocalFile = "";
+  internal string _Password = "";
+  internal int _Timeout;
+  internal string _URL = "";
+  internal string _User = "";
+  internal global::nsoftware.core.ipw80ae _Firewall = new global::nsoftware.core.ipw80ae();
+  internal string _ContentType = "";
+  internal string _From = "";
+  internal string _LocalHost = "";
+  internal string _OtherHeaders = "";
+  internal string _Referer = "";
   public ipw80et(object owner, object events) : base(owner, events) { }
-  public void ab(string p0) { }
-  public void n(int p0) { }
-  public void c(int p0) { }
-  public void o(int p0) { }
-  public void ai(string p0) { }
-  public void al(string p0) { }
-  public void aq(int p0) { }
-  public void y(string p0) { }
-  public void ah(string p0) { }
+  public void ab(string p0) { _Accept = p0; }
+  public void n(int p0) { _AuthScheme = p0; }
+  public void c(int p0) { _Encoding = p0; }
+  public void o(int p0) { _FollowRedirects = p0; }
+  public void ai(string p0) { _LocalFile = p0; }
+  public void al(string p0) { _Password = p0; }
+  public void aq(int p0) { _Timeout = p0; }
+  public void y(string p0) { _URL = p0; }
+  public void ah(string p0) { _User = p0; }
   public void Dispose() { }
-  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
   public object dj() { return default; }
   public global::nsoftware.core.j2cs.ipw80c bq() { return default; }
-  public global::nsoftware.core.ipw80ae cz() { return default; }
-  public void a(global::nsoftware.core.ipw80ae p0) { }
+  public global::nsoftware.core.ipw80ae cz() { return _Firewall; }
+  public void a(global::nsoftware.core.ipw80ae p0) { _Firewall = p0; }
   public global::nsoftware.core.j2cs.ipw80c c() { return default; }
   public global::nsoftware.core.j2cs.ipw80c a2() { return default; }
   public global::nsoftware.core.ipw80de bh() { return default; }
-  public string bb() { return default; }
-  public int ax() { return default; }
+  public string bb() { return _Accept; }
+  public int ax() { return _AuthScheme; }
   public bool cu() { return default; }
-  public string ag() { return default; }
-  public void p(string p0) { }
-  public int d() { return default; }
-  public int bp() { return default; }
-  public string a8() { return default; }
-  public void x(string p0) { }
+  public string ag() { return _ContentType; }
+  public void p(string p0) { _ContentType = p0; }
+  public int d() { return _Encoding; }
+  public int bp() { return _FollowRedirects; }
+  public string a8() { return _From; }
+  public void x(string p0) { _From = p0; }
   public bool az() { return default; }
-  public string bv() { return default; }
-  public string z() { return default; }
-  public void ap(string p0) { }
-  public string v() { return default; }
-  public void n(string p0) { }
-  public string ay() { return default; }
-  public string bc() { return default; }
-  public void an(string p0) { }
-  public string br() { return default; }
-  public int da() { return default; }
+  public string bv() { return _LocalFile; }
+  public string z() { return _LocalHost; }
+  public void ap(string p0) { _LocalHost = p0; }
+  public string v() { return _OtherHeaders; }
+  public void n(string p0) { _OtherHeaders = p0; }
+  public string ay() { return _Password; }
+  public string bc() { return _Referer; }
+  public void an(string p0) { _Referer = p0; }
+  public string br() { return ""; }
+  public int da() { return _Timeout; }
   public byte[] a4() { return default; }
   public long a5() { return default; }
-  public string a7() { return default; }
-  public string bs() { return default; }
-  public string bm() { return default; }
-  public void f(string p0, string p1) { }
-  public void a(string p0, string p1) { }
-  public string a2(string p0) { return default; }
-  public void c9() { }
-  public void a0() { }
-  public void f() { }
-  public void e() { }
-  public void a(string p0) { }
+  public string a7() { return ""; }
+  public string bs() { return _URL; }
+  public string bm() { return _User; }
+  public void f(string p0, string p1) { throw Missing.Code(); }
+  public void a(string p0, string p1) { throw Missing.Code(); }
+  public string a2(string p0) { throw Missing.Code(); }
+  public void c9() { throw Missing.Code(); }
+  public void a0() { throw Missing.Code(); }
+  public void f() { throw Missing.Code(); }
+  public void e() { throw Missing.Code(); }
+  public void a(string p0) { throw Missing.Code(); }
 }
 internal partial class ipw80h {
+  internal object _SyncRoot;
+  internal bool _AcceptData;
+  internal bool _Active;
+  internal string _LocalHost = "";
   public ipw80h(global::nsoftware.BribeNex.Ipmonitor p0, global::nsoftware.BribeNex.Ipmonitor p1) { }
   public void Dispose() { }
   public object dj() { return default; }
-  public void d(object p0) { }
-  public void ag(global::nsoftware.core.ipw80dh p0) { }
-  public bool am() { return default; }
-  public void g(bool p0) { }
-  public bool j() { return default; }
-  public void e(bool p0) { }
+  public void d(object p0) { _SyncRoot = p0; }
+  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
+  public bool am() { return _AcceptData; }
+  public void g(bool p0) { _AcceptData = p0; }
+  public bool j() { return _Active; }
+  public void e(bool p0) { _Active = p0; }
   public byte[] b() { return default; }
-  public string t() { return default; }
-  public void h(string p0) { }
-  public string a2(string p0) { return default; }
-  public void c9() { }
-  public void d() { }
+  public string t() { return _LocalHost; }
+  public void h(string p0) { _LocalHost = p0; }
+  public string a2(string p0) { throw Missing.Code(); }
+  public void c9() { throw Missing.Code(); }
+  public void d() { throw Missing.Code(); }
 }
 internal partial class MxCore {
+  internal int _Timeout;
+  internal object _SyncRoot;
+  internal int _DNSPort;
+  internal string _DNSServer = "";
+  internal string _LocalHost = "";
+  internal int _RequestId;
   public MxCore(global::nsoftware.BribeNex.Mx p0, global::nsoftware.BribeNex.Mx p1) { }
-  public void set_Timeout(int p0) { }
+  public void set_Timeout(int p0) { _Timeout = p0; }
   public void Dispose() { }
-  public object get_SyncObject() { return default; }
-  public void set_SyncObject(object p0) { }
-  public void RaiseError(global::nsoftware.core.CoreException p0) { }
-  public int get_DNSPort() { return default; }
-  public void set_DNSPort(int p0) { }
-  public string get_DNSServer() { return default; }
-  public void set_DNSServer(string p0) { }
+  public object get_SyncObject() { return _SyncRoot; }
+  public void set_SyncObject(object p0) { _SyncRoot = p0; }
+  public void RaiseError(global::nsoftware.core.CoreException p0) { throw Missing.Code(); }
+  public int get_DNSPort() { return _DNSPort; }
+  public void set_DNSPort(int p0) { _DNSPort = p0; }
+  public string get_DNSServer() { return _DNSServer; }
+  public void set_DNSServer(string p0) { _DNSServer = p0; }
   public bool get_Idle() { return default; }
-  public string get_LocalHost() { return default; }
-  public void set_LocalHost(string p0) { }
-  public string get_MailServer() { return default; }
-  public int get_RequestId() { return default; }
-  public void set_RequestId(int p0) { }
-  public string get_Status() { return default; }
-  public int get_Timeout() { return default; }
-  public string SetConfig(string p0) { return default; }
-  public void DoEvents() { }
-  public void Interrupt() { }
-  public void Resolve(string p0) { }
+  public string get_LocalHost() { return _LocalHost; }
+  public void set_LocalHost(string p0) { _LocalHost = p0; }
+  public string get_MailServer() { return ""; }
+  public int get_RequestId() { return _RequestId; }
+  public void set_RequestId(int p0) { _RequestId = p0; }
+  public string get_Status() { return ""; }
+  public int get_Timeout() { return _Timeout; }
+  public string SetConfig(string p0) { throw Missing.Code(); }
+  public void DoEvents() { throw Missing.Code(); }
+  public void Interrupt() { throw Missing.Code(); }
+  public void Resolve(string p0) { throw Missing.Code(); }
 }
 internal partial class McastEngine {
+  internal int _LocalPort;
+  internal string _MulticastGroup = "";
+  internal string _RemoteHost = "";
+  internal int _RemotePort;
+  internal int _TimeToLive;
+  internal object _SyncRoot;
+  internal bool _AcceptData;
+  internal bool _Active;
+  internal byte[] _DataToSendB;
+  internal string _LocalHost = "";
+  internal bool _Loopback;
+  internal string _ReceiveInterface = "";
+  internal string _SendInterface = "";
   public McastEngine(global::nsoftware.BribeNex.Mcast p0, global::nsoftware.BribeNex.Mcast p1) { }
-  public void setLocalPort(int p0) { }
-  public void setMulticastGroup(string p0) { }
-  public void setRemoteHost(string p0) { }
-  public void setRemotePort(int p0) { }
-  public void setTimeToLive(int p0) { }
+  public void setLocalPort(int p0) { _LocalPort = p0; }
+  public void setMulticastGroup(string p0) { _MulticastGroup = p0; }
+  public void setRemoteHost(string p0) { _RemoteHost = p0; }
+  public void setRemotePort(int p0) { _RemotePort = p0; }
+  public void setTimeToLive(int p0) { _TimeToLive = p0; }
   public void Dispose() { }
-  public object SyncRoot() { return default; }
-  public void SetSyncRoot(object p0) { }
-  public void SetError(global::nsoftware.core.ComponentException p0) { }
-  public bool getAcceptData() { return default; }
-  public void setAcceptData(bool p0) { }
-  public bool getActive() { return default; }
-  public void setActive(bool p0) { }
-  public void setDataToSend(byte[] p0) { }
-  public string getLocalHost() { return default; }
-  public void setLocalHost(string p0) { }
-  public int getLocalPort() { return default; }
-  public bool getLoopback() { return default; }
-  public void setLoopback(bool p0) { }
-  public string getMulticastGroup() { return default; }
-  public string getReceiveInterface() { return default; }
-  public void setReceiveInterface(string p0) { }
-  public string getRemoteHost() { return default; }
-  public int getRemotePort() { return default; }
-  public string getSendInterface() { return default; }
-  public void setSendInterface(string p0) { }
-  public int getTimeToLive() { return default; }
-  public string config(string p0) { return default; }
-  public void doEvents() { }
-  public void send(byte[] p0) { }
+  public object SyncRoot() { return _SyncRoot; }
+  public void SetSyncRoot(object p0) { _SyncRoot = p0; }
+  public void SetError(global::nsoftware.core.ComponentException p0) { throw Missing.Code(); }
+  public bool getAcceptData() { return _AcceptData; }
+  public void setAcceptData(bool p0) { _AcceptData = p0; }
+  public bool getActive() { return _Active; }
+  public void setActive(bool p0) { _Active = p0; }
+  public void setDataToSend(byte[] p0) { _DataToSendB = p0; }
+  public string getLocalHost() { return _LocalHost; }
+  public void setLocalHost(string p0) { _LocalHost = p0; }
+  public int getLocalPort() { return _LocalPort; }
+  public bool getLoopback() { return _Loopback; }
+  public void setLoopback(bool p0) { _Loopback = p0; }
+  public string getMulticastGroup() { return _MulticastGroup; }
+  public string getReceiveInterface() { return _ReceiveInterface; }
+  public void setReceiveInterface(string p0) { _ReceiveInterface = p0; }
+  public string getRemoteHost() { return _RemoteHost; }
+  public int getRemotePort() { return _RemotePort; }
+  public string getSendInterface() { return _SendInterface; }
+  public void setSendInterface(string p0) { _SendInterface = p0; }
+  public int getTimeToLive() { return _TimeToLive; }
+  public string config(string p0) { throw Missing.Code(); }
+  public void doEvents() { throw Missing.Code(); }
+  public void send(byte[] p0) { throw Missing.Code(); }
 }
 internal partial class ipw80ez : ipw80t {
+  internal string _Accept = "";
+  internal int _AuthScheme;
+  internal int _FollowRedirects;
+  internal string _LocalFile = "";
+  internal string _Password = "";
+  internal int _Timeout;
+  internal string _URL = "";
+  internal string _User = "";
+  internal global::nsoftware.core.ipw80ae _Firewall = new global::nsoftware.core.ipw80ae();
+  internal string _ContentType = "";
+  internal string _From = "";
+  internal string _LocalHost = "";
+  internal string _OtherHeaders = "";
+  internal string _Referer = "";
   public ipw80ez(object owner, object events) : base(owner, events) { }
-  public void ab(string p0) { }
-  public void n(int p0) { }
-  public void o(int p0) { }
-  public void ai(string p0) { }
-  public void al(string p0) { }
-  public void aq(int p0) { }
-  public void y(string p0) { }
-  public void ah(string p0) { }
+  public void ab(string p0) { _Accept = p0; }
+  public void n(int p0) { _AuthScheme = p0; }
+  public void o(int p0) { _FollowRedirects = p0; }
+  public void ai(string p0) { _LocalFile = p0; }
+  public void al(string p0) { _Password = p0; }
+  public void aq(int p0) { _Timeout = p0; }
+  public void y(string p0) { _URL = p0; }
+  public void ah(string p0) { _User = p0; }
   public void Dispose() { }
-  public void ag(global::nsoftware.core.ipw80dh p0) { }
+  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
   public object dj() { return default; }
   public global::nsoftware.core.j2cs.ipw80c bq() { return default; }
   public global::nsoftware.core.j2cs.ipw80c d() { return default; }
-  public global::nsoftware.core.ipw80ae cz() { return default; }
-  public void a(global::nsoftware.core.ipw80ae p0) { }
-  public void f(string p0, string p1) { }
-  public void a(string p0, string p1) { }
-  public void b(string p0, string p1) { }
+  public global::nsoftware.core.ipw80ae cz() { return _Firewall; }
+  public void a(global::nsoftware.core.ipw80ae p0) { _Firewall = p0; }
+  public void f(string p0, string p1) { throw Missing.Code(); }
+  public void a(string p0, string p1) { throw Missing.Code(); }
+  public void b(string p0, string p1) { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80c b() { return default; }
-  public string a2(string p0) { return default; }
-  public void c9() { }
+  public string a2(string p0) { throw Missing.Code(); }
+  public void c9() { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80c a2() { return default; }
   public global::nsoftware.core.ipw80de bh() { return default; }
-  public void a0() { }
-  public void e() { }
-  public void f() { }
-  public void a(string p0) { }
-  public string bb() { return default; }
-  public int ax() { return default; }
+  public void a0() { throw Missing.Code(); }
+  public void e() { throw Missing.Code(); }
+  public void f() { throw Missing.Code(); }
+  public void a(string p0) { throw Missing.Code(); }
+  public string bb() { return _Accept; }
+  public int ax() { return _AuthScheme; }
   public bool cu() { return default; }
-  public string ag() { return default; }
-  public void p(string p0) { }
-  public int bp() { return default; }
-  public string a8() { return default; }
-  public void x(string p0) { }
+  public string ag() { return _ContentType; }
+  public void p(string p0) { _ContentType = p0; }
+  public int bp() { return _FollowRedirects; }
+  public string a8() { return _From; }
+  public void x(string p0) { _From = p0; }
   public bool az() { return default; }
-  public string bv() { return default; }
-  public string z() { return default; }
-  public void ap(string p0) { }
-  public string v() { return default; }
-  public void n(string p0) { }
-  public string ay() { return default; }
-  public string bc() { return default; }
-  public void an(string p0) { }
-  public string br() { return default; }
-  public int da() { return default; }
+  public string bv() { return _LocalFile; }
+  public string z() { return _LocalHost; }
+  public void ap(string p0) { _LocalHost = p0; }
+  public string v() { return _OtherHeaders; }
+  public void n(string p0) { _OtherHeaders = p0; }
+  public string ay() { return _Password; }
+  public string bc() { return _Referer; }
+  public void an(string p0) { _Referer = p0; }
+  public string br() { return ""; }
+  public int da() { return _Timeout; }
   public byte[] a4() { return default; }
   public long a5() { return default; }
-  public string a7() { return default; }
-  public string bs() { return default; }
-  public string bm() { return default; }
+  public string a7() { return ""; }
+  public string bs() { return _URL; }
+  public string bm() { return _User; }
 }
 internal partial class Nntp {
   public string RuntimeLicense;

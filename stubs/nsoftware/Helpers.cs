@@ -23,17 +23,19 @@ internal class ipw80de : System.ICloneable {
   public static string b() { return new ipw80b2().a(Settings, "ProxyServer"); }
 }
 internal partial class ipw80ck {
-  public string f() { return default; }
+  internal string _Name = "";
+  internal string _Value = "";
+  public string f() { return _Name; }
   public ipw80ck(string p0, string p1, string p2, string p3, string p4, bool p5) { }
-  public void a(string p0) { }
-  public ipw80ck(string p0, string p1) { }
-  public string g() { return default; }
-  public string b() { return default; }
-  public void b(string p0) { }
-  public string d() { return default; }
+  public void a(string p0) { _Value = p0; }
+  public ipw80ck(string p0, string p1) { _Name = p0; _Value = p1; }
+  public string g() { return ""; }
+  public string b() { return ""; }
+  public void b(string p0) { _Name = p0; }
+  public string d() { return ""; }
   public bool e() { return default; }
-  public string a() { return default; }
-  public object c() { return default; }
+  public string a() { return _Value; }
+  public object c() { throw Missing.Code(); }
   public ipw80ck() { }
 }
 /// <summary>One configuration setting: "Name" reads it, "Name=value" writes it.</summary>
@@ -126,67 +128,94 @@ internal partial interface ipw80fg {
   void a(int p0, long p1, int p2, byte[] p3);
 }
 internal partial class ipw80dg {
-  public ipw80dg(string p0) { }
-  public ipw80dg(string p0, string p1) { }
-  public ipw80dg(string p0, string p1, string p2) { }
-  public string n() { return default; }
-  public void x(string p0) { }
-  public string l() { return default; }
-  public void m(string p0) { }
-  public string b() { return default; }
-  public void o(string p0) { }
-  public string j() { return default; }
-  public void n(string p0) { }
-  public string u() { return default; }
-  public void t(string p0) { }
-  public string i() { return default; }
-  public void e(string p0) { }
-  public string z() { return default; }
-  public void aa(string p0) { }
-  public int t() { return default; }
-  public void d(int p0) { }
-  public string x() { return default; }
-  public void r(string p0) { }
-  public string d() { return default; }
-  public void q(string p0) { }
-  public string k() { return default; }
-  public void y(string p0) { }
-  public string m() { return default; }
-  public void l(string p0) { }
-  public string e() { return default; }
-  public void i(string p0) { }
-  public string v() { return default; }
-  public void g(string p0) { }
-  public string c() { return default; }
-  public void v(string p0) { }
-  public string aa() { return default; }
-  public void k(string p0) { }
-  public string y() { return default; }
-  public void s(string p0) { }
-  public string f() { return default; }
-  public void h(string p0) { }
-  public string w() { return default; }
-  public void j(string p0) { }
-  public string o() { return default; }
-  public void u(string p0) { }
-  public string h() { return default; }
-  public void p(string p0) { }
-  public string a() { return default; }
-  public void z(string p0) { }
-  public string g() { return default; }
-  public void f(string p0) { }
-  public int ab() { return default; }
-  public void c(int p0) { }
-  public string p() { return default; }
-  public void ab(string p0) { }
-  public int s() { return default; }
-  public void b(int p0) { }
-  public string q() { return default; }
-  public void w(string p0) { }
-  public object Clone() { return default; }
-  public global::nsoftware.core.ipw80bb r() { return default; }
-  public void b(global::nsoftware.core.j2cs.ipw80c p0) { }
-  public void a(global::nsoftware.core.ipw80a6 p0) { }
+  internal string _AuthorEmail = "";
+  internal string _AuthorName = "";
+  internal string _AuthorUri = "";
+  internal string _CategoryLabel = "";
+  internal string _CategoryScheme = "";
+  internal string _CategoryTerm = "";
+  internal string _Content = "";
+  internal int _ContentTextType;
+  internal string _ContributorEmail = "";
+  internal string _ContributorName = "";
+  internal string _ContributorUri = "";
+  internal string _EntryXML = "";
+  internal string _Id = "";
+  internal string _LinkHref = "";
+  internal string _LinkHrefLang = "";
+  internal string _LinkLength = "";
+  internal string _LinkRel = "";
+  internal string _LinkTitle = "";
+  internal string _LinkType = "";
+  internal string _Published = "";
+  internal string _Rights = "";
+  internal string _Source = "";
+  internal string _Summary = "";
+  internal int _SummaryTextType;
+  internal string _Title = "";
+  internal int _TitleTextType;
+  internal string _Updated = "";
+  public ipw80dg(string p0) { _Title = p0; }
+  public ipw80dg(string p0, string p1) { _Title = p0; _Content = p1; }
+  public ipw80dg(string p0, string p1, string p2) { _Title = p0; _Content = p1; _LinkHref = p2; }
+  public string n() { return _AuthorEmail; }
+  public void x(string p0) { _AuthorEmail = p0; }
+  public string l() { return _AuthorName; }
+  public void m(string p0) { _AuthorName = p0; }
+  public string b() { return _AuthorUri; }
+  public void o(string p0) { _AuthorUri = p0; }
+  public string j() { return _CategoryLabel; }
+  public void n(string p0) { _CategoryLabel = p0; }
+  public string u() { return _CategoryScheme; }
+  public void t(string p0) { _CategoryScheme = p0; }
+  public string i() { return _CategoryTerm; }
+  public void e(string p0) { _CategoryTerm = p0; }
+  public string z() { return _Content; }
+  public void aa(string p0) { _Content = p0; }
+  public int t() { return _ContentTextType; }
+  public void d(int p0) { _ContentTextType = p0; }
+  public string x() { return _ContributorEmail; }
+  public void r(string p0) { _ContributorEmail = p0; }
+  public string d() { return _ContributorName; }
+  public void q(string p0) { _ContributorName = p0; }
+  public string k() { return _ContributorUri; }
+  public void y(string p0) { _ContributorUri = p0; }
+  public string m() { return _EntryXML; }
+  public void l(string p0) { _EntryXML = p0; }
+  public string e() { return _Id; }
+  public void i(string p0) { _Id = p0; }
+  public string v() { return _LinkHref; }
+  public void g(string p0) { _LinkHref = p0; }
+  public string c() { return _LinkHrefLang; }
+  public void v(string p0) { _LinkHrefLang = p0; }
+  public string aa() { return _LinkLength; }
+  public void k(string p0) { _LinkLength = p0; }
+  public string y() { return _LinkRel; }
+  public void s(string p0) { _LinkRel = p0; }
+  public string f() { return _LinkTitle; }
+  public void h(string p0) { _LinkTitle = p0; }
+  public string w() { return _LinkType; }
+  public void j(string p0) { _LinkType = p0; }
+  public string o() { return _Published; }
+  public void u(string p0) { _Published = p0; }
+  public string h() { return _Rights; }
+  public void p(string p0) { _Rights = p0; }
+  public string a() { return _Source; }
+  public void z(string p0) { _Source = p0; }
+  public string g() { return _Summary; }
+  public void f(string p0) { _Summary = p0; }
+  public int ab() { return _SummaryTextType; }
+  public void c(int p0) { _SummaryTextType = p0; }
+  public string p() { return _Title; }
+  public void ab(string p0) { _Title = p0; }
+  public int s() { return _TitleTextType; }
+  public void b(int p0) { _TitleTextType = p0; }
+  public string q() { return _Updated; }
+  public void w(string p0) { _Updated = p0; }
+  public object Clone() { return MemberwiseClone(); }
+  public global::nsoftware.core.ipw80bb r() { throw Missing.Code(); }
+  public void b(global::nsoftware.core.j2cs.ipw80c p0) { throw Missing.Code(); }
+  public void a(global::nsoftware.core.ipw80a6 p0) { throw Missing.Code(); }
   public ipw80dg(object p0, global::nsoftware.core.ipw80bb p1, int p2, object p3) { }
   public static string kc;
   public ipw80dg() { }
@@ -194,27 +223,27 @@ internal partial class ipw80dg {
 }
 internal partial class ipw80cw {
   public ipw80cw(string p0) { }
-  public bool c() { return default; }
-  public string b() { return default; }
+  public bool c() { throw Missing.Code(); }
+  public string b() { throw Missing.Code(); }
   public ipw80cw(string p0, bool p1) { }
-  public string a(bool p0) { return default; }
-  public string a() { return default; }
-  public static void a(object p0, int p1, global::nsoftware.core.j2cs.ipw80a p2) { }
-  public static string a(string p0) { return default; }
+  public string a(bool p0) { throw Missing.Code(); }
+  public string a() { throw Missing.Code(); }
+  public static void a(object p0, int p1, global::nsoftware.core.j2cs.ipw80a p2) { throw Missing.Code(); }
+  public static string a(string p0) { throw Missing.Code(); }
 }
 internal partial class ipw80o {
-  public string d() { return default; }
-  public string b() { return default; }
+  public string d() { throw Missing.Code(); }
+  public string b() { throw Missing.Code(); }
   public ipw80o(string p0, string p1, string p2, string p3) { }
   public string aon;
-  public string a() { return default; }
+  public string a() { throw Missing.Code(); }
   public string aok;
   public string aom;
   public ipw80o() { }
 }
 internal partial class ipw80d4 : global::nsoftware.core.j2cs.ipw80c {
   public ipw80d4(global::nsoftware.core.ipw80bb p0) { }
-  public void a(global::nsoftware.core.ipw80dg p0) { }
+  public void a(global::nsoftware.core.ipw80dg p0) { throw Missing.Code(); }
 }
 internal partial interface ipw80fq {
   void a(int p0, string p1);
@@ -277,8 +306,8 @@ internal partial class ipw80ap {
   public int t;
   public string n;
   public ipw80ap(global::nsoftware.Sys.Internal.Private.AdapterInfo p0) { }
-  public void a() { }
-  public void b() { }
+  public void a() { throw Missing.Code(); }
+  public void b() { throw Missing.Code(); }
 }
 internal partial interface ipw80b7 {
   void cl(byte[] p0);
@@ -320,14 +349,14 @@ internal partial interface ipw80b4 {
   void e(string p0);
 }
 internal partial class ipw80bb {
-  public string e() { return default; }
-  public string b() { return default; }
-  public int c() { return default; }
-  public global::nsoftware.core.ipw80bb a(int p0) { return default; }
-  public global::nsoftware.core.ipw80bb h(string p0) { return default; }
-  public void g(string p0) { }
-  public void b(int p0) { }
-  public void b(object p0, int p1) { }
+  public string e() { throw Missing.Code(); }
+  public string b() { throw Missing.Code(); }
+  public int c() { throw Missing.Code(); }
+  public global::nsoftware.core.ipw80bb a(int p0) { throw Missing.Code(); }
+  public global::nsoftware.core.ipw80bb h(string p0) { throw Missing.Code(); }
+  public void g(string p0) { throw Missing.Code(); }
+  public void b(int p0) { throw Missing.Code(); }
+  public void b(object p0, int p1) { throw Missing.Code(); }
   public string aor;
   public global::nsoftware.core.j2cs.ipw80c aov;
   public ipw80bb(global::nsoftware.core.ipw80bb p0, string p1, string p2, string p3, string p4, global::nsoftware.core.j2cs.ipw80c p5, global::nsoftware.core.j2cs.ipw80c p6, int p7, int p8) { }
@@ -336,27 +365,27 @@ internal partial class ipw80bb {
   public string aot;
   public string aop;
   public string aoq;
-  public void a(global::nsoftware.core.ipw80bb p0) { }
-  public void e(string p0) { }
+  public void a(global::nsoftware.core.ipw80bb p0) { throw Missing.Code(); }
+  public void e(string p0) { throw Missing.Code(); }
   public int o;
   public int p;
   public int q;
   public int r;
   public global::nsoftware.core.ipw80bb aoo;
-  public void b(global::nsoftware.core.ipw80bb p0) { }
+  public void b(global::nsoftware.core.ipw80bb p0) { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80a n;
-  public global::nsoftware.core.ipw80bb a(global::nsoftware.core.j2cs.ipw80g p0, bool p1) { return default; }
+  public global::nsoftware.core.ipw80bb a(global::nsoftware.core.j2cs.ipw80g p0, bool p1) { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80c aou;
-  public void a(object p0, int p1) { }
+  public void a(object p0, int p1) { throw Missing.Code(); }
   public ipw80bb() { }
 }
 internal partial class ipw80fm {
 }
 internal partial class ipw80ef {
   public ipw80ef(string p0, string p1) { }
-  public string a() { return default; }
-  public string b() { return default; }
-  public void a(string p0) { }
+  public string a() { throw Missing.Code(); }
+  public string b() { throw Missing.Code(); }
+  public void a(string p0) { throw Missing.Code(); }
   public ipw80ef() { }
 }
 internal partial interface ipw80en {
@@ -367,37 +396,43 @@ internal partial class ipw80eo {
   public int c() { return default; }
   public int f() { return default; }
   public int e() { return default; }
-  public string b() { return default; }
-  public string g() { return default; }
-  public string i() { return default; }
-  public string a() { return default; }
-  public string h() { return default; }
-  public string d() { return default; }
-  public object Clone() { return default; }
+  public string b() { return ""; }
+  public string g() { return ""; }
+  public string i() { return ""; }
+  public string a() { return ""; }
+  public string h() { return ""; }
+  public string d() { return ""; }
+  public object Clone() { return MemberwiseClone(); }
 }
 internal partial class ipw80c4 {
-  public ipw80c4(string p0) { }
-  public ipw80c4(string p0, string p1) { }
-  public ipw80c4(string p0, global::nsoftware.core.j2cs.ipw80w p1) { }
-  public string a() { return default; }
-  public void a(string p0) { }
-  public global::nsoftware.core.j2cs.ipw80w b() { return default; }
-  public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
-  public string d() { return default; }
-  public void a8(string p0) { }
-  public object Clone() { return default; }
+  internal string _File = "";
+  internal global::nsoftware.core.j2cs.ipw80w _InputStream;
+  internal string _Name = "";
+  public ipw80c4(string p0) { _File = p0; }
+  public ipw80c4(string p0, string p1) { _Name = p0; _File = p1; }
+  public ipw80c4(string p0, global::nsoftware.core.j2cs.ipw80w p1) { _Name = p0; _InputStream = p1; }
+  public string a() { return _File; }
+  public void a(string p0) { _File = p0; }
+  public global::nsoftware.core.j2cs.ipw80w b() { return _InputStream; }
+  public void a(global::nsoftware.core.j2cs.ipw80w p0) { _InputStream = p0; }
+  public string d() { return _Name; }
+  public void a8(string p0) { _Name = p0; }
+  public object Clone() { return MemberwiseClone(); }
   public ipw80c4() { }
 }
 internal partial class ipw80dq {
-  public ipw80dq(string p0) { }
-  public string a() { return default; }
-  public void b(string p0) { }
-  public string c() { return default; }
-  public void c(string p0) { }
-  public string b() { return default; }
-  public void a(string p0) { }
-  public object Clone() { return default; }
-  public string d() { return default; }
+  internal string _File = "";
+  internal string _Id = "";
+  internal string _ImageType = "";
+  public ipw80dq(string p0) { _File = p0; }
+  public string a() { return _File; }
+  public void b(string p0) { _File = p0; }
+  public string c() { return _Id; }
+  public void c(string p0) { _Id = p0; }
+  public string b() { return _ImageType; }
+  public void a(string p0) { _ImageType = p0; }
+  public object Clone() { return MemberwiseClone(); }
+  public string d() { throw Missing.Code(); }
   public ipw80dq(string p0, string p1, string p2) { }
   public ipw80dq() { }
 }
@@ -410,19 +445,24 @@ internal partial interface ipw80cc {
   void b(int p0, string p1);
 }
 internal partial class ipw80bp {
-  public ipw80bp(string p0) { }
-  public ipw80bp(string p0, int p1) { }
-  public string a() { return default; }
-  public void a(string p0) { }
-  public string d() { return default; }
-  public void c(string p0) { }
-  public string c() { return default; }
-  public void b(string p0) { }
-  public int e() { return default; }
-  public void a(int p0) { }
-  public object Clone() { return default; }
-  public ipw80bp(string p0, string p1, string p2, int p3) { }
-  public string b() { return default; }
+  internal string _Address = "";
+  internal string _Name = "";
+  internal string _Options = "";
+  internal int _RecipientType;
+  public ipw80bp(string p0) { _Address = p0; }
+  public ipw80bp(string p0, int p1) { _Address = p0; _RecipientType = p1; }
+  public string a() { return _Address; }
+  public void a(string p0) { _Address = p0; }
+  public string d() { return _Name; }
+  public void c(string p0) { _Name = p0; }
+  public string c() { return _Options; }
+  public void b(string p0) { _Options = p0; }
+  public int e() { return _RecipientType; }
+  public void a(int p0) { _RecipientType = p0; }
+  public object Clone() { return MemberwiseClone(); }
+  public ipw80bp(string p0, string p1, string p2, int p3) { _Name = p0 ?? ""; _Address = p1 ?? ""; _Options = p2 ?? ""; _RecipientType = p3; }
+  // The recipient as written in a header: the address, after the name when there is one.
+  public string b() { return _Name.Length == 0 ? _Address : "\"" + _Name + "\" <" + _Address + ">"; }
   public ipw80bp() { }
 }
 /// <summary>Events of the SMTP engine ipw80dv.</summary>
@@ -437,8 +477,8 @@ internal interface ipw80da {
 }
 internal partial class ipw80cd {
   public ipw80cd(string p0, string p1) { }
-  public string a() { return default; }
-  public void a(string p0) { }
+  public string a() { throw Missing.Code(); }
+  public void a(string p0) { throw Missing.Code(); }
   public string aro;
   public string arn;
 }
@@ -447,7 +487,7 @@ internal partial class ipw80ah {
   public global::nsoftware.core.ipw80a0 ari;
   public string arj;
   public string ark;
-  public string e() { return default; }
+  public string e() { throw Missing.Code(); }
   public string f;
   public int arl;
   public ipw80ah() { }
@@ -502,28 +542,36 @@ internal partial interface ipw80fw {
   void b(int p0, string p1);
 }
 internal partial class ipw80eq {
-  public bool cn() { return default; }
-  public void f(bool p0) { }
+  internal bool _AcceptData;
+  internal bool _Connected;
+  internal byte[] _DataToSendB;
+  internal byte[] _EOLB;
+  internal int _MaxLineLength;
+  internal bool _SingleLineMode;
+  internal int _Timeout;
+  internal global::nsoftware.core.j2cs.ipw80w _UploadStream;
+  public bool cn() { return _AcceptData; }
+  public void f(bool p0) { _AcceptData = p0; }
   public int cw() { return default; }
-  public bool cu() { return default; }
-  public void d(bool p0) { }
-  public string c() { return default; }
-  public void h(byte[] p0) { }
-  public void c(byte[] p0, int p1, int p2) { }
-  public byte[] ct() { return default; }
-  public void k(byte[] p0) { }
-  public void e(byte[] p0, int p1, int p2) { }
-  public string b() { return default; }
-  public int c3() { return default; }
-  public void u(int p0) { }
-  public string cy() { return default; }
+  public bool cu() { return _Connected; }
+  public void d(bool p0) { _Connected = p0; }
+  public string c() { return ""; }
+  public void h(byte[] p0) { _DataToSendB = p0; }
+  public void c(byte[] p0, int p1, int p2) { throw Missing.Code(); }
+  public byte[] ct() { return _EOLB; }
+  public void k(byte[] p0) { _EOLB = p0; }
+  public void e(byte[] p0, int p1, int p2) { throw Missing.Code(); }
+  public string b() { return ""; }
+  public int c3() { return _MaxLineLength; }
+  public void u(int p0) { _MaxLineLength = p0; }
+  public string cy() { return ""; }
   public int c2() { return default; }
-  public bool c7() { return default; }
-  public void h(bool p0) { }
-  public int da() { return default; }
-  public void aq(int p0) { }
-  public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
-  public object Clone() { return default; }
+  public bool c7() { return _SingleLineMode; }
+  public void h(bool p0) { _SingleLineMode = p0; }
+  public int da() { return _Timeout; }
+  public void aq(int p0) { _Timeout = p0; }
+  public void a(global::nsoftware.core.j2cs.ipw80w p0) { _UploadStream = p0; }
+  public object Clone() { return MemberwiseClone(); }
 }
 /// <summary>Events of the RSS engine ipw80l.</summary>
 internal interface ipw80c8 {
@@ -542,50 +590,55 @@ internal interface ipw80c8 {
   void a(int level, string text, string type, string title, string url, string xmlUrl, string htmlUrl, string created, string description, string otherAttrs);
 }
 internal partial class ipw80p {
-  public ipw80p(string p0) { }
-  public string e() { return default; }
-  public void a(string p0) { }
-  public string f() { return default; }
-  public void e(string p0) { }
-  public string c() { return default; }
-  public void b(string p0) { }
-  public int b() { return default; }
-  public void a(int p0) { }
-  public string d() { return default; }
-  public string a() { return default; }
-  public void c(string p0) { }
-  public object Clone() { return default; }
+  internal string _Attr = "";
+  internal string _Name = "";
+  internal string _NamespaceURI = "";
+  internal int _Operation;
+  internal string _Value = "";
+  public ipw80p(string p0) { _Name = p0; }
+  public string e() { return _Attr; }
+  public void a(string p0) { _Attr = p0; }
+  public string f() { return _Name; }
+  public void e(string p0) { _Name = p0; }
+  public string c() { return _NamespaceURI; }
+  public void b(string p0) { _NamespaceURI = p0; }
+  public int b() { return _Operation; }
+  public void a(int p0) { _Operation = p0; }
+  public string d() { return ""; }
+  public string a() { return _Value; }
+  public void c(string p0) { _Value = p0; }
+  public object Clone() { return MemberwiseClone(); }
   public ipw80p() { }
 }
 internal partial class ipw80co {
   public ipw80co(bool p0, global::nsoftware.core.ipw80fn p1) { }
-  public string e() { return default; }
-  public void c(string p0) { }
-  public string f() { return default; }
-  public void b(string p0) { }
+  public string e() { throw Missing.Code(); }
+  public void c(string p0) { throw Missing.Code(); }
+  public string f() { throw Missing.Code(); }
+  public void b(string p0) { throw Missing.Code(); }
   public byte[] oh;
-  public void f(string p0) { }
-  public void i(string p0) { }
-  public void a(int p0) { }
+  public void f(string p0) { throw Missing.Code(); }
+  public void i(string p0) { throw Missing.Code(); }
+  public void a(int p0) { throw Missing.Code(); }
   public long s;
   public long t;
-  public int o() { return default; }
-  public void d(string p0) { }
-  public byte[] q() { return default; }
-  public void a(byte[] p0) { }
-  public void h(string p0) { }
-  public int k() { return default; }
-  public void a8(string p0) { }
-  public string n() { return default; }
-  public void e(string p0) { }
-  public void j(string p0) { }
-  public void g(string p0) { }
-  public string p() { return default; }
-  public string l() { return default; }
-  public string h() { return default; }
-  public global::nsoftware.core.j2cs.ipw80w g() { return default; }
-  public string m() { return default; }
-  public string i() { return default; }
+  public int o() { throw Missing.Code(); }
+  public void d(string p0) { throw Missing.Code(); }
+  public byte[] q() { throw Missing.Code(); }
+  public void a(byte[] p0) { throw Missing.Code(); }
+  public void h(string p0) { throw Missing.Code(); }
+  public int k() { throw Missing.Code(); }
+  public void a8(string p0) { throw Missing.Code(); }
+  public string n() { throw Missing.Code(); }
+  public void e(string p0) { throw Missing.Code(); }
+  public void j(string p0) { throw Missing.Code(); }
+  public void g(string p0) { throw Missing.Code(); }
+  public string p() { throw Missing.Code(); }
+  public string l() { throw Missing.Code(); }
+  public string h() { throw Missing.Code(); }
+  public global::nsoftware.core.j2cs.ipw80w g() { throw Missing.Code(); }
+  public string m() { throw Missing.Code(); }
+  public string i() { throw Missing.Code(); }
   public ipw80co() { }
 }
 /// <summary>Events of the MIME engine ipw80fn.</summary>
@@ -611,19 +664,19 @@ internal partial interface ipw80aq {
   void c(int p0, string p1);
 }
 internal partial class ipw80s {
-  public string b() { return default; }
-  public string c() { return default; }
-  public string f() { return default; }
-  public string e() { return default; }
-  public string a() { return default; }
-  public string d() { return default; }
+  public string b() { return ""; }
+  public string c() { return ""; }
+  public string f() { return ""; }
+  public string e() { return ""; }
+  public string a() { return ""; }
+  public string d() { return ""; }
   public int g() { return default; }
-  public object Clone() { return default; }
+  public object Clone() { return MemberwiseClone(); }
   public ipw80s(string p0, int p1, string p2, string p3, string p4, string p5, string p6) { }
   public ipw80s() { }
 }
 internal partial class ipw80dk {
-  public void a(int p0, string p1, int p2, string p3, string p4, string p5, string p6, bool p7, byte[] p8, string p9, int p10) { }
+  public void a(int p0, string p1, int p2, string p3, string p4, string p5, string p6, bool p7, byte[] p8, string p9, int p10) { throw Missing.Code(); }
 }
 internal partial interface ipw80b0 {
   void a(byte[] p0, string p1, int p2);
@@ -677,19 +730,25 @@ internal partial interface ipw80fj {
   void b(int p0, string p1);
 }
 internal partial class ipw80ae {
-  public bool h() { return default; }
-  public void b(bool p0) { }
-  public int e() { return default; }
-  public void b(int p0) { }
-  public string b() { return default; }
-  public void a(string p0) { }
-  public string g() { return default; }
-  public void b(string p0) { }
-  public int c() { return default; }
-  public void a(int p0) { }
-  public string d() { return default; }
-  public void c(string p0) { }
-  public object Clone() { return default; }
+  internal bool _AutoDetect;
+  internal int _FirewallType;
+  internal string _Host = "";
+  internal string _Password = "";
+  internal int _Port;
+  internal string _User = "";
+  public bool h() { return _AutoDetect; }
+  public void b(bool p0) { _AutoDetect = p0; }
+  public int e() { return _FirewallType; }
+  public void b(int p0) { _FirewallType = p0; }
+  public string b() { return _Host; }
+  public void a(string p0) { _Host = p0; }
+  public string g() { return _Password; }
+  public void b(string p0) { _Password = p0; }
+  public int c() { return _Port; }
+  public void a(int p0) { _Port = p0; }
+  public string d() { return _User; }
+  public void c(string p0) { _User = p0; }
+  public object Clone() { return MemberwiseClone(); }
 }
 internal partial interface ipw80cl {
   void a(int p0, string p1, int p2);
@@ -714,49 +773,57 @@ internal partial interface ipw80e5 {
   void a(string p0, int p1, string p2, int p3, int p4, int p5, int p6, int p7, int p8, int p9, int p10, int p11, byte[] p12);
 }
 internal partial class ipw80ew {
-  public ipw80ew(string p0) { }
-  public ipw80ew(string p0, string p1) { }
-  public ipw80ew(string p0, string p1, int p2) { }
-  public string b() { return default; }
-  public void a(string p0) { }
-  public int c() { return default; }
-  public void a(int p0) { }
-  public byte[] a() { return default; }
-  public void a(byte[] p0) { }
-  public void a(byte[] p0, int p1, int p2) { }
-  public object Clone() { return default; }
+  internal string _AttributeType = "";
+  internal int _ModOp;
+  internal byte[] _ValueB;
+  public ipw80ew(string p0) { _AttributeType = p0; }
+  public ipw80ew(string p0, string p1) { _AttributeType = p0; _ValueB = ipw80fa.d(p1); }
+  public ipw80ew(string p0, string p1, int p2) { _AttributeType = p0; _ValueB = ipw80fa.d(p1); _ModOp = p2; }
+  public string b() { return _AttributeType; }
+  public void a(string p0) { _AttributeType = p0; }
+  public int c() { return _ModOp; }
+  public void a(int p0) { _ModOp = p0; }
+  public byte[] a() { return _ValueB; }
+  public void a(byte[] p0) { _ValueB = p0; }
+  public void a(byte[] p0, int p1, int p2) { _ValueB = ipw80fa.j(p0, p1, p2); }
+  public object Clone() { return MemberwiseClone(); }
   public ipw80ew() { }
 }
 internal partial class ipw80c7 {
-  public ipw80c7(string p0, string p1) { }
-  public string b() { return default; }
-  public void b(string p0) { }
-  public string a() { return default; }
-  public void a(string p0) { }
-  public object Clone() { return default; }
+  internal string _Field = "";
+  internal string _Value = "";
+  public ipw80c7(string p0, string p1) { _Field = p0; _Value = p1; }
+  public string b() { return _Field; }
+  public void b(string p0) { _Field = p0; }
+  public string a() { return _Value; }
+  public void a(string p0) { _Value = p0; }
+  public object Clone() { return MemberwiseClone(); }
   public ipw80c7() { }
 }
 internal partial class ipw80dr {
-  public ipw80dr(string p0, string p1) { }
-  public string b() { return default; }
-  public void b(string p0) { }
-  public string a() { return default; }
-  public void a(string p0) { }
-  public object Clone() { return default; }
+  internal string _Name = "";
+  internal string _Value = "";
+  public ipw80dr(string p0, string p1) { _Name = p0; _Value = p1; }
+  public string b() { return _Name; }
+  public void b(string p0) { _Name = p0; }
+  public string a() { return _Value; }
+  public void a(string p0) { _Value = p0; }
+  public object Clone() { return MemberwiseClone(); }
   public ipw80dr() { }
 }
 internal partial class ipw80di {
-  public string i() { return default; }
+  internal int _FieldIndex;
+  public string i() { return ""; }
   public int g() { return default; }
-  public int b() { return default; }
-  public void a(int p0) { }
-  public string h() { return default; }
+  public int b() { return _FieldIndex; }
+  public void a(int p0) { _FieldIndex = p0; }
+  public string h() { return ""; }
   public byte[] f() { return default; }
   public byte[] j() { return default; }
   public int e() { return default; }
-  public string d() { return default; }
+  public string d() { return ""; }
   public int c() { return default; }
-  public object Clone() { return default; }
+  public object Clone() { return MemberwiseClone(); }
 }
 internal partial interface ipw80e {
   void a(int p0, string p1);
@@ -772,37 +839,40 @@ internal partial interface ipw80e {
   void c(int p0, string p1);
 }
 internal partial class ipw80am {
-  public string b() { return default; }
-  public string c() { return default; }
-  public string a() { return default; }
-  public object Clone() { return default; }
+  public string b() { return ""; }
+  public string c() { return ""; }
+  public string a() { return ""; }
+  public object Clone() { return MemberwiseClone(); }
   public ipw80am(string p0, string p1, string p2) { }
   public ipw80am() { }
 }
 internal partial class ipw80ax {
-  public ipw80ax(string p0, string p1) { }
-  public ipw80ax(string p0, global::nsoftware.core.j2cs.ipw80w p1) { }
-  public string a() { return default; }
-  public void a(string p0) { }
-  public global::nsoftware.core.j2cs.ipw80w b() { return default; }
-  public void a(global::nsoftware.core.j2cs.ipw80w p0) { }
-  public string d() { return default; }
-  public void a8(string p0) { }
-  public object Clone() { return default; }
+  internal string _File = "";
+  internal global::nsoftware.core.j2cs.ipw80w _InputStream;
+  internal string _Name = "";
+  public ipw80ax(string p0, string p1) { _Name = p0; _File = p1; }
+  public ipw80ax(string p0, global::nsoftware.core.j2cs.ipw80w p1) { _Name = p0; _InputStream = p1; }
+  public string a() { return _File; }
+  public void a(string p0) { _File = p0; }
+  public global::nsoftware.core.j2cs.ipw80w b() { return _InputStream; }
+  public void a(global::nsoftware.core.j2cs.ipw80w p0) { _InputStream = p0; }
+  public string d() { return _Name; }
+  public void a8(string p0) { _Name = p0; }
+  public object Clone() { return MemberwiseClone(); }
   public ipw80ax() { }
 }
 internal partial class ipw80cu {
-  public string a() { return default; }
-  public object Clone() { return default; }
+  public string a() { return ""; }
+  public object Clone() { return MemberwiseClone(); }
 }
 internal partial class ipw80cy {
-  public string a() { return default; }
-  public string e() { return default; }
-  public string d() { return default; }
-  public string c() { return default; }
+  public string a() { return ""; }
+  public string e() { return ""; }
+  public string d() { return ""; }
+  public string c() { return ""; }
   public int f() { return default; }
-  public string b() { return default; }
-  public object Clone() { return default; }
+  public string b() { return ""; }
+  public object Clone() { return MemberwiseClone(); }
   public ipw80cy(string p0, string p1, string p2, string p3, string p4, int p5) { }
   public ipw80cy() { }
 }
@@ -902,15 +972,15 @@ internal partial class ipw80ch {
 internal partial class ipw80fe {
 }
 internal partial class ipw80ea {
-  public static string a(string p0) { return default; }
-  public static string a() { return default; }
+  public static string a(string p0) { throw Missing.Code(); }
+  public static string a() { throw Missing.Code(); }
 }
 internal partial class ipw80bh {
   public ipw80bh(object p0) { }
-  public byte[] a(byte[] p0) { return default; }
+  public byte[] a(byte[] p0) { throw Missing.Code(); }
 }
 internal partial class ipw80e1 {
-  public static string a(global::nsoftware.core.ipw80dv p0) { return default; }
-  public static string a(string p0, string p1) { return default; }
+  public static string a(global::nsoftware.core.ipw80dv p0) { throw Missing.Code(); }
+  public static string a(string p0, string p1) { throw Missing.Code(); }
 }
 }
