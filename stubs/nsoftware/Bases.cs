@@ -74,7 +74,12 @@ namespace nsoftware.core {
         public void dl() { if (r != null) { ipw80dh e = r; r = null; throw e; } }
         public void dd() { throw Missing.Code(); }
         public void db() { throw Missing.Code(); }
-        public void ap(int seconds) { throw Missing.Code(); }
+        // Waits up to ms milliseconds for an event (the caller holds the lock t), then raises the
+        // error an event recorded, if any.
+        public void ap(int ms) {
+            if (r == null) System.Threading.Monitor.Wait(t, ms);
+            dl();
+        }
         public int de() { return 0; }
         public void bh(object syncRoot) { d(syncRoot); }
         public void m(bool value) { throw Missing.Code(); }

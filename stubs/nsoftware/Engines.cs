@@ -2,6 +2,8 @@
 #pragma warning disable
 namespace nsoftware.core {
 internal partial class ipw80by : ipw80cn {
+  public new void g(string p0) { _EncodedFile = p0; }
+  public string aq() { return _DecodedFile; }
   internal byte[] _DecodedDataB;
   internal string _DecodedFile = "";
   internal byte[] _EncodedDataB;
@@ -15,17 +17,13 @@ internal partial class ipw80by : ipw80cn {
   public void a(byte[] p0) { _DecodedDataB = p0; }
   public void h(string p0) { _DecodedFile = p0; }
   public void b(byte[] p0) { _EncodedDataB = p0; }
-  public void g(string p0) { _EncodedFile = p0; }
   public void f(string p0) { _FileName = p0; }
   public void f(int p0) { _Format = p0; }
   public void i(string p0) { _Mode = p0; }
   public void b(bool p0) { _Overwrite = p0; }
   public void c(int p0) { _ProgressStep = p0; }
   public void Dispose() { }
-  public object dj() { return default; }
-  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
   public byte[] aw() { return _DecodedDataB; }
-  public string aq() { return _DecodedFile; }
   public byte[] q() { return _EncodedDataB; }
   public string al() { return _EncodedFile; }
   public int t() { return default; }
@@ -34,7 +32,6 @@ internal partial class ipw80by : ipw80cn {
   public string ar() { return _Mode; }
   public bool am() { return _Overwrite; }
   public int s() { return _ProgressStep; }
-  public string a2(string p0) { throw Missing.Code(); }
   public void u() { throw Missing.Code(); }
   public void ad() { throw Missing.Code(); }
   public void ac() { throw Missing.Code(); }
@@ -194,42 +191,23 @@ internal partial class DaemonCore {
   public void Shutdown() { throw Missing.Code(); }
 }
 internal partial class ipw80ed : ipw80eb {
+  public void a(string p0) { throw Missing.Code(); }
+  public void a(string p0, string p1) { throw Missing.Code(); }
   internal int _PacketSize;
-  internal string _RemoteHost = "";
-  internal int _Timeout;
-  internal object _SyncRoot;
-  internal string _LocalHost = "";
-  internal int _TimeToLive;
   internal int _TypeOfService;
   public ipw80ed(object owner, object events) : base(owner) { }
   public void b(int p0) { _PacketSize = p0; }
-  public void f(string p0) { _RemoteHost = p0; }
-  public void aq(int p0) { _Timeout = p0; }
   public void Dispose() { }
-  public object dj() { return default; }
-  public void d(object p0) { _SyncRoot = p0; }
-  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
-  public bool j() { return default; }
   public bool b() { return default; }
-  public string t() { return _LocalHost; }
-  public void h(string p0) { _LocalHost = p0; }
   public int d() { return _PacketSize; }
-  public string u() { return _RemoteHost; }
   public int e() { return default; }
   public string c() { return ""; }
   public int g() { return default; }
-  public int da() { return _Timeout; }
-  public int b8() { return _TimeToLive; }
-  public void b9(int p0) { _TimeToLive = p0; }
   public int f() { return _TypeOfService; }
   public void c(int p0) { _TypeOfService = p0; }
-  public string a2(string p0) { throw Missing.Code(); }
-  public void c9() { throw Missing.Code(); }
-  public void a0() { throw Missing.Code(); }
-  public void a(string p0) { throw Missing.Code(); }
-  public void a(string p0, string p1) { throw Missing.Code(); }
 }
 internal partial class ipw80c5 : ipw80cr {
+  public new void a(string p0) { _ServerName = p0; }
   internal string _DN = "";
   internal int _PageSize;
   internal int _SearchDerefAliases;
@@ -239,12 +217,8 @@ internal partial class ipw80c5 : ipw80cr {
   internal int _SearchTimeLimit;
   internal string _ServerName = "";
   internal string _SortAttributes = "";
-  internal int _Timeout;
-  internal global::nsoftware.core.ipw80ae _Firewall = new global::nsoftware.core.ipw80ae();
-  internal bool _AcceptData;
   internal bool _DeleteOldRDN;
   internal int _LDAPVersion;
-  internal string _LocalHost = "";
   internal int _MessageId;
   internal string _Password = "";
   internal int _ServerPort;
@@ -256,27 +230,16 @@ internal partial class ipw80c5 : ipw80cr {
   public void d(int p0) { _SearchScope = p0; }
   public void l(int p0) { _SearchSizeLimit = p0; }
   public void p(int p0) { _SearchTimeLimit = p0; }
-  public void a(string p0) { _ServerName = p0; }
   public void d(string p0) { _SortAttributes = p0; }
-  public void aq(int p0) { _Timeout = p0; }
   public void Dispose() { }
-  public object dj() { return default; }
-  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80c ac() { return default; }
-  public global::nsoftware.core.ipw80ae cz() { return _Firewall; }
-  public void a(global::nsoftware.core.ipw80ae p0) { _Firewall = p0; }
   public global::nsoftware.core.j2cs.ipw80c r() { return default; }
-  public bool cn() { return _AcceptData; }
-  public void f(bool p0) { _AcceptData = p0; }
-  public bool cu() { return default; }
   public bool c() { return _DeleteOldRDN; }
   public void c(bool p0) { _DeleteOldRDN = p0; }
   public string al() { return _DN; }
   public bool am() { return default; }
   public int ab() { return _LDAPVersion; }
   public void j(int p0) { _LDAPVersion = p0; }
-  public string z() { return _LocalHost; }
-  public void ap(string p0) { _LocalHost = p0; }
   public int f() { return _MessageId; }
   public void e(int p0) { _MessageId = p0; }
   public int aa() { return _PageSize; }
@@ -294,21 +257,15 @@ internal partial class ipw80c5 : ipw80cr {
   public int w() { return _ServerPort; }
   public void o(int p0) { _ServerPort = p0; }
   public string q() { return _SortAttributes; }
-  public int da() { return _Timeout; }
   public void n(int p0) { throw Missing.Code(); }
   public void ag() { throw Missing.Code(); }
   public string e(string p0) { throw Missing.Code(); }
   public void ad() { throw Missing.Code(); }
   public void aj() { throw Missing.Code(); }
-  public string a2(string p0) { throw Missing.Code(); }
   public void j(string p0) { throw Missing.Code(); }
   public void an() { throw Missing.Code(); }
-  public void c9() { throw Missing.Code(); }
   public void a(string p0, byte[] p1) { throw Missing.Code(); }
-  public void a0() { throw Missing.Code(); }
   public void u() { throw Missing.Code(); }
-  public void g(string p0) { throw Missing.Code(); }
-  public void k(string p0) { throw Missing.Code(); }
   public void f(string p0) { throw Missing.Code(); }
   public void o() { throw Missing.Code(); }
 }
@@ -346,73 +303,16 @@ internal partial class ipw80i {
   public ipw80i() { }
 }
 internal partial class ipw80et : ipw80t {
-  internal string _Accept = "";
-  internal int _AuthScheme;
+  public new void a(string p0, string p1) { throw Missing.Code(); }
+  public new void a(string p0) { throw Missing.Code(); }
   internal int _Encoding;
-  internal int _FollowRedirects;
-  internal string _LocalFile = "";
-  internal string _Password = "";
-  internal int _Timeout;
-  internal string _URL = "";
-  internal string _User = "";
-  internal global::nsoftware.core.ipw80ae _Firewall = new global::nsoftware.core.ipw80ae();
-  internal string _ContentType = "";
-  internal string _From = "";
-  internal string _LocalHost = "";
-  internal string _OtherHeaders = "";
-  internal string _Referer = "";
   public ipw80et(object owner, object events) : base(owner, events) { }
-  public void ab(string p0) { _Accept = p0; }
-  public void n(int p0) { _AuthScheme = p0; }
   public void c(int p0) { _Encoding = p0; }
-  public void o(int p0) { _FollowRedirects = p0; }
-  public void ai(string p0) { _LocalFile = p0; }
-  public void al(string p0) { _Password = p0; }
-  public void aq(int p0) { _Timeout = p0; }
-  public void y(string p0) { _URL = p0; }
-  public void ah(string p0) { _User = p0; }
-  public void Dispose() { }
-  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
-  public object dj() { return default; }
-  public global::nsoftware.core.j2cs.ipw80c bq() { return default; }
-  public global::nsoftware.core.ipw80ae cz() { return _Firewall; }
-  public void a(global::nsoftware.core.ipw80ae p0) { _Firewall = p0; }
   public global::nsoftware.core.j2cs.ipw80c c() { return default; }
-  public global::nsoftware.core.j2cs.ipw80c a2() { return default; }
-  public global::nsoftware.core.ipw80de bh() { return default; }
-  public string bb() { return _Accept; }
-  public int ax() { return _AuthScheme; }
-  public bool cu() { return default; }
-  public string ag() { return _ContentType; }
-  public void p(string p0) { _ContentType = p0; }
   public int d() { return _Encoding; }
-  public int bp() { return _FollowRedirects; }
-  public string a8() { return _From; }
-  public void x(string p0) { _From = p0; }
-  public bool az() { return default; }
-  public string bv() { return _LocalFile; }
-  public string z() { return _LocalHost; }
-  public void ap(string p0) { _LocalHost = p0; }
-  public string v() { return _OtherHeaders; }
-  public void n(string p0) { _OtherHeaders = p0; }
-  public string ay() { return _Password; }
-  public string bc() { return _Referer; }
-  public void an(string p0) { _Referer = p0; }
-  public string br() { return ""; }
-  public int da() { return _Timeout; }
-  public byte[] a4() { return default; }
-  public long a5() { return default; }
-  public string a7() { return ""; }
-  public string bs() { return _URL; }
-  public string bm() { return _User; }
   public void f(string p0, string p1) { throw Missing.Code(); }
-  public void a(string p0, string p1) { throw Missing.Code(); }
-  public string a2(string p0) { throw Missing.Code(); }
-  public void c9() { throw Missing.Code(); }
-  public void a0() { throw Missing.Code(); }
   public void f() { throw Missing.Code(); }
   public void e() { throw Missing.Code(); }
-  public void a(string p0) { throw Missing.Code(); }
 }
 internal partial class ipw80h {
   internal object _SyncRoot;
@@ -512,72 +412,15 @@ internal partial class McastEngine {
   public void send(byte[] p0) { throw Missing.Code(); }
 }
 internal partial class ipw80ez : ipw80t {
-  internal string _Accept = "";
-  internal int _AuthScheme;
-  internal int _FollowRedirects;
-  internal string _LocalFile = "";
-  internal string _Password = "";
-  internal int _Timeout;
-  internal string _URL = "";
-  internal string _User = "";
-  internal global::nsoftware.core.ipw80ae _Firewall = new global::nsoftware.core.ipw80ae();
-  internal string _ContentType = "";
-  internal string _From = "";
-  internal string _LocalHost = "";
-  internal string _OtherHeaders = "";
-  internal string _Referer = "";
+  public new void a(string p0, string p1) { throw Missing.Code(); }
+  public new void a(string p0) { throw Missing.Code(); }
   public ipw80ez(object owner, object events) : base(owner, events) { }
-  public void ab(string p0) { _Accept = p0; }
-  public void n(int p0) { _AuthScheme = p0; }
-  public void o(int p0) { _FollowRedirects = p0; }
-  public void ai(string p0) { _LocalFile = p0; }
-  public void al(string p0) { _Password = p0; }
-  public void aq(int p0) { _Timeout = p0; }
-  public void y(string p0) { _URL = p0; }
-  public void ah(string p0) { _User = p0; }
-  public void Dispose() { }
-  public void ag(global::nsoftware.core.ipw80dh p0) { throw Missing.Code(); }
-  public object dj() { return default; }
-  public global::nsoftware.core.j2cs.ipw80c bq() { return default; }
   public global::nsoftware.core.j2cs.ipw80c d() { return default; }
-  public global::nsoftware.core.ipw80ae cz() { return _Firewall; }
-  public void a(global::nsoftware.core.ipw80ae p0) { _Firewall = p0; }
   public void f(string p0, string p1) { throw Missing.Code(); }
-  public void a(string p0, string p1) { throw Missing.Code(); }
   public void b(string p0, string p1) { throw Missing.Code(); }
   public global::nsoftware.core.j2cs.ipw80c b() { return default; }
-  public string a2(string p0) { throw Missing.Code(); }
-  public void c9() { throw Missing.Code(); }
-  public global::nsoftware.core.j2cs.ipw80c a2() { return default; }
-  public global::nsoftware.core.ipw80de bh() { return default; }
-  public void a0() { throw Missing.Code(); }
   public void e() { throw Missing.Code(); }
   public void f() { throw Missing.Code(); }
-  public void a(string p0) { throw Missing.Code(); }
-  public string bb() { return _Accept; }
-  public int ax() { return _AuthScheme; }
-  public bool cu() { return default; }
-  public string ag() { return _ContentType; }
-  public void p(string p0) { _ContentType = p0; }
-  public int bp() { return _FollowRedirects; }
-  public string a8() { return _From; }
-  public void x(string p0) { _From = p0; }
-  public bool az() { return default; }
-  public string bv() { return _LocalFile; }
-  public string z() { return _LocalHost; }
-  public void ap(string p0) { _LocalHost = p0; }
-  public string v() { return _OtherHeaders; }
-  public void n(string p0) { _OtherHeaders = p0; }
-  public string ay() { return _Password; }
-  public string bc() { return _Referer; }
-  public void an(string p0) { _Referer = p0; }
-  public string br() { return ""; }
-  public int da() { return _Timeout; }
-  public byte[] a4() { return default; }
-  public long a5() { return default; }
-  public string a7() { return ""; }
-  public string bs() { return _URL; }
-  public string bm() { return _User; }
 }
 internal partial class Nntp {
   public string RuntimeLicense;

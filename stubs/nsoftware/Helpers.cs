@@ -610,36 +610,31 @@ internal partial class ipw80p {
   public object Clone() { return MemberwiseClone(); }
   public ipw80p() { }
 }
-internal partial class ipw80co {
-  public ipw80co(bool p0, global::nsoftware.core.ipw80fn p1) { }
-  public string e() { throw Missing.Code(); }
-  public void c(string p0) { throw Missing.Code(); }
-  public string f() { throw Missing.Code(); }
-  public void b(string p0) { throw Missing.Code(); }
-  public byte[] oh;
-  public void f(string p0) { throw Missing.Code(); }
-  public void i(string p0) { throw Missing.Code(); }
-  public void a(int p0) { throw Missing.Code(); }
-  public long s;
-  public long t;
-  public int o() { throw Missing.Code(); }
-  public void d(string p0) { throw Missing.Code(); }
-  public byte[] q() { throw Missing.Code(); }
-  public void a(byte[] p0) { throw Missing.Code(); }
-  public void h(string p0) { throw Missing.Code(); }
-  public int k() { throw Missing.Code(); }
-  public void a8(string p0) { throw Missing.Code(); }
-  public string n() { throw Missing.Code(); }
-  public void e(string p0) { throw Missing.Code(); }
-  public void j(string p0) { throw Missing.Code(); }
-  public void g(string p0) { throw Missing.Code(); }
-  public string p() { throw Missing.Code(); }
-  public string l() { throw Missing.Code(); }
-  public string h() { throw Missing.Code(); }
-  public global::nsoftware.core.j2cs.ipw80w g() { throw Missing.Code(); }
-  public string m() { throw Missing.Code(); }
-  public string i() { throw Missing.Code(); }
+/// <summary>One MIME part (or the whole message) of the MIME engine ipw80fn. The getters and
+/// setters are paired by the headers ipw80fn reads and writes through them.</summary>
+internal class ipw80co {
+  string contentType = "", contentTypeAttr = "", contentId = "", disposition = "", dispositionAttr = "",
+    encodingName = "", headers = "", file = "", fileName = "", name = "", text = "";
+  int encoding; byte[] data = new byte[0];
+  internal byte[] oh = new byte[0];
+  internal long s, t;
   public ipw80co() { }
+  public ipw80co(bool isPart, ipw80fn owner) { }
+  public string e() { return contentType; }           public void c(string v) { contentType = v ?? ""; }
+  public string f() { return contentTypeAttr; }       public void b(string v) { contentTypeAttr = v ?? ""; }
+  public string p() { return contentId; }             public void f(string v) { contentId = v ?? ""; }
+  public string l() { return disposition; }           public void i(string v) { disposition = v ?? ""; }
+  public string n() { return dispositionAttr; }       public void j(string v) { dispositionAttr = v ?? ""; }
+  public string h() { return encodingName; }          public void g(string v) { encodingName = v ?? ""; }
+  public int o() { return encoding; }                 public void a(int v) { encoding = v; }
+  public string m() { return file; }                  public void d(string v) { file = v ?? ""; }
+  public byte[] q() { return data; }                  public void a(byte[] v) { data = v ?? new byte[0]; }
+  public void h(string v) { headers = v ?? ""; }
+  public void a8(string v) { fileName = v ?? ""; }
+  public void e(string v) { name = v ?? ""; }
+  public string i() { return text; }
+  public int k() { return data.Length; }
+  public j2cs.ipw80w g() { return null; }
 }
 /// <summary>Events of the MIME engine ipw80fn.</summary>
 internal interface ipw80a1 {
