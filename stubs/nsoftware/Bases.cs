@@ -197,7 +197,18 @@ namespace nsoftware.core {
         public void by() { }
         public void db() { throw Missing.Code(); }
         public static string a(string host) { return host; }
-        public static string a(string headers, string name) { throw Missing.Code(); }
+        // The value of header name in a block of "Name: value" lines (continuation lines joined).
+        public static string a(string headers, string name) {
+            string[] lines = (headers ?? "").Replace("\r\n", "\n").Split('\n');
+            for (int k = 0; k < lines.Length; k++) {
+                int c = lines[k].IndexOf(':');
+                if (c <= 0 || !string.Equals(lines[k].Substring(0, c).Trim(), name, StringComparison.OrdinalIgnoreCase)) continue;
+                string v = lines[k].Substring(c + 1).Trim();
+                while (k + 1 < lines.Length && lines[k + 1].Length > 0 && (lines[k + 1][0] == ' ' || lines[k + 1][0] == '\t')) v += " " + lines[++k].Trim();
+                return v;
+            }
+            return "";
+        }
     }
 
     /// <summary>Read state of a connection: where received data goes and how it is split.</summary>

@@ -217,7 +217,7 @@ internal partial class ipw80dg {
   public void b(global::nsoftware.core.j2cs.ipw80c p0) { throw Missing.Code(); }
   public void a(global::nsoftware.core.ipw80a6 p0) { throw Missing.Code(); }
   public ipw80dg(object p0, global::nsoftware.core.ipw80bb p1, int p2, object p3) { }
-  public static string kc;
+  internal static readonly string kc = "";
   public ipw80dg() { }
   public bool ai;
 }
@@ -231,15 +231,14 @@ internal partial class ipw80cw {
   public static void a(object p0, int p1, global::nsoftware.core.j2cs.ipw80a p2) { throw Missing.Code(); }
   public static string a(string p0) { throw Missing.Code(); }
 }
-internal partial class ipw80o {
-  public string d() { throw Missing.Code(); }
-  public string b() { throw Missing.Code(); }
-  public ipw80o(string p0, string p1, string p2, string p3) { }
-  public string aon;
-  public string a() { throw Missing.Code(); }
-  public string aok;
-  public string aom;
+/// <summary>An XML attribute: name, namespace URI, prefix, value.</summary>
+internal class ipw80o {
+  internal string aok = "", aom = "", aon = "", name = "";   // namespace URI, prefix, value
   public ipw80o() { }
+  public ipw80o(string name, string ns, string prefix, string value) { this.name = name ?? ""; aok = ns ?? ""; aom = prefix ?? ""; aon = value ?? ""; }
+  public string d() { return name; }
+  public string b() { return aon; }
+  public string a() { return aok; }
 }
 internal partial class ipw80d4 : global::nsoftware.core.j2cs.ipw80c {
   public ipw80d4(global::nsoftware.core.ipw80bb p0) { }
@@ -348,36 +347,35 @@ internal partial interface ipw80b4 {
   void d(string p0);
   void e(string p0);
 }
-internal partial class ipw80bb {
-  public string e() { throw Missing.Code(); }
-  public string b() { throw Missing.Code(); }
-  public int c() { throw Missing.Code(); }
-  public global::nsoftware.core.ipw80bb a(int p0) { throw Missing.Code(); }
-  public global::nsoftware.core.ipw80bb h(string p0) { throw Missing.Code(); }
-  public void g(string p0) { throw Missing.Code(); }
-  public void b(int p0) { throw Missing.Code(); }
-  public void b(object p0, int p1) { throw Missing.Code(); }
-  public string aor;
-  public global::nsoftware.core.j2cs.ipw80c aov;
-  public ipw80bb(global::nsoftware.core.ipw80bb p0, string p1, string p2, string p3, string p4, global::nsoftware.core.j2cs.ipw80c p5, global::nsoftware.core.j2cs.ipw80c p6, int p7, int p8) { }
-  public global::nsoftware.core.j2cs.ipw80c i;
-  public string aos;
-  public string aot;
-  public string aop;
-  public string aoq;
-  public void a(global::nsoftware.core.ipw80bb p0) { throw Missing.Code(); }
-  public void e(string p0) { throw Missing.Code(); }
-  public int o;
-  public int p;
-  public int q;
-  public int r;
-  public global::nsoftware.core.ipw80bb aoo;
-  public void b(global::nsoftware.core.ipw80bb p0) { throw Missing.Code(); }
-  public global::nsoftware.core.j2cs.ipw80a n;
-  public global::nsoftware.core.ipw80bb a(global::nsoftware.core.j2cs.ipw80g p0, bool p1) { throw Missing.Code(); }
-  public global::nsoftware.core.j2cs.ipw80c aou;
-  public void a(object p0, int p1) { throw Missing.Code(); }
+/// <summary>An element of the XML DOM the present MarkupParser builds: name, namespace,
+/// attributes, child elements, text and its position in the parsed text.</summary>
+internal class ipw80bb {
+  internal ipw80bb aoo;                                   // parent
+  internal string aor = "", aos = "", aot = "", aop = "", aoq = "";   // name, namespace URI, full name, prefix, local name
+  internal j2cs.ipw80c aov = new j2cs.ipw80c(), aou = new j2cs.ipw80c(), i = new j2cs.ipw80c();   // attributes, namespaces, children
+  internal j2cs.ipw80a n = new j2cs.ipw80a();             // text
+  internal int o, p, q, r;                                // outer start/end, inner start/end
   public ipw80bb() { }
+  public ipw80bb(ipw80bb parent, string ns, string name, string prefix, string localName, j2cs.ipw80c attributes, j2cs.ipw80c namespaces, int start, int position) {
+    aoo = parent; aos = ns ?? ""; aor = name ?? ""; aop = prefix ?? ""; aoq = localName ?? "";
+    aov = attributes ?? new j2cs.ipw80c(); aou = namespaces ?? new j2cs.ipw80c(); o = start; q = position;
+  }
+  public string b() { return n.b(); }
+  public void e(string text) { n.b(0); n.a(text ?? ""); }
+  public string e() { return aoq; }
+  public int c() { return i.af(); }
+  public ipw80bb a(int index) { return (ipw80bb)i.c(index); }
+  public void a(ipw80bb child) { child.aoo = this; i.b(child); }
+  public void b(ipw80bb child) { i.RemoveItem(child); }
+  public ipw80bb h(string name) {
+    for (int k = 0; k < i.af(); k++) { ipw80bb c = (ipw80bb)i.c(k); if (c.aor == name || c.aoq == name) return c; }
+    return null;
+  }
+  public void g(string name) { ipw80bb c = h(name); if (c != null) b(c); }
+  public void b(int index) { i.bp(index); }
+  public void a(object child, int index) { ((ipw80bb)child).aoo = this; i.bq(child, index); }
+  public void b(object child, int index) { ((ipw80bb)child).aoo = this; i.a(child, index); }
+  public ipw80bb a(j2cs.ipw80g path, bool create) { throw Missing.Code(); }
 }
 internal partial class ipw80fm {
 }
@@ -946,7 +944,7 @@ internal partial class ipw80cq {
   public ipw80cq(global::System.Net.Sockets.Socket p0, global::nsoftware.core.ipw80bk p1, object p2) { }
 }
 internal partial class ipw80d0 {
-  public static int atom;
+  internal const int atom = 0;
 }
 /// <summary>Part of a stream (joins the present BoundedInputStream).</summary>
 internal class ipw80dy : BoundedInputStream {
@@ -962,7 +960,7 @@ internal class ipw80al {
   public bool c() { throw Missing.Code(); }
 }
 internal partial class ipw80ch {
-  public static string c;
+  internal static readonly string c = "";
 }
 internal partial class ipw80fe {
 }

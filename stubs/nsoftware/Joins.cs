@@ -54,7 +54,8 @@ namespace nsoftware.core {
         public void r() { Finish(); }
         public void i(bool requireMarkup) { CompleteInput(requireMarkup); }
         public void ar() { Reset(); }
-        public void a1(string charset) { throw Missing.Code(); }
+        // The present parser reads text that is already decoded; there is no charset to set.
+        public void a1(string charset) { }
         // The parser's hooks under the names subclasses override.
         protected internal virtual void aj(char ch) { base.ProcessChar(ch); }
         protected internal override void ProcessChar(char ch) { aj(ch); }
