@@ -1,7 +1,11 @@
-// Stand-in for the library's missing internals.
-#pragma warning disable
+// Stand-in for the library's missing internals: the engines some components name and whose logic
+// is not present anywhere in the first commit (Netcode ipw80by, Webdav, Ipdaemon, Ping ipw80ed,
+// Ldap ipw80c5, Traceroute ipw80i, Webform ipw80et, Ipmonitor ipw80h, Mx, Mcast, Webupload ipw80ez,
+// Nntp). Only the members the components call. They keep the settings the components read and
+// write (matched by component property); their operations are the vendor's code and raise
+// Missing.Code(). Webform and Webupload build on the present HTTP engine ipw80t, Ping on ipw80eb.
 namespace nsoftware.core {
-internal partial class ipw80by : ipw80cn {
+internal class ipw80by : ipw80cn {
   public new void g(string p0) { _EncodedFile = p0; }
   public string aq() { return _DecodedFile; }
   internal byte[] _DecodedDataB;
@@ -46,7 +50,7 @@ internal partial class ipw80by : ipw80cn {
   public void @as() { }
   public int l;
 }
-internal partial class WebdavCore {
+internal class WebdavCore {
   internal string _Accept = "";
   internal int _AuthScheme;
   internal int _Depth;
@@ -146,7 +150,7 @@ internal partial class WebdavCore {
   public void UnLockResource(string p0) { throw Missing.Code(); }
   public void Dispose() { }
 }
-internal partial class DaemonCore {
+internal class DaemonCore {
   internal byte[] _DefaultEOLB;
   internal int _DefaultMaxLineLength;
   internal bool _DefaultSingleLineMode;
@@ -190,7 +194,7 @@ internal partial class DaemonCore {
   public void SendLine(string p0, string p1) { throw Missing.Code(); }
   public void Shutdown() { throw Missing.Code(); }
 }
-internal partial class ipw80ed : ipw80eb {
+internal class ipw80ed : ipw80eb {
   public void a(string p0) { throw Missing.Code(); }
   public void a(string p0, string p1) { throw Missing.Code(); }
   internal int _PacketSize;
@@ -206,7 +210,7 @@ internal partial class ipw80ed : ipw80eb {
   public int f() { return _TypeOfService; }
   public void c(int p0) { _TypeOfService = p0; }
 }
-internal partial class ipw80c5 : ipw80cr {
+internal class ipw80c5 : ipw80cr {
   public new void a(string p0) { _ServerName = p0; }
   internal string _DN = "";
   internal int _PageSize;
@@ -269,7 +273,7 @@ internal partial class ipw80c5 : ipw80cr {
   public void f(string p0) { throw Missing.Code(); }
   public void o() { throw Missing.Code(); }
 }
-internal partial class ipw80i {
+internal class ipw80i {
   internal int _HopLimit;
   internal int _HopTimeout;
   internal bool _ResolveNames;
@@ -302,7 +306,7 @@ internal partial class ipw80i {
   public void a(string p0) { throw Missing.Code(); }
   public ipw80i() { }
 }
-internal partial class ipw80et : ipw80t {
+internal class ipw80et : ipw80t {
   public new void a(string p0, string p1) { throw Missing.Code(); }
   public new void a(string p0) { throw Missing.Code(); }
   internal int _Encoding;
@@ -314,7 +318,7 @@ internal partial class ipw80et : ipw80t {
   public void f() { throw Missing.Code(); }
   public void e() { throw Missing.Code(); }
 }
-internal partial class ipw80h {
+internal class ipw80h {
   internal object _SyncRoot;
   internal bool _AcceptData;
   internal bool _Active;
@@ -335,7 +339,7 @@ internal partial class ipw80h {
   public void c9() { throw Missing.Code(); }
   public void d() { throw Missing.Code(); }
 }
-internal partial class MxCore {
+internal class MxCore {
   internal int _Timeout;
   internal object _SyncRoot;
   internal int _DNSPort;
@@ -365,7 +369,7 @@ internal partial class MxCore {
   public void Interrupt() { throw Missing.Code(); }
   public void Resolve(string p0) { throw Missing.Code(); }
 }
-internal partial class McastEngine {
+internal class McastEngine {
   internal int _LocalPort;
   internal string _MulticastGroup = "";
   internal string _RemoteHost = "";
@@ -411,7 +415,7 @@ internal partial class McastEngine {
   public void doEvents() { throw Missing.Code(); }
   public void send(byte[] p0) { throw Missing.Code(); }
 }
-internal partial class ipw80ez : ipw80t {
+internal class ipw80ez : ipw80t {
   public new void a(string p0, string p1) { throw Missing.Code(); }
   public new void a(string p0) { throw Missing.Code(); }
   public ipw80ez(object owner, object events) : base(owner, events) { }
@@ -422,9 +426,7 @@ internal partial class ipw80ez : ipw80t {
   public void e() { throw Missing.Code(); }
   public void f() { throw Missing.Code(); }
 }
-internal partial class Nntp {
+internal class Nntp {
   public string RuntimeLicense;
 }
-}
-namespace nsoftware.mibeno {
 }

@@ -1,5 +1,7 @@
-// Stand-in for the library's missing internals.
-#pragma warning disable
+// Stand-in for the library's missing internals: the helper, record and event-interface classes
+// the engines use (ipw80*). Only the members the present code calls. Records keep their fields;
+// ipw80fa holds the plain string/byte/number helpers; members that would be the vendor's
+// protocol logic raise Missing.Code().
 namespace nsoftware.core {
 // Other name of the j2cs string buffer, as the core files name it.
 internal class ipw80a : j2cs.ipw80a { public ipw80a() { } public ipw80a(string s) : base(s) { } }
@@ -22,7 +24,7 @@ internal class ipw80de : System.ICloneable {
   public static bool c() { return new ipw80b2().a(Settings, "ProxyEnable") == "1"; }
   public static string b() { return new ipw80b2().a(Settings, "ProxyServer"); }
 }
-internal partial class ipw80ck {
+internal class ipw80ck {
   internal string _Name = "";
   internal string _Value = "";
   public string f() { return _Name; }
@@ -98,7 +100,7 @@ internal class ipw80a6 {
     return -1;
   }
 }
-internal partial interface ipw80em {
+internal interface ipw80em {
   void a(int p0, string p1);
   void a(string p0, string p1);
   void a(string p0, bool[] p1);
@@ -118,16 +120,16 @@ internal class ipw80e7 {
   public void a(int format) { }
   public byte[] a(byte[] data) { throw Missing.Code(); }
 }
-internal partial interface ipw80fr {
+internal interface ipw80fr {
   void a(int p0);
 }
-internal partial interface ipw80fg {
+internal interface ipw80fg {
   void b(int p0);
   void a(int p0, string p1);
   void a(int p0);
   void a(int p0, long p1, int p2, byte[] p3);
 }
-internal partial class ipw80dg {
+internal class ipw80dg {
   internal string _AuthorEmail = "";
   internal string _AuthorName = "";
   internal string _AuthorUri = "";
@@ -221,7 +223,7 @@ internal partial class ipw80dg {
   public ipw80dg() { }
   public bool ai;
 }
-internal partial class ipw80cw {
+internal class ipw80cw {
   public ipw80cw(string p0) { }
   public bool c() { throw Missing.Code(); }
   public string b() { throw Missing.Code(); }
@@ -240,11 +242,11 @@ internal class ipw80o {
   public string b() { return aon; }
   public string a() { return aok; }
 }
-internal partial class ipw80d4 : global::nsoftware.core.j2cs.ipw80c {
+internal class ipw80d4 : global::nsoftware.core.j2cs.ipw80c {
   public ipw80d4(global::nsoftware.core.ipw80bb p0) { }
   public void a(global::nsoftware.core.ipw80dg p0) { throw Missing.Code(); }
 }
-internal partial interface ipw80fq {
+internal interface ipw80fq {
   void a(int p0, string p1);
   void a(string p0, string p1);
   void a(string p0, bool[] p1);
@@ -270,7 +272,7 @@ internal interface ipw80ab {
   void a(string partId, int size, string contentType, string fileName, string contentEncoding, string parameters, string multipartMode);
   void a(int direction, int bytesTransferred, int percentDone, string text);
 }
-internal partial interface ipw80cf {
+internal interface ipw80cf {
   void a(int p0);
   void a(byte[] p0);
   void b(int p0);
@@ -284,7 +286,7 @@ internal partial interface ipw80cf {
   void d(int p0);
   void e(int p0);
 }
-internal partial class ipw80ap {
+internal class ipw80ap {
   public int f;
   public string asf;
   public string c;
@@ -300,15 +302,14 @@ internal partial class ipw80ap {
   public bool o;
   public string p;
   public string q;
-  public object r;
-  public object s;
+  internal object r = "", s = "";
   public int t;
   public string n;
   public ipw80ap(global::nsoftware.Sys.Internal.Private.AdapterInfo p0) { }
   public void a() { throw Missing.Code(); }
   public void b() { throw Missing.Code(); }
 }
-internal partial interface ipw80b7 {
+internal interface ipw80b7 {
   void cl(byte[] p0);
   void ct(string p0);
   void cr(string p0, string p1, string p2, bool p3);
@@ -322,11 +323,11 @@ internal partial interface ipw80b7 {
   void cq(string p0, string p1, string p2, bool p3);
   void cm(string p0, string p1);
 }
-internal partial interface ipw80b9 {
+internal interface ipw80b9 {
   void a(int p0, string p1);
   void a(int p0, int p1, string p2);
 }
-internal partial interface ipw80b4 {
+internal interface ipw80b4 {
   void a(byte[] p0);
   void a(string p0);
   void a(int p0, string p1);
@@ -377,20 +378,20 @@ internal class ipw80bb {
   public void b(object child, int index) { ((ipw80bb)child).aoo = this; i.a(child, index); }
   public ipw80bb a(j2cs.ipw80g path, bool create) { throw Missing.Code(); }
 }
-internal partial class ipw80fm {
+internal class ipw80fm {
 }
-internal partial class ipw80ef {
+internal class ipw80ef {
   public ipw80ef(string p0, string p1) { }
   public string a() { throw Missing.Code(); }
   public string b() { throw Missing.Code(); }
   public void a(string p0) { throw Missing.Code(); }
   public ipw80ef() { }
 }
-internal partial interface ipw80en {
+internal interface ipw80en {
   string[] a();
   bool b();
 }
-internal partial class ipw80eo {
+internal class ipw80eo {
   public int c() { return default; }
   public int f() { return default; }
   public int e() { return default; }
@@ -402,7 +403,7 @@ internal partial class ipw80eo {
   public string d() { return ""; }
   public object Clone() { return MemberwiseClone(); }
 }
-internal partial class ipw80c4 {
+internal class ipw80c4 {
   internal string _File = "";
   internal global::nsoftware.core.j2cs.ipw80w _InputStream;
   internal string _Name = "";
@@ -418,7 +419,7 @@ internal partial class ipw80c4 {
   public object Clone() { return MemberwiseClone(); }
   public ipw80c4() { }
 }
-internal partial class ipw80dq {
+internal class ipw80dq {
   internal string _File = "";
   internal string _Id = "";
   internal string _ImageType = "";
@@ -434,7 +435,7 @@ internal partial class ipw80dq {
   public ipw80dq(string p0, string p1, string p2) { }
   public ipw80dq() { }
 }
-internal partial interface ipw80cc {
+internal interface ipw80cc {
   void a(string p0, int p1, string p2);
   void a(int p0, long p1, int p2);
   void a(int p0, string p1);
@@ -442,7 +443,7 @@ internal partial interface ipw80cc {
   void b(int p0);
   void b(int p0, string p1);
 }
-internal partial class ipw80bp {
+internal class ipw80bp {
   internal string _Address = "";
   internal string _Name = "";
   internal string _Options = "";
@@ -473,14 +474,14 @@ internal interface ipw80da {
   void a(int direction, string message);
   void a(string address);
 }
-internal partial class ipw80cd {
+internal class ipw80cd {
   public ipw80cd(string p0, string p1) { }
   public string a() { throw Missing.Code(); }
   public void a(string p0) { throw Missing.Code(); }
   public string aro;
   public string arn;
 }
-internal partial class ipw80ah {
+internal class ipw80ah {
   public string arm;
   public global::nsoftware.core.ipw80a0 ari;
   public string arj;
@@ -509,11 +510,11 @@ internal interface ipw80df {
   void a(string user, string domain, string resource, int availability, string status);
   void a(string from, string domain, bool[] accept);
 }
-internal partial interface ipw80ep {
+internal interface ipw80ep {
   void e(string p0, string p1);
   void f(int p0, string p1, string p2, string p3, string p4, string p5, string p6, string p7, string p8, string p9);
 }
-internal partial interface ipw80ey {
+internal interface ipw80ey {
   void a(int p0, string p1);
   void a(string p0, int p1, string p2);
   void a(int p0, string p1, int p2, string p3, string p4, byte[] p5);
@@ -525,11 +526,11 @@ internal partial interface ipw80ey {
   void d(int p0, string p1);
   void e(int p0, string p1);
 }
-internal partial interface ipw80bc {
+internal interface ipw80bc {
   void a(int p0, string p1);
   void a(int p0, string p1, string p2, int p3);
 }
-internal partial interface ipw80fw {
+internal interface ipw80fw {
   void a(string p0, int p1, string p2);
   void a(int p0, string p1, int p2);
   void a(string p0, string p1);
@@ -539,7 +540,7 @@ internal partial interface ipw80fw {
   void b(int p0);
   void b(int p0, string p1);
 }
-internal partial class ipw80eq {
+internal class ipw80eq {
   internal bool _AcceptData;
   internal bool _Connected;
   internal byte[] _DataToSendB;
@@ -587,7 +588,7 @@ internal interface ipw80c8 {
   void b(string field, string value);
   void a(int level, string text, string type, string title, string url, string xmlUrl, string htmlUrl, string created, string description, string otherAttrs);
 }
-internal partial class ipw80p {
+internal class ipw80p {
   internal string _Attr = "";
   internal string _Name = "";
   internal string _NamespaceURI = "";
@@ -639,7 +640,7 @@ internal interface ipw80a1 {
   void a(int partIndex, string field, byte[] value);
   void a(int percentDone);
 }
-internal partial interface ipw80do {
+internal interface ipw80do {
   void a(int p0, string p1);
   void a(byte[] p0, bool p1);
   void b(int p0, string p1);
@@ -647,7 +648,7 @@ internal partial interface ipw80do {
   void a(string p0, int p1, string p2);
   void c(int p0, string p1);
 }
-internal partial interface ipw80aq {
+internal interface ipw80aq {
   void a(string p0, string p1, string p2, string p3);
   void a(string p0, int p1, int p2, string p3);
   void a(int p0, string p1);
@@ -656,7 +657,7 @@ internal partial interface ipw80aq {
   void b(int p0, string p1);
   void c(int p0, string p1);
 }
-internal partial class ipw80s {
+internal class ipw80s {
   public string b() { return ""; }
   public string c() { return ""; }
   public string f() { return ""; }
@@ -668,17 +669,17 @@ internal partial class ipw80s {
   public ipw80s(string p0, int p1, string p2, string p3, string p4, string p5, string p6) { }
   public ipw80s() { }
 }
-internal partial class ipw80dk {
+internal class ipw80dk {
   public void a(int p0, string p1, int p2, string p3, string p4, string p5, string p6, bool p7, byte[] p8, string p9, int p10) { throw Missing.Code(); }
 }
-internal partial interface ipw80b0 {
+internal interface ipw80b0 {
   void a(byte[] p0, string p1, int p2);
   void a(int p0, string p1);
   void a();
 }
 /// <summary>Events of the time client NetworkTimeClient.</summary>
 internal interface ipw80c0 { void a(int errorCode, string description); }
-internal partial interface ipw80cm {
+internal interface ipw80cm {
   void a(string p0, int p1, string p2);
   void a(int p0, string p1);
   void b(int p0, string p1);
@@ -696,7 +697,7 @@ internal interface ipw80d2 {
   void b(int direction);
   void c(int errorCode, string description);
 }
-internal partial interface ipw80cs {
+internal interface ipw80cs {
   void a(string p0, string p1);
   void a(int p0, string p1);
   void a(object p0, string p1, string p2, string p3, string p4);
@@ -712,17 +713,17 @@ internal interface ipw80dx {
   void a(byte[] stdout, bool isEol);
   void c(int errorCode, string description);
 }
-internal partial interface ipw80eh {
+internal interface ipw80eh {
   void a(int p0, int p1, byte[] p2, int p3, string p4);
   void a(int p0, string p1);
   void nc989cbaf0fcd5f95f3d58103();
 }
-internal partial interface ipw80fj {
+internal interface ipw80fj {
   void a(int p0, string p1);
   void a(string p0, int p1, string p2);
   void b(int p0, string p1);
 }
-internal partial class ipw80ae {
+internal class ipw80ae {
   internal bool _AutoDetect;
   internal int _FirewallType;
   internal string _Host = "";
@@ -743,12 +744,12 @@ internal partial class ipw80ae {
   public void c(string p0) { _User = p0; }
   public object Clone() { return MemberwiseClone(); }
 }
-internal partial interface ipw80cl {
+internal interface ipw80cl {
   void a(int p0, string p1, int p2);
   void a(int p0, int p1, string p2);
   void a(int p0, string p1);
 }
-internal partial interface ipw80bx {
+internal interface ipw80bx {
   void a(int p0, string p1);
   void a(string p0, string p1);
   void a(string p0, bool[] p1);
@@ -760,12 +761,12 @@ internal partial interface ipw80bx {
   void b(int p0);
   void c(int p0, string p1);
 }
-internal partial interface ipw80e5 {
+internal interface ipw80e5 {
   void a(int p0, string p1);
   void a(string p0);
   void a(string p0, int p1, string p2, int p3, int p4, int p5, int p6, int p7, int p8, int p9, int p10, int p11, byte[] p12);
 }
-internal partial class ipw80ew {
+internal class ipw80ew {
   internal string _AttributeType = "";
   internal int _ModOp;
   internal byte[] _ValueB;
@@ -782,7 +783,7 @@ internal partial class ipw80ew {
   public object Clone() { return MemberwiseClone(); }
   public ipw80ew() { }
 }
-internal partial class ipw80c7 {
+internal class ipw80c7 {
   internal string _Field = "";
   internal string _Value = "";
   public ipw80c7(string p0, string p1) { _Field = p0; _Value = p1; }
@@ -793,7 +794,7 @@ internal partial class ipw80c7 {
   public object Clone() { return MemberwiseClone(); }
   public ipw80c7() { }
 }
-internal partial class ipw80dr {
+internal class ipw80dr {
   internal string _Name = "";
   internal string _Value = "";
   public ipw80dr(string p0, string p1) { _Name = p0; _Value = p1; }
@@ -804,7 +805,7 @@ internal partial class ipw80dr {
   public object Clone() { return MemberwiseClone(); }
   public ipw80dr() { }
 }
-internal partial class ipw80di {
+internal class ipw80di {
   internal int _FieldIndex;
   public string i() { return ""; }
   public int g() { return default; }
@@ -818,7 +819,7 @@ internal partial class ipw80di {
   public int c() { return default; }
   public object Clone() { return MemberwiseClone(); }
 }
-internal partial interface ipw80e {
+internal interface ipw80e {
   void a(int p0, string p1);
   void a(string p0, string p1);
   void a(string p0, bool[] p1);
@@ -831,7 +832,7 @@ internal partial interface ipw80e {
   void c(int p0);
   void c(int p0, string p1);
 }
-internal partial class ipw80am {
+internal class ipw80am {
   public string b() { return ""; }
   public string c() { return ""; }
   public string a() { return ""; }
@@ -839,7 +840,7 @@ internal partial class ipw80am {
   public ipw80am(string p0, string p1, string p2) { }
   public ipw80am() { }
 }
-internal partial class ipw80ax {
+internal class ipw80ax {
   internal string _File = "";
   internal global::nsoftware.core.j2cs.ipw80w _InputStream;
   internal string _Name = "";
@@ -854,11 +855,11 @@ internal partial class ipw80ax {
   public object Clone() { return MemberwiseClone(); }
   public ipw80ax() { }
 }
-internal partial class ipw80cu {
+internal class ipw80cu {
   public string a() { return ""; }
   public object Clone() { return MemberwiseClone(); }
 }
-internal partial class ipw80cy {
+internal class ipw80cy {
   public string a() { return ""; }
   public string e() { return ""; }
   public string d() { return ""; }
@@ -940,10 +941,10 @@ internal static class ipw80fa {
     return sb.ToString();
   }
 }
-internal partial class ipw80cq {
+internal class ipw80cq {
   public ipw80cq(global::System.Net.Sockets.Socket p0, global::nsoftware.core.ipw80bk p1, object p2) { }
 }
-internal partial class ipw80d0 {
+internal class ipw80d0 {
   internal const int atom = 0;
 }
 /// <summary>Part of a stream (joins the present BoundedInputStream).</summary>
@@ -959,20 +960,20 @@ internal class ipw80al {
   public void a(CharsetCodec charset) { throw Missing.Code(); }
   public bool c() { throw Missing.Code(); }
 }
-internal partial class ipw80ch {
+internal class ipw80ch {
   internal static readonly string c = "";
 }
-internal partial class ipw80fe {
+internal class ipw80fe {
 }
-internal partial class ipw80ea {
+internal class ipw80ea {
   public static string a(string p0) { throw Missing.Code(); }
   public static string a() { throw Missing.Code(); }
 }
-internal partial class ipw80bh {
+internal class ipw80bh {
   public ipw80bh(object p0) { }
   public byte[] a(byte[] p0) { throw Missing.Code(); }
 }
-internal partial class ipw80e1 {
+internal class ipw80e1 {
   public static string a(global::nsoftware.core.ipw80dv p0) { throw Missing.Code(); }
   public static string a(string p0, string p1) { throw Missing.Code(); }
 }

@@ -103,7 +103,7 @@ namespace nsoftware.core {
 
 namespace nsoftware.mibeno {
     // Xmpp's name for the firewall record.
-    internal partial class Firewall {
+    internal class Firewall {
         internal readonly nsoftware.core.ipw80ae Core;
         Firewall(nsoftware.core.ipw80ae c) { Core = c; }
         public static implicit operator nsoftware.core.ipw80ae(Firewall f) { return f == null ? null : f.Core; }

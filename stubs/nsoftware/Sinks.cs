@@ -1,7 +1,7 @@
-// Stand-in for the library's missing internals.
-#pragma warning disable
+// Stand-in for the library's missing internals: the event-sink interfaces through which the
+// engines raise the components' events (each component implements its own).
 namespace nsoftware.core {
-internal partial interface IRshellEvents {
+internal interface IRshellEvents {
   void RshellConnected(int p0, string p1);
   void RshellConnectionStatus(string p0, int p1, string p2);
   void RshellDisconnected(int p0, string p1);
@@ -9,7 +9,7 @@ internal partial interface IRshellEvents {
   void RshellStderr(byte[] p0, bool p1);
   void RshellStdout(byte[] p0, bool p1);
 }
-internal partial interface IWebdavEvents {
+internal interface IWebdavEvents {
   void DoOnConnected(int p0, string p1);
   void DoOnConnectionStatus(string p0, int p1, string p2);
   void DoOnDirList(string p0, string p1, string p2, string p3, string p4, string p5);
@@ -24,7 +24,7 @@ internal partial interface IWebdavEvents {
   void DoOnStatus(string p0, int p1, string p2);
   void DoOnTransfer(int p0, long p1, int p2, byte[] p3);
 }
-internal partial interface IImapEventSink {
+internal interface IImapEventSink {
   void FireConnectionStatus(string p0, int p1, string p2);
   void FireEndTransfer(int p0);
   void FireHeader(string p0, string p1);
@@ -36,7 +36,7 @@ internal partial interface IImapEventSink {
   void FireStartTransfer(int p0);
   void FireTransfer(int p0, long p1, int p2, string p3);
 }
-internal partial interface IAsyncSupport {
+internal interface IAsyncSupport {
   void BaseOnConnected(string p0, int p1, string p2);
   void BaseOnConnectionRequest(string p0, int p1, bool[] p2);
   void BaseOnDataIn(string p0, byte[] p1, bool p2);
@@ -44,7 +44,7 @@ internal partial interface IAsyncSupport {
   void BaseOnError(int p0, string p1);
   void BaseOnReadyToSend(string p0);
 }
-internal partial interface IRssEventSink {
+internal interface IRssEventSink {
   void fireConnected(int p0, string p1);
   void fireConnectionStatus(string p0, int p1, string p2);
   void fireDisconnected(int p0, string p1);
@@ -59,7 +59,7 @@ internal partial interface IRssEventSink {
   void fireStatus(string p0, int p1, string p2);
   void fireTransfer(int p0, long p1, int p2, byte[] p3);
 }
-internal partial interface IFtpEvents {
+internal interface IFtpEvents {
   void a(string p0, int p1, string p2);
   void a(string p0, string p1, bool p2, long p3, string p4);
   void a(int p0, string p1);
@@ -68,7 +68,7 @@ internal partial interface IFtpEvents {
   void b(int p0);
   void b(int p0, string p1);
 }
-internal partial interface ISoapEvents {
+internal interface ISoapEvents {
   void FireConnected(int p0, string p1);
   void FireConnectionStatus(string p0, int p1, string p2);
   void FireDisconnected(int p0, string p1);
@@ -81,22 +81,22 @@ internal partial interface ISoapEvents {
   void FireStatus(string p0, int p1, string p2);
   void FireTransfer(int p0, long p1, int p2);
 }
-internal partial interface IMxEvents {
+internal interface IMxEvents {
   void FireOnError(int p0, string p1);
   void FireOnResponse(int p0, string p1, string p2, int p3, int p4, int p5, string p6, bool p7);
 }
-internal partial interface McastEventListener {
+internal interface McastEventListener {
   void FireDataIn(byte[] p0, string p1, int p2);
   void FireError(int p0, string p1);
 }
-internal partial interface IMimeEvents {
+internal interface IMimeEvents {
   void FireHeader(int p0, string p1, byte[] p2);
   void FireProgress(int p0);
 }
-internal partial interface INetclockEvents {
+internal interface INetclockEvents {
   void FireOnError(int p0, string p1);
 }
-internal partial interface ISmtpEventSink {
+internal interface ISmtpEventSink {
   void FireConnectionStatus(string p0, int p1, string p2);
   void FireEndTransfer(int p0);
   void FireError(int p0, string p1);
@@ -107,7 +107,7 @@ internal partial interface ISmtpEventSink {
 }
 }
 namespace nsoftware.mibeno {
-internal partial interface MibeNoControl {
+internal interface MibeNoControl {
   void cf_OnBuddyUpdate(int p0);
   void cf_OnConnected(int p0, string p1);
   void cf_OnConnectionStatus(string p0, int p1, string p2);
@@ -119,12 +119,5 @@ internal partial interface MibeNoControl {
   void cf_OnPresence(string p0, string p1, string p2, int p3, string p4);
   void cf_OnSubscriptionRequest(string p0, string p1, bool[] p2);
   void cf_OnSync();
-}
-internal partial class Firewall {
-}
-}
-namespace nsoftware.Sys.Internal.Private {
-internal partial class CSystemTime {
-  public static void SetSystemTime(System.DateTime p0) { }
 }
 }

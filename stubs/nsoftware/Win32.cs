@@ -72,6 +72,10 @@ namespace nsoftware.Sys.Internal.Private {
         public static byte[] PtrToByteArray(IntPtr p, int size) { throw Unavailable.Call("PtrToByteArray"); }
     }
 
+    internal static class CSystemTime {
+        public static void SetSystemTime(DateTime time) { throw Unavailable.Call("SetSystemTime"); }
+    }
+
     // ICMP (icmp.dll).
     internal struct ip_option_information { public byte Ttl, Tos; public int Flags, OptionsSize; public IntPtr OptionsData; }
     internal struct icmp_echo_reply { public uint Address; public int Status, DataSize; public IntPtr Data; }
@@ -91,9 +95,23 @@ namespace nsoftware.Sys.Internal.Private {
     internal enum TNetworkParameterNodeType { Broadcast = 1, POINTTOPOINT = 2, Mixed = 4, Hybrid = 8 }
     internal enum TAdapterInfoType { Other = 1, Ethernet = 6, TokenRing = 9, Fddi = 15, Ppp = 23, Loopback = 24, Slip = 28 }
     internal class AdapterInfo { }
+    // The IP helper calls are answered from System.Net.NetworkInformation, which runs everywhere.
     internal static class CIPHlpAPI {
-        public static NetworkParameters GetNetworkParams() { throw Unavailable.Call("GetNetworkParams"); }
-        public static void GetAdapterInfo(System.Collections.IList list, bool oldApi) { throw Unavailable.Call("GetAdaptersInfo"); }
+        public static NetworkParameters GetNetworkParams() {
+            var g = System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties();
+            var p = new NetworkParameters { domainName = g.DomainName ?? "", scopeId = "", dnsServer = "", otherDNSServers = "" };
+            try { p.nodeType = (int)g.NodeType; p.proxyEnabled = g.IsWinsProxy; p.scopeId = g.DhcpScopeName ?? ""; } catch (Exception) { }
+            try { p.routingEnabled = g.GetIPv4GlobalStatistics().ForwardingEnabled; } catch (Exception) { }
+            var dns = new System.Collections.Generic.List<string>();
+            foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+                try { foreach (var a in ni.GetIPProperties().DnsAddresses) if (!dns.Contains(a.ToString())) dns.Add(a.ToString()); } catch (Exception) { }
+            p.dnsEnabled = dns.Count > 0;
+            if (dns.Count > 0) { p.dnsServer = dns[0]; p.otherDNSServers = string.Join(" ", dns.GetRange(1, dns.Count - 1).ToArray()); }
+            return p;
+        }
+        public static void GetAdapterInfo(System.Collections.IList list, bool oldApi) {
+            foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()) list.Add(new AdapterInfo());
+        }
         public static string GetMacAddress(string address) { throw Unavailable.Call("SendARP"); }
     }
 
