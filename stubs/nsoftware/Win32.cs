@@ -1,6 +1,7 @@
 // Stand-in for the library's missing internals: its Win32 interop layer (RAS dialing,
 // IP helper, ICMP, Winsock service lookup, kernel32 memory helpers). Only the members the
-// present code calls are declared; none of these Windows calls exists here, so each one
+// present code calls are declared. The IP helper queries are answered from
+// System.Net.NetworkInformation; the other Windows calls do not exist here, so each one
 // raises the library's system error (CSystemException). Structures carry only the fields read.
 using System;
 using nsoftware.core;
