@@ -16,7 +16,7 @@ internal class ipw80fp : ipw80cr
 	internal ipw80fp(Object A_0, System.Net.Sockets.Socket A_1, Object A_2) : base(A_0, A_1, A_2)
 	{
         aq(60);
-        n(true);
+        n_(true);
 	}
 
     internal ipw80fp(Object A_0, Object A_1) : this(A_0, null, A_1)
@@ -461,7 +461,7 @@ internal class ipw80fp : ipw80cr
         nsoftware.core.j2cs.ipw80w source = null;
         try
         {
-            source = new ipw80o(fn);
+            source = new j2cs.ipw80o(fn);
             // Type 1 wraps the file stream in an extra layer before it is copied.
             if (type == 0x01)
             {
