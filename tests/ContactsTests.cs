@@ -1,47 +1,21 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Raltatix.Model;
-using Raltatix.Tool;
 using Xunit;
 
 namespace Raltatix.Tests
 {
-    /// <summary>Helpers for the pages of contacts, applications, servers and business units.</summary>
-    internal static class ContactsUi
+    /// <summary>What the contact, application and server tests share: a business unit for their forms to pick, written through Service.Insert.</summary>
+    public abstract class ContactsArea : SiteTest
     {
-        public const string P = "ctl03$";
-
-        public static Dictionary<string, string> F(params object[] kv)
+        protected ContactsArea(SiteFixture site) : base(site)
         {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[(string)kv[i]] = kv[i + 1].ToString();
-            return d;
         }
 
-        /// <summary>The page's text, tags dropped and white space folded.</summary>
-        public static string Text(SiteClient b)
-        {
-            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(b.Html, "<[^>]*>", " ")), @"\s+", " ");
-        }
-
-        /// <summary>The ids a list's rows open in their edit form (the double-click link).</summary>
-        public static List<int> Rows(SiteClient b, string edit, string key = "ID")
-        {
-            return Regex.Matches(b.Html, edit + "&amp;" + key + @"=(\d+)&#39;").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToList();
-        }
-
-        /// <summary>Deletes the first row of the list on the page, as its Delete link does.</summary>
-        public static void DeleteFirstRow(SiteClient b)
-        {
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
-        }
-
-        public static int AddUnit(Service.Service svc, string division, string department, string group)
+        protected static int AddUnit(string division, string department, string group)
         {
             return svc.Insert("DB_BusinessUnits", "Division, Department, [Group]", string.Format("'{0}', '{1}', '{2}'", division, department, group));
         }
@@ -49,50 +23,44 @@ namespace Raltatix.Tests
 
     /// <summary>Contacts: list, search, add, edit, view, delete.</summary>
     [Collection("Site")]
-    public class ContactsTests
+    public class ContactsTests : ContactsArea
     {
-        private const string P = ContactsUi.P;
-        private readonly SiteFixture site;
-        private readonly Service.Service svc = new Service.Service();
-        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        public ContactsTests(SiteFixture site)
+        public ContactsTests(SiteFixture site) : base(site)
         {
-            this.site = site;
         }
 
         [Fact]
         public void ContactsAreAddedSearchedEditedViewedAndDeleted()
         {
             var b = site.AdminBrowser();
-            int unit = ContactsUi.AddUnit(svc, "Div" + tag, "Ops", "DBA");
+            int unit = AddUnit("Div" + tag, "Ops", "DBA");
             b.Open("Contacts/UC_CL_ContactList");
             b.Post(P + "BtAdd");
             Assert.EndsWith("Page=Contacts/UC_CL_ContactEdit", b.Url.Query);
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtFirstName", "Grace", P + "txtLastName", "Hopper" + tag, P + "DDContactType", "External",
+            b.Post(P + "cmdStore", F(P + "txtFirstName", "Grace", P + "txtLastName", "Hopper" + tag, P + "DDContactType", "External",
                 P + "txtTitle", "Admiral", P + "txtEmailAddress", "grace@example.com", P + "txtUnitTypeID", unit));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("Contacts/UC_CL_ContactEdit");
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtFirstName", "GRACE", P + "txtLastName", "hopper" + tag));
+            b.Post(P + "cmdStore", F(P + "txtFirstName", "GRACE", P + "txtLastName", "hopper" + tag));
             Assert.Contains("Error: Data Already Exists.", b.Alerts());
 
             b.Open("Contacts/UC_CL_ContactList");
-            b.Post(P + "btnSearch", ContactsUi.F(P + "txtName", "hopper" + tag, P + "txtContactType", "extern"));
-            int id = ContactsUi.Rows(b, "UC_CL_ContactEdit").Single();
-            Assert.Contains(id + " Grace Hopper" + tag + " External Admiral", ContactsUi.Text(b));
-            b.Post(P + "btnSearch", ContactsUi.F(P + "txtTitle", "General"));
-            Assert.Empty(ContactsUi.Rows(b, "UC_CL_ContactEdit"));
+            b.Post(P + "btnSearch", F(P + "txtName", "hopper" + tag, P + "txtContactType", "extern"));
+            int id = ListedIds(b, "UC_CL_ContactEdit").Single();
+            Assert.Contains(id + " Grace Hopper" + tag + " External Admiral", Text(b));
+            b.Post(P + "btnSearch", F(P + "txtTitle", "General"));
+            Assert.Empty(ListedIds(b, "UC_CL_ContactEdit"));
 
             b.Get("Content.aspx?page=Contacts/UC_CL_ContactEdit&ID=" + id);
             Assert.Equal(unit.ToString(), SiteClient.FormFields(b.Html)[P + "txtUnitTypeID"]);
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtTitle", "Rear Admiral"));
+            b.Post(P + "cmdStore", F(P + "txtTitle", "Rear Admiral"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("Contacts/UC_CL_ContactView&ID=" + id);
-            Assert.Contains("Title Rear Admiral Business Unit ID " + unit + " Division Div" + tag + " Department Ops Group DBA", ContactsUi.Text(b));
+            Assert.Contains("Title Rear Admiral Business Unit ID " + unit + " Division Div" + tag + " Department Ops Group DBA", Text(b));
 
             b.Open("Contacts/UC_CL_ContactList");
-            b.Post(P + "btnSearch", ContactsUi.F(P + "txtName", "hopper" + tag));
-            ContactsUi.DeleteFirstRow(b);
+            b.Post(P + "btnSearch", F(P + "txtName", "hopper" + tag));
+            DeleteRow(b);
             Assert.DoesNotContain("Hopper" + tag, b.Html);
             Assert.Equal(0, svc.CL_ContactList_GetByID(id).Tables[0].Rows.Count);
         }
@@ -100,16 +68,10 @@ namespace Raltatix.Tests
 
     /// <summary>The paged pickers of contacts and applications.</summary>
     [Collection("Site")]
-    public class PickersTests
+    public class PickersTests : SiteTest
     {
-        private const string P = ContactsUi.P;
-        private readonly SiteFixture site;
-        private readonly Service.Service svc = new Service.Service();
-        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        public PickersTests(SiteFixture site)
+        public PickersTests(SiteFixture site) : base(site)
         {
-            this.site = site;
         }
 
         private static List<string> Picked(SiteClient b, string attribute)
@@ -124,11 +86,11 @@ namespace Raltatix.Tests
             int grace = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Grace", LastName = "H" + tag, ContactType = "Vendor", EmailAddress = "grace@" + tag });
             int alan = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Alan", LastName = "T" + tag, ContactType = "Internal", EmailAddress = "alan@" + tag });
             b.Open("Contacts/UC_SelectContact&selecttype=true&condition=" + WebUtility.UrlEncode("LastName like '%" + tag + "'"));
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtUserName", "grace h" + tag));
+            b.Post(P + "cmdSearch", F(P + "txtUserName", "grace h" + tag));
             Assert.Equal(new[] { grace.ToString() }, Picked(b, "strID"));
             Assert.Equal("grace@" + tag, Picked(b, "EmailAddress").Single());
             Assert.Contains("type=\"checkbox\"", b.Html);
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtUserName", "", P + "txtEmailAddress", "@" + tag));
+            b.Post(P + "cmdSearch", F(P + "txtUserName", "", P + "txtEmailAddress", "@" + tag));
             Assert.Equal(new[] { grace.ToString(), alan.ToString() }, Picked(b, "strID"));
 
             b.Open("Contacts/UC_SelectContact&condition=" + WebUtility.UrlEncode("ContactType = 'Internal' and LastName like '%" + tag + "'"));
@@ -140,19 +102,19 @@ namespace Raltatix.Tests
         public void TheApplicationPickerFindsApplicationsByNameProductPriorityAndStatus()
         {
             var b = site.AdminBrowser();
-            int product = svc.InsertByText(Sql.GetInsertSql("CO_Products", new Hashtable { { "ProductName", "Product " + tag } }));
-            Func<string, string, string, int> add = (name, priority, status) => svc.InsertByText(Sql.GetInsertSql("APP_Applications",
-                new Hashtable { { "ApplicationName", name + tag }, { "ProductID", product }, { "PatchLevel", "1.0" }, { "Priority", priority }, { "Status", status } }));
+            int product = Insert("CO_Products", "ProductName", "Product " + tag);
+            Func<string, string, string, int> add = (name, priority, status) => Insert("APP_Applications",
+                "ApplicationName", name + tag, "ProductID", product, "PatchLevel", "1.0", "Priority", priority, "Status", status);
             int payroll = add("Payroll", "High", "Active"), crm = add("CRM", "Low", "Active"), old = add("Old", "High", "Decommissioned");
             b.Open("APP_Database_Server/Application/SelectApplicationByPage&selecttype=true&condition=" + WebUtility.UrlEncode("Status <> 'Decommissioned'"));
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlProduct", product));
+            b.Post(P + "cmdSearch", F(P + "ddlProduct", product));
             Assert.Equal(new[] { payroll.ToString(), crm.ToString() }, Picked(b, "strID"));
             Assert.Equal(new[] { "Payroll" + tag, "CRM" + tag }, Picked(b, "ApplicationName"));
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlPriority", "Low"));
+            b.Post(P + "cmdSearch", F(P + "ddlPriority", "Low"));
             Assert.Equal(new[] { crm.ToString() }, Picked(b, "strID"));
 
             b.Open("APP_Database_Server/Application/SelectApplicationByPage");
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtApplicationName", "old" + tag, P + "ddlStatus", "Decommissioned"));
+            b.Post(P + "cmdSearch", F(P + "txtApplicationName", "old" + tag, P + "ddlStatus", "Decommissioned"));
             Assert.Equal(new[] { old.ToString() }, Picked(b, "strID"));
             Assert.Equal(product.ToString(), Picked(b, "ProductID").Single());
         }
@@ -160,16 +122,10 @@ namespace Raltatix.Tests
 
     /// <summary>Applications and application architecture: list, search, add, edit, view, delete.</summary>
     [Collection("Site")]
-    public class ApplicationsTests
+    public class ApplicationsTests : ContactsArea
     {
-        private const string P = ContactsUi.P;
-        private readonly SiteFixture site;
-        private readonly Service.Service svc = new Service.Service();
-        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        public ApplicationsTests(SiteFixture site)
+        public ApplicationsTests(SiteFixture site) : base(site)
         {
-            this.site = site;
         }
 
         [Fact]
@@ -177,12 +133,12 @@ namespace Raltatix.Tests
         {
             var b = site.AdminBrowser();
             int vendor = svc.COContactor_Insert(new CO_ContactorModel { ContactorTypeID = 1, OrganizationName = "Vendor " + tag });
-            int product = svc.InsertByText(Sql.GetInsertSql("CO_Products", new Hashtable { { "VendorID", vendor }, { "ProductName", "App " + tag } }));
-            int unit = ContactsUi.AddUnit(svc, "Div" + tag, "Finance", "Ledger");
+            int product = Insert("CO_Products", "VendorID", vendor, "ProductName", "App " + tag);
+            int unit = AddUnit("Div" + tag, "Finance", "Ledger");
             int owner = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Owen", LastName = "Owner" + tag });
             b.Open("APP_Database_Server/Application/UC_ApplicationsList");
             b.Post(P + "cmdAdd");
-            var app = ContactsUi.F(P + "hidProductID", product, P + "txtProductName", "App " + tag, P + "txtApplicationName", "App " + tag,
+            var app = F(P + "hidProductID", product, P + "txtProductName", "App " + tag, P + "txtApplicationName", "App " + tag,
                 P + "txtPatchLevel", "12.2", P + "dtbGoLiveDate", "01-02-2020", P + "DDPriority", "High", P + "ddlStatus", "Active",
                 P + "txtBusinessUnitID", unit, P + "ddlITOwnerID", owner);
             b.Post(P + "cmdStore", app);
@@ -193,27 +149,27 @@ namespace Raltatix.Tests
             Assert.Contains("Error: Data Already Exists.", b.Alerts());
 
             b.Open("APP_Database_Server/Application/UC_ApplicationsList");
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtDvision", "div" + tag, P + "txtVendor", "vendor " + tag, P + "ddlPriority", "High"));
-            int id = ContactsUi.Rows(b, "UC_ApplicationEdit").Single();
-            Assert.Contains(id + " App " + tag + " Vendor " + tag + " 12.2 Div" + tag + " High Active", ContactsUi.Text(b));
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtDvision", "Sales" + tag));
-            Assert.Empty(ContactsUi.Rows(b, "UC_ApplicationEdit"));
+            b.Post(P + "cmdSearch", F(P + "txtDvision", "div" + tag, P + "txtVendor", "vendor " + tag, P + "ddlPriority", "High"));
+            int id = ListedIds(b, "UC_ApplicationEdit").Single();
+            Assert.Contains(id + " App " + tag + " Vendor " + tag + " 12.2 Div" + tag + " High Active", Text(b));
+            b.Post(P + "cmdSearch", F(P + "txtDvision", "Sales" + tag));
+            Assert.Empty(ListedIds(b, "UC_ApplicationEdit"));
 
             b.Get("Content.aspx?page=APP_Database_Server/Application/UC_ApplicationEdit&ID=" + id);
             Assert.Equal(owner.ToString(), SiteClient.FormFields(b.Html)[P + "ddlITOwnerID"]);
-            b.Post(P + "cmdStore", ContactsUi.F(P + "ddlStatus", "Decommissioned", P + "dtbDecommissionedOn", "06-30-2024"));
+            b.Post(P + "cmdStore", F(P + "ddlStatus", "Decommissioned", P + "dtbDecommissionedOn", "06-30-2024"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("APP_Database_Server/Application/UC_ApplicationView&ID=" + id);
-            Assert.Contains("Product App " + tag + " Patch Level 12.2", ContactsUi.Text(b));
-            Assert.Contains("Status Decommissioned Business Unit ID " + unit + " Division Div" + tag + " Department Finance Group Ledger", ContactsUi.Text(b));
-            Assert.Contains("IT Owner Owen Owner" + tag, ContactsUi.Text(b));
+            Assert.Contains("Product App " + tag + " Patch Level 12.2", Text(b));
+            Assert.Contains("Status Decommissioned Business Unit ID " + unit + " Division Div" + tag + " Department Finance Group Ledger", Text(b));
+            Assert.Contains("IT Owner Owen Owner" + tag, Text(b));
             Assert.Contains("UC_CL_ContactView&amp;ID=" + owner + "&#39;", b.Html);
-            Assert.Contains("Decommissioned On 06-30-2024", ContactsUi.Text(b));
+            Assert.Contains("Decommissioned On 06-30-2024", Text(b));
 
             b.Open("APP_Database_Server/Application/UC_ApplicationsList");
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtApplicationName", tag));
-            ContactsUi.DeleteFirstRow(b);
-            Assert.Empty(ContactsUi.Rows(b, "UC_ApplicationEdit"));
+            b.Post(P + "cmdSearch", F(P + "txtApplicationName", tag));
+            DeleteRow(b);
+            Assert.Empty(ListedIds(b, "UC_ApplicationEdit"));
             Assert.Equal(0, svc.APP_Application_SelectByPK(id).Tables[0].Rows.Count);
         }
 
@@ -223,46 +179,40 @@ namespace Raltatix.Tests
             var b = site.AdminBrowser();
             b.Open("APP_Database_Server/Application/UC_APPArchitectureList");
             b.Post(P + "cmdAdd");
-            b.Post(P + "cmdStore", ContactsUi.F(P + "ddlType", "Mainframe", P + "txtSubType", "Batch " + tag, P + "txtPlatform", "COBOL", P + "txtDetail", "JCL"));
+            b.Post(P + "cmdStore", F(P + "ddlType", "Mainframe", P + "txtSubType", "Batch " + tag, P + "txtPlatform", "COBOL", P + "txtDetail", "JCL"));
             Assert.Contains("Success: Updated.", b.Alerts());
             Assert.Contains("FoldTypeID=10&amp;", b.Html);
             b.Open("APP_Database_Server/Application/UC_APPArchitectureEdit");
-            b.Post(P + "cmdStore", ContactsUi.F(P + "ddlType", "Mainframe", P + "txtSubType", "BATCH " + tag));
+            b.Post(P + "cmdStore", F(P + "ddlType", "Mainframe", P + "txtSubType", "BATCH " + tag));
             Assert.Contains("Error: Data Already Exists.", b.Alerts());
 
             b.Open("APP_Database_Server/Application/UC_APPArchitectureList");
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlType", "Mainframe"));
-            int id = ContactsUi.Rows(b, "UC_APPArchitectureEdit").Max();
-            Assert.Contains(id + " Mainframe Batch " + tag + " COBOL", ContactsUi.Text(b));
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlType", "Desktop"));
-            Assert.DoesNotContain(id, ContactsUi.Rows(b, "UC_APPArchitectureEdit"));
+            b.Post(P + "cmdSearch", F(P + "ddlType", "Mainframe"));
+            int id = ListedIds(b, "UC_APPArchitectureEdit").Max();
+            Assert.Contains(id + " Mainframe Batch " + tag + " COBOL", Text(b));
+            b.Post(P + "cmdSearch", F(P + "ddlType", "Desktop"));
+            Assert.DoesNotContain(id, ListedIds(b, "UC_APPArchitectureEdit"));
 
             b.Get("Content.aspx?page=APP_Database_Server/Application/UC_APPArchitectureEdit&ID=" + id);
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtSDK", "z/OS SDK"));
+            b.Post(P + "cmdStore", F(P + "txtSDK", "z/OS SDK"));
             Assert.Contains("Success: Updated.", b.Alerts());
             b.Open("APP_Database_Server/Application/UC_APPArchitectureView&ID=" + id);
-            Assert.Contains("Sub Type Batch " + tag + " Development Platform COBOL Platform Version SDK z/OS SDK Detail JCL", ContactsUi.Text(b));
+            Assert.Contains("Sub Type Batch " + tag + " Development Platform COBOL Platform Version SDK z/OS SDK Detail JCL", Text(b));
             Assert.Contains("onclick=\"self.close();\"", b.Html);
 
             b.Open("APP_Database_Server/Application/UC_APPArchitectureList");
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "ddlType", "Mainframe"));
-            b.Post(null, ContactsUi.F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$" + ContactsUi.Rows(b, "UC_APPArchitectureEdit").IndexOf(id)));
-            Assert.DoesNotContain(id, ContactsUi.Rows(b, "UC_APPArchitectureEdit"));
+            b.Post(P + "cmdSearch", F(P + "ddlType", "Mainframe"));
+            DeleteRow(b, ListedIds(b, "UC_APPArchitectureEdit").IndexOf(id));
+            Assert.DoesNotContain(id, ListedIds(b, "UC_APPArchitectureEdit"));
         }
     }
 
     /// <summary>Servers: list, search, add, edit, view, delete.</summary>
     [Collection("Site")]
-    public class ServersTests
+    public class ServersTests : ContactsArea
     {
-        private const string P = ContactsUi.P;
-        private readonly SiteFixture site;
-        private readonly Service.Service svc = new Service.Service();
-        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        public ServersTests(SiteFixture site)
+        public ServersTests(SiteFixture site) : base(site)
         {
-            this.site = site;
         }
 
         [Fact]
@@ -270,57 +220,52 @@ namespace Raltatix.Tests
         {
             var b = site.AdminBrowser();
             int vendor = svc.COContactor_Insert(new CO_ContactorModel { ContactorTypeID = 1, OrganizationName = "Vendor " + tag });
-            int unit = ContactsUi.AddUnit(svc, "Div" + tag, "IT", "Hosting");
+            int unit = AddUnit("Div" + tag, "IT", "Hosting");
             int admin = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Sam", LastName = "Sysadmin" + tag });
             b.Open("APP_Database_Server/Servers/UC_OSServerList");
             b.Post(P + "btAdd");
-            var server = ContactsUi.F(P + "txtServerName", "db-" + tag, P + "ddlVendorID", vendor, P + "txtOS", "Linux", P + "txtNumberofCPUs", "8",
+            var server = F(P + "txtServerName", "db-" + tag, P + "ddlVendorID", vendor, P + "txtOS", "Linux", P + "txtNumberofCPUs", "8",
                 P + "txtPhysicalMemory", "64.5", P + "ddlPriority", "Low", P + "dtbCommissionedOn", "02-01-2021", P + "txtBusinessUnitID", unit, P + "ddlPrimarySystemAdmin", admin);
             b.Post(P + "cmdStore", server);
             Assert.Contains("Success: Saved.", b.Alerts());
             Assert.Contains("FoldTypeID=11&amp;", b.Html);
             b.Open("APP_Database_Server/Servers/UC_OSServerEdit");
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtServerName", "DB-" + tag));
+            b.Post(P + "cmdStore", F(P + "txtServerName", "DB-" + tag));
             Assert.Contains("Error: Server Already Exists.", b.Alerts());
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtServerName", "", P + "txtNumberofCPUs", "eight"));
+            b.Post(P + "cmdStore", F(P + "txtServerName", "", P + "txtNumberofCPUs", "eight"));
             Assert.Empty(b.Alerts());
 
             b.Open("APP_Database_Server/Servers/UC_OSServerList");
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtVendor", "vendor " + tag, P + "txtDivision", "div" + tag, P + "txtOS", "lin", P + "ddlPriority", "Low"));
-            int id = ContactsUi.Rows(b, "UC_OSServerEdit", "ServerID").Single();
-            Assert.Contains(id + " db-" + tag + " Linux Vendor " + tag + " Div" + tag + " Low Active", ContactsUi.Text(b));
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtOS", "Windows"));
-            Assert.Empty(ContactsUi.Rows(b, "UC_OSServerEdit", "ServerID"));
+            b.Post(P + "cmdSearch", F(P + "txtVendor", "vendor " + tag, P + "txtDivision", "div" + tag, P + "txtOS", "lin", P + "ddlPriority", "Low"));
+            int id = ListedIds(b, "UC_OSServerEdit", "ServerID").Single();
+            Assert.Contains(id + " db-" + tag + " Linux Vendor " + tag + " Div" + tag + " Low Active", Text(b));
+            b.Post(P + "cmdSearch", F(P + "txtOS", "Windows"));
+            Assert.Empty(ListedIds(b, "UC_OSServerEdit", "ServerID"));
 
             b.Get("Content.aspx?page=APP_Database_Server/Servers/UC_OSServerEdit&ServerID=" + id);
             Assert.Equal(vendor.ToString(), SiteClient.FormFields(b.Html)[P + "ddlVendorID"]);
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtAlias", "primary-" + tag));
+            b.Post(P + "cmdStore", F(P + "txtAlias", "primary-" + tag));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("APP_Database_Server/Servers/UC_OSServerView&ServerID=" + id);
-            Assert.Contains("Server Name db-" + tag + " Alias primary-" + tag + " Vendor Vendor " + tag, ContactsUi.Text(b));
-            Assert.Contains("Number of CPUs 8", ContactsUi.Text(b));
-            Assert.Contains("Commissioned On 02-01-2021", ContactsUi.Text(b));
-            Assert.Contains("Division Div" + tag + " Department IT Group Hosting", ContactsUi.Text(b));
-            Assert.Contains("Primary System Admin Sam Sysadmin" + tag, ContactsUi.Text(b));
+            Assert.Contains("Server Name db-" + tag + " Alias primary-" + tag + " Vendor Vendor " + tag, Text(b));
+            Assert.Contains("Number of CPUs 8", Text(b));
+            Assert.Contains("Commissioned On 02-01-2021", Text(b));
+            Assert.Contains("Division Div" + tag + " Department IT Group Hosting", Text(b));
+            Assert.Contains("Primary System Admin Sam Sysadmin" + tag, Text(b));
 
             b.Open("APP_Database_Server/Servers/UC_OSServerList");
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtServerName", tag));
-            ContactsUi.DeleteFirstRow(b);
-            Assert.Empty(ContactsUi.Rows(b, "UC_OSServerEdit", "ServerID"));
+            b.Post(P + "cmdSearch", F(P + "txtServerName", tag));
+            DeleteRow(b);
+            Assert.Empty(ListedIds(b, "UC_OSServerEdit", "ServerID"));
         }
     }
 
     /// <summary>Business units, business categories and compliance regulations.</summary>
     [Collection("Site")]
-    public class BusinessUnitsTests
+    public class BusinessUnitsTests : SiteTest
     {
-        private const string P = ContactsUi.P;
-        private readonly SiteFixture site;
-        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        public BusinessUnitsTests(SiteFixture site)
+        public BusinessUnitsTests(SiteFixture site) : base(site)
         {
-            this.site = site;
         }
 
         [Fact]
@@ -329,36 +274,36 @@ namespace Raltatix.Tests
             var b = site.AdminBrowser();
             b.Open("APP_Database_Server/UC_BusinessUnitList");
             b.Post(P + "cmdAdd");
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDivision", "Div" + tag, P + "txtDepartment", "Finance", P + "txtGroup", "Payables", P + "txtNotes", "AP"));
+            b.Post(P + "cmdStore", F(P + "txtDivision", "Div" + tag, P + "txtDepartment", "Finance", P + "txtGroup", "Payables", P + "txtNotes", "AP"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("APP_Database_Server/UC_BusinessUnitEdit");
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDivision", "DIV" + tag, P + "txtDepartment", "finance", P + "txtGroup", "payables"));
+            b.Post(P + "cmdStore", F(P + "txtDivision", "DIV" + tag, P + "txtDepartment", "finance", P + "txtGroup", "payables"));
             const string unique = "Division, Department, Group must be unique and no two rows with the same values can exist.";
             Assert.Contains(unique, b.Alerts());
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDivision", "Div" + tag, P + "txtDepartment", "Treasury"));
+            b.Post(P + "cmdStore", F(P + "txtDivision", "Div" + tag, P + "txtDepartment", "Treasury"));
             Assert.Contains("Success: Saved.", b.Alerts());
 
             b.Open("APP_Database_Server/UC_BusinessUnitList");
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtDivision", "div" + tag, P + "txtGroup", "pay"));
-            List<int> ids = ContactsUi.Rows(b, "UC_BusinessUnitEdit");
+            b.Post(P + "cmdSearch", F(P + "txtDivision", "div" + tag, P + "txtGroup", "pay"));
+            List<int> ids = ListedIds(b, "UC_BusinessUnitEdit");
             Assert.Equal(2, ids.Count);
             b.Get("Content.aspx?Page=APP_Database_Server/UC_BusinessUnitEdit&ID=" + ids.Max());
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDepartment", "Finance"));
+            b.Post(P + "cmdStore", F(P + "txtDepartment", "Finance"));
             Assert.Contains(unique, b.Alerts());
-            b.Post(P + "cmdStore", ContactsUi.F(P + "txtDepartment", "Treasury", P + "txtGroup", "Cash"));
+            b.Post(P + "cmdStore", F(P + "txtDepartment", "Treasury", P + "txtGroup", "Cash"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("APP_Database_Server/UC_businessUnitView&ID=" + ids.Max());
-            Assert.Contains("Division Div" + tag + " Department Treasury Group Cash", ContactsUi.Text(b));
+            Assert.Contains("Division Div" + tag + " Department Treasury Group Cash", Text(b));
 
             b.Open("APP_Database_Server/UC_BusinessUnitSelect");
-            b.Post(P + "Search", ContactsUi.F(P + "txtDivision", "div" + tag, P + "txtDepartment", "treas"));
+            b.Post(P + "Search", F(P + "txtDivision", "div" + tag, P + "txtDepartment", "treas"));
             Assert.Contains("ReturnToParent('" + ids.Max() + "','Div" + tag + "','Treasury','Cash')", WebUtility.HtmlDecode(b.Html));
             Assert.DoesNotContain("'Payables'", WebUtility.HtmlDecode(b.Html));
 
             b.Open("APP_Database_Server/UC_BusinessUnitList");
-            b.Post(P + "cmdSearch", ContactsUi.F(P + "txtDivision", "div" + tag, P + "txtGroup", "cash"));
-            ContactsUi.DeleteFirstRow(b);
-            Assert.Empty(ContactsUi.Rows(b, "UC_BusinessUnitEdit"));
+            b.Post(P + "cmdSearch", F(P + "txtDivision", "div" + tag, P + "txtGroup", "cash"));
+            DeleteRow(b);
+            Assert.Empty(ListedIds(b, "UC_BusinessUnitEdit"));
         }
 
         [Theory]
@@ -370,27 +315,27 @@ namespace Raltatix.Tests
             string list = "APP_Database_Server/" + page + "List", edit = "APP_Database_Server/" + page + "Edit";
             b.Open(list);
             b.Post(P + "cmdAdd");
-            b.Post(P + "cmdStore", ContactsUi.F(P + name, "Name " + tag, P + note, "first"));
+            b.Post(P + "cmdStore", F(P + name, "Name " + tag, P + note, "first"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open(edit);
-            b.Post(P + "cmdStore", ContactsUi.F(P + name, "NAME " + tag));
+            b.Post(P + "cmdStore", F(P + name, "NAME " + tag));
             Assert.Contains("Error: Data Already Exists.", b.Alerts());
-            b.Post(P + "cmdStore", ContactsUi.F(P + name, ""));
+            b.Post(P + "cmdStore", F(P + name, ""));
             Assert.Empty(b.Alerts());
 
             b.Open(list);
-            b.Post(P + "cmdSearch", ContactsUi.F(P + name, tag));
-            int id = ContactsUi.Rows(b, page + "Edit").Single();
+            b.Post(P + "cmdSearch", F(P + name, tag));
+            int id = ListedIds(b, page + "Edit").Single();
             b.Get("Content.aspx?Page=" + edit + "&ID=" + id);
-            b.Post(P + "cmdStore", ContactsUi.F(P + note, "second"));
+            b.Post(P + "cmdStore", F(P + note, "second"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("APP_Database_Server/" + page + "View&ID=" + id);
-            Assert.Contains("Name " + tag + " " + noteLabel + " second", ContactsUi.Text(b));
+            Assert.Contains("Name " + tag + " " + noteLabel + " second", Text(b));
 
             b.Open(list);
-            b.Post(P + "cmdSearch", ContactsUi.F(P + name, tag));
-            ContactsUi.DeleteFirstRow(b);
-            Assert.Empty(ContactsUi.Rows(b, page + "Edit"));
+            b.Post(P + "cmdSearch", F(P + name, tag));
+            DeleteRow(b);
+            Assert.Empty(ListedIds(b, page + "Edit"));
         }
     }
 }

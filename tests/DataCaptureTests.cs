@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Text;
-using System.Text.RegularExpressions;
 using Xunit;
 
 namespace Raltatix.Tests
@@ -13,18 +12,10 @@ namespace Raltatix.Tests
     /// the SQL Browser, WMI) and shows the code's error there; then what the code does without that host.
     /// </summary>
     [Collection("Site")]
-    public class DataCaptureTests
+    public class DataCaptureTests : SiteTest
     {
-        private readonly SiteFixture site;
-
-        public DataCaptureTests(SiteFixture site)
+        public DataCaptureTests(SiteFixture site) : base(site)
         {
-            this.site = site;
-        }
-
-        private static string Field(string html, string id)
-        {
-            return Regex.Match(html, "name=\"([^\"]*\\$" + id + ")\"").Groups[1].Value;
         }
 
         [Fact]
@@ -37,12 +28,12 @@ namespace Raltatix.Tests
 
             // The browser sends the chosen file at once (FileUpload in common.js): a multipart post.
             string name = "capture" + Guid.NewGuid().ToString("N") + ".csv";
-            html = browser.PostFile(Field(html, "fileData"), name, Encoding.ASCII.GetBytes("DBMS,Server Name,Instance Name,Database Name\r\nMySQL,srv1,Default,sales\r\n"));
+            html = browser.PostFile(FieldName(browser, "fileData"), name, Encoding.ASCII.GetBytes("DBMS,Server Name,Instance Name,Database Name\r\nMySQL,srv1,Default,sales\r\n"));
             Assert.Contains("Error: Can not upload the file, please try later or contact support@vendor.example.", html);
-            string saved = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../web/App_Data/UploadFile/ImportData", name);
+            string saved = Path.Combine(Web, "App_Data/UploadFile/ImportData", name);
             Assert.True(File.Exists(saved), "the uploaded file was not saved before the driver was asked");
 
-            browser.Post(Field(html, "cmdClear"));
+            browser.Post(FieldName(browser, "cmdClear"));
             Assert.False(File.Exists(saved));
         }
 
@@ -51,9 +42,9 @@ namespace Raltatix.Tests
         {
             var browser = site.AdminBrowser();
             string html = browser.Open("DataCapture/DatabaseInformation");
-            html = browser.Post(Field(html, "cmdGet"), new Dictionary<string, string> { { Field(html, "txtLogin"), "sa" }, { Field(html, "txtPassword"), "pw" } });
+            html = browser.Post(FieldName(browser, "cmdGet"), new Dictionary<string, string> { { FieldName(browser, "txtLogin"), "sa" }, { FieldName(browser, "txtPassword"), "pw" } });
             Assert.Matches("class=\"error\">Error: The method or operation is not implemented.<", html);
-            browser.Post(Field(html, "cmdUpload"));
+            browser.Post(FieldName(browser, "cmdUpload"));
             Assert.Contains("Error: Not saved.", browser.Alerts());
         }
 
@@ -64,11 +55,11 @@ namespace Raltatix.Tests
             var browser = site.AdminBrowser();
             string html = browser.Open("DataCapture/SystemInformation");
             Assert.Contains(">localhost</span>", html);
-            html = browser.Post(Field(html, "cmdGet"));
+            html = browser.Post(FieldName(browser, "cmdGet"));
             Assert.Matches("RequiredFieldValidator1\"[^>]*>\\*<", html);
             // Mono's System.Management throws at the first option the code sets, before its own try.
-            var error = Assert.Throws<Exception>(() => browser.Post(Field(html, "cmdGet"), new Dictionary<string, string> {
-                { Field(html, "txtUserName"), "administrator" }, { Field(html, "txtPassword"), "pw" } }));
+            var error = Assert.Throws<Exception>(() => browser.Post(FieldName(browser, "cmdGet"), new Dictionary<string, string> {
+                { FieldName(browser, "txtUserName"), "administrator" }, { FieldName(browser, "txtPassword"), "pw" } }));
             Assert.Contains("System.NotImplementedException", error.Message);
             Assert.Contains("UserControls_DataCapture_SystemInformation.cmdGet_Click", error.Message);
         }
@@ -76,18 +67,17 @@ namespace Raltatix.Tests
         [Fact]
         public void SystemInformationUploadAddsTheServerThenUpdatesItByName()
         {
-            string name = "cap-" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            string name = "cap-" + tag;
             foreach (string os in new[] { "Windows Server 2003", "Windows Server 2008" })
             {
                 var browser = site.AdminBrowser();
                 string html = browser.Open("DataCapture/SystemInformation");
-                browser.Post(Field(html, "cmdUpload"), new Dictionary<string, string> {
-                    { Field(html, "txtServerName"), os.EndsWith("3") ? name : " " + name.ToUpper() + " " }, { Field(html, "txtIPAddress"), "10.0.0.7" },
-                    { Field(html, "txtOS"), os }, { Field(html, "txtNumberofCPUs"), "4" }, { Field(html, "txtPhysicalMemory"), "7.5" } });
+                browser.Post(FieldName(browser, "cmdUpload"), new Dictionary<string, string> {
+                    { FieldName(browser, "txtServerName"), os.EndsWith("3") ? name : " " + name.ToUpper() + " " }, { FieldName(browser, "txtIPAddress"), "10.0.0.7" },
+                    { FieldName(browser, "txtOS"), os }, { FieldName(browser, "txtNumberofCPUs"), "4" }, { FieldName(browser, "txtPhysicalMemory"), "7.5" } });
                 Assert.Contains("Success: Saved.", browser.Alerts());
             }
-            DataTable rows = new Service.Service().SelectByParameters("ServerName, OS, NumberofCPUs, PhysicalMemory, IPAddress, UpdatedBy", "OS_Server",
-                string.Format("upper(ServerName) = upper('{0}')", name)).Tables[0];
+            DataTable rows = Rows("ServerName, OS, NumberofCPUs, PhysicalMemory, IPAddress, UpdatedBy", "OS_Server", string.Format("upper(ServerName) = upper('{0}')", name));
             Assert.Equal(1, rows.Rows.Count);
             Assert.Equal(name.ToUpper(), rows.Rows[0]["ServerName"]);
             Assert.Equal("Windows Server 2008", rows.Rows[0]["OS"]);

@@ -1,46 +1,19 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 using Raltatix.Model;
-using Raltatix.Tool;
 using Xunit;
 
 namespace Raltatix.Tests
 {
     /// <summary>The data lifecycle and compliance area: acquisition, archive, purging, retention, audits and their findings.</summary>
     [Collection("Site")]
-    public class DataLifecycleTests
+    public class DataLifecycleTests : SiteTest
     {
-        private const string P = "ctl03$";
-        private readonly SiteFixture site;
-        private readonly Service.Service svc = new Service.Service();
-        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        public DataLifecycleTests(SiteFixture site)
+        public DataLifecycleTests(SiteFixture site) : base(site)
         {
-            this.site = site;
-        }
-
-        private static Dictionary<string, string> F(params object[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[(string)kv[i]] = kv[i + 1].ToString();
-            return d;
-        }
-
-        private static string Flat(SiteClient b)
-        {
-            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(b.Html, "<[^>]*>", " ")), @"\s+", " ");
-        }
-
-        private int Insert(string table, params object[] kv)
-        {
-            var h = new Hashtable();
-            for (int i = 0; i < kv.Length; i += 2) h[kv[i]] = kv[i + 1];
-            return svc.InsertByText(Sql.GetInsertSql(table, h));
         }
 
         /// <summary>A database on its own DBMS type and server, as the database pages write it; its id.</summary>
@@ -54,15 +27,6 @@ namespace Raltatix.Tests
         private int Vendor()
         {
             return svc.COContactor_Insert(new CO_ContactorModel { ContactorTypeID = 1, OrganizationName = "Vendor " + tag });
-        }
-
-        /// <summary>The id the edit form's documents link hands to the documents pop-up, after checking its folder.</summary>
-        private static int Documents(SiteClient b, string link, int foldType)
-        {
-            Match m = Regex.Match(WebUtility.HtmlDecode(b.Html), "id=\"ctl03_" + link + @""" onclick=""OpenUrl\('Content.aspx\?Page=UC_DocumentationManageList&RelatedID=(\d+)&FoldTypeID=(\d+)&title=");
-            Assert.True(m.Success, "no documents link");
-            Assert.Equal(foldType.ToString(), m.Groups[2].Value);
-            return int.Parse(m.Groups[1].Value);
         }
 
         /// <summary>
@@ -90,10 +54,10 @@ namespace Raltatix.Tests
             fields[P + "txtID"] = db.ToString();
             b.Post(P + "cmdStore", fields);
             Assert.Contains("Success: Saved.", b.Alerts());
-            int id = Documents(b, link, fold);
+            int id = Documents(b, fold, link);
 
             b.Open(list + "&DatabaseDetailID=" + db);
-            Assert.Contains(id + " db-" + tag + " inst-" + tag + " srv-" + tag + " " + listed, Flat(b));
+            Assert.Contains(id + " db-" + tag + " inst-" + tag + " srv-" + tag + " " + listed, Text(b));
             string row = edit + "&amp;ID=" + id + "&#39;";
             Assert.Contains(row, b.Html);
             b.Open(list + "&DatabaseDetailID=" + (db + 1));
@@ -109,17 +73,17 @@ namespace Raltatix.Tests
             Assert.Contains("value=\"Oracle -> 19c " + tag + "\" name=\"ctl03$txtDBMS\"", b.Html);
             Assert.Equal("srv-" + tag, form[P + "txtServerName"]);
             foreach (var f in fields) Assert.Equal(f.Value, form[f.Key]);
-            Assert.Equal(id, Documents(b, link, fold));
+            Assert.Equal(id, Documents(b, fold, link));
             onEditForm?.Invoke(b, id);
             b.Get("Content.aspx?page=" + edit + "&ID=" + id);
             b.Post(P + "cmdStore", F(P + field, edited));
             Assert.Contains("Success: Saved.", b.Alerts());
 
             b.Open(list + "&DatabaseDetailID=" + db);
-            Assert.Contains(edited, Flat(b));
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            Assert.Contains(edited, Text(b));
+            DeleteRow(b);
             Assert.DoesNotContain(row, b.Html);
-            Assert.Equal(0, svc.SelectByParameters("ID", "FZ_" + kind, "ID = " + id).Tables[0].Rows.Count);
+            Assert.Equal(0, Rows("ID", "FZ_" + kind, "ID = " + id).Rows.Count);
             return id;
         }
 
@@ -198,8 +162,8 @@ namespace Raltatix.Tests
 
                     b.Open("DatabaseManagement/FindingList&ComplianceID=" + audit);
                     Assert.DoesNotContain("Elsewhere " + tag, b.Html);
-                    int finding = int.Parse(Regex.Match(b.Html, @"FindingEdit&amp;ID=(\d+)&#39;").Groups[1].Value);
-                    Assert.Contains(finding + " Weak passwords " + tag + " Rotate them Rotating In Progress", Flat(b));
+                    int finding = ListedIds(b, "FindingEdit").First();
+                    Assert.Contains(finding + " Weak passwords " + tag + " Rotate them Rotating In Progress", Text(b));
                     b.Post(P + "cmdSearch", F(P + "ddlResolutionStatus", "In Progress", P + "txtFindings", "passwords"));
                     Assert.Contains("Weak passwords " + tag, b.Html);
                     b.Post(P + "cmdSearch", F(P + "ddlResolutionStatus", "Resolved"));
@@ -210,8 +174,8 @@ namespace Raltatix.Tests
                     b.Post(P + "cmdStore", F(P + "txtResolution", "Rotated", P + "ddlResolutionStatus", "Resolved"));
                     Assert.Contains("Success: Saved.", b.Alerts());
                     b.Open("DatabaseManagement/FindingList&ComplianceID=" + audit);
-                    Assert.Contains("Rotated Resolved", Flat(b));
-                    b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+                    Assert.Contains("Rotated Resolved", Text(b));
+                    DeleteRow(b);
                     Assert.DoesNotContain("Weak passwords " + tag, b.Html);
 
                     b.Open("DatabaseManagement/FindingList&ComplianceID=-1");

@@ -16,12 +16,11 @@ namespace Raltatix.Tests
     /// MariaDB schema (scripts/test loads 022_DatabaseInstall/DBAWallet.sql into DBAWallet_test).
     /// </summary>
     [Collection("Site")]
-    public class DatabaseTests
+    public class DatabaseTests : SiteTest
     {
-        private readonly Service.Service svc = new Service.Service();
         private readonly int company = new Random().Next(1000, int.MaxValue);
 
-        public DatabaseTests()
+        public DatabaseTests(SiteFixture site) : base(site)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
         }

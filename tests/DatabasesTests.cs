@@ -1,6 +1,4 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Net;
@@ -12,54 +10,17 @@ using Xunit;
 namespace Raltatix.Tests
 {
     /// <summary>Shared steps of the databases area: its own DBMS type, servers, products and databases.</summary>
-    public abstract class DatabasesArea
+    public abstract class DatabasesArea : SiteTest
     {
-        protected const string P = "ctl03$";
-        protected readonly SiteFixture site;
-        protected readonly Service.Service svc = new Service.Service();
-        protected readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        protected DatabasesArea(SiteFixture site)
+        protected DatabasesArea(SiteFixture site) : base(site)
         {
-            this.site = site;
-        }
-
-        protected static Dictionary<string, string> F(params object[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[(string)kv[i]] = kv[i + 1].ToString();
-            return d;
-        }
-
-        protected static string Text(SiteClient b)
-        {
-            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(b.Html, "<[^>]*>", " ")), @"\s+", " ");
-        }
-
-        protected int Insert(string table, Hashtable row)
-        {
-            return svc.InsertByText(Sql.GetInsertSql(table, row));
-        }
-
-        protected DataRow Row(string table, int id)
-        {
-            return svc.SelectByParameters("*", table, "ID = " + id).Tables[0].Rows.Cast<DataRow>().SingleOrDefault();
-        }
-
-        /// <summary>The id the edit form hands to the documents pop-up, after checking its folder.</summary>
-        protected static int Documents(SiteClient b, int foldType)
-        {
-            Match m = Regex.Match(WebUtility.HtmlDecode(b.Html), @"id=""ctl03_hlDocuments"" onclick=""OpenUrl\('Content.aspx\?Page=UC_DocumentationManageList&RelatedID=(\d+)&FoldTypeID=(\d+)&");
-            Assert.True(m.Success, "no documents link");
-            Assert.Equal(foldType.ToString(), m.Groups[2].Value);
-            return int.Parse(m.Groups[1].Value);
         }
 
         /// <summary>A database of a new DBMS type on a new server, added through the database form; its id.</summary>
         protected int AddDatabase(SiteClient b, out int dbms, params object[] fields)
         {
-            dbms = Insert("DB_DBMSType", new Hashtable { { "DBVendor", "Vendor " + tag }, { "DBMS", "DBMS " + tag } });
-            int server = Insert("OS_Server", new Hashtable { { "ServerName", "srv-" + tag } });
+            dbms = Insert("DB_DBMSType", "DBVendor", "Vendor " + tag, "DBMS", "DBMS " + tag);
+            int server = Insert("OS_Server", "ServerName", "srv-" + tag);
             b.Open("DatabaseManagement/DatabaseDetailList");
             b.Post(P + "cmdAdd");
             var form = F(P + "ddlDBMSTypeID", dbms, P + "txtInstanceName", "INST" + tag, P + "txtDatabaseName", "DB" + tag, P + "ddlServerNameID", server, P + "txtDatabaseSize", "120.5");
@@ -82,12 +43,6 @@ namespace Raltatix.Tests
             b.Post(P + "cmdAdd");
             Assert.Equal(database.ToString(), SiteClient.FormFields(b.Html)[P + "txtID"]);
             b.Post(P + "cmdStore", F(fields));
-        }
-
-        protected static void DeleteFirstRow(SiteClient b, string list)
-        {
-            b.Open(list);
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
         }
     }
 
@@ -113,7 +68,7 @@ namespace Raltatix.Tests
 
             b.Open("DatabaseManagement/DBMSList");
             b.Post(P + "cmdSearch", F(P + "txtDBVendor", tag));
-            int id = int.Parse(Regex.Match(b.Html, @"DBMSEdit&amp;ID=(\d+)&#39;").Groups[1].Value);
+            int id = ListedIds(b, "DBMSEdit").First();
             Assert.Contains("Vendor " + tag + " DBMS " + tag + " first", Text(b));
             b.Get("Content.aspx?page=DatabaseManagement/DBMSEdit&ID=" + id);
             b.Post(P + "cmdStore", F(P + "txtNotes", "second"));
@@ -123,7 +78,7 @@ namespace Raltatix.Tests
 
             b.Open("DatabaseManagement/DBMSList");
             b.Post(P + "cmdSearch", F(P + "txtDBVendor", tag));
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            DeleteRow(b);
             Assert.DoesNotContain("DBMS " + tag, b.Html);
         }
 
@@ -131,7 +86,7 @@ namespace Raltatix.Tests
         public void DatabasesAreAddedSearchedEditedViewedAndDeletedWithTheirRecords()
         {
             var b = site.AdminBrowser();
-            int owner = Insert("CL_ContactList", new Hashtable { { "FirstName", "Owner" }, { "LastName", tag } });
+            int owner = Insert("CL_ContactList", "FirstName", "Owner", "LastName", tag);
             int dbms;
             int id = AddDatabase(b, out dbms, P + "ddlITOwnerID", owner, P + "ddlCluster", "Y", P + "dtbPatchedOn", "03-15-2024", P + "ddlPriority", "High");
             DataRow row = Row("DB_DatabaseDetail", id);
@@ -157,12 +112,12 @@ namespace Raltatix.Tests
             Assert.Contains("Version 19.3", Text(b));
             Assert.Contains("UC_CL_ContactView&amp;ID=" + owner + "&#39;", b.Html);
 
-            int job = Insert("DB_DBMSJobs", new Hashtable { { "DatabaseDetailID", id }, { "Title", "job " + tag } });
+            int job = Insert("DB_DBMSJobs", "DatabaseDetailID", id, "Title", "job " + tag);
             b.Open("DatabaseManagement/DatabaseDetailList");
             b.Post(P + "cmdSearch", F(P + "ddlDBMSTypeID", dbms));
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            DeleteRow(b);
             Assert.DoesNotContain("DB" + tag, b.Html);
-            Assert.Null(Row("DB_DBMSJobs", job));
+            Assert.Empty(Rows("*", "DB_DBMSJobs", "ID = " + job).Rows);
         }
 
         [Fact]
@@ -193,7 +148,7 @@ namespace Raltatix.Tests
         {
             var b = site.AdminBrowser();
             int db = AddDatabase(b);
-            int[] apps = new[] { "Payroll", "Billing", "HR" }.Select(n => Insert("APP_Applications", new Hashtable { { "ApplicationName", n + " " + tag } })).ToArray();
+            int[] apps = new[] { "Payroll", "Billing", "HR" }.Select(n => Insert("APP_Applications", "ApplicationName", n + " " + tag)).ToArray();
             string ids = P + "SelectMoreApplication1$hidApplicationIds";
             Func<string> linked = () => string.Join(",", svc.SelectByParameters("ApplicationID", "CO_DatabaseDetailAndApplications", "DatabaseDetailID = " + db, "ApplicationID").Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
 
@@ -217,8 +172,8 @@ namespace Raltatix.Tests
         public void MyDatabasesListsTheDatabasesWhereIAmADba()
         {
             var b = site.AdminBrowser();
-            int me = (int)svc.SelectByParameters("ContactID", "CL_ContactList", "SystemUserID = (select ID from Sys_Users where LoginName = 'administrator')").Tables[0].Rows[0][0];
-            int other = Insert("CL_ContactList", new Hashtable { { "FirstName", "Other" }, { "LastName", tag } });
+            int me = AdminContact();
+            int other = Insert("CL_ContactList", "FirstName", "Other", "LastName", tag);
             int dbms;
             AddDatabase(b, out dbms, P + "txtDatabaseName", "MINE" + tag, P + "ddlSecondaryDBAID", me);
             b.Open("DatabaseManagement/DatabaseDetailEdit");
@@ -267,7 +222,7 @@ namespace Raltatix.Tests
 
             b.Open(list + "&DatabaseDetailID=" + db);
             Assert.Contains("DB" + tag + " srv-" + tag + " " + DateTime.Now.ToString("MM-dd-yyyy") + " 1200 300 25.00 75.00", Text(b));
-            int id = int.Parse(Regex.Match(b.Html, @"DataGrowthTrackingEdit&amp;ID=(\d+)&#39;").Groups[1].Value);
+            int id = ListedIds(b, "DataGrowthTrackingEdit").First();
             b.Post(P + "cmdSearch", F(P + "txtSpace1", "301"));
             Assert.DoesNotContain("DB" + tag, b.Html);
             b.Post(P + "cmdSearch", F(P + "txtSpace1", "300", P + "txtSpace2", "300"));
@@ -277,8 +232,9 @@ namespace Raltatix.Tests
             Assert.Equal("10:30:00", SiteClient.FormFields(b.Html)[P + "txtTime"]);
             b.Post(P + "cmdStore", F(P + "txtDatabaseActualDataFiles", "530"));
             Assert.Equal(600m, Row("FZ_DataGrowthTracking", id)["DatabaseActualUsedSpace"]);
-            DeleteFirstRow(b, list + "&DatabaseDetailID=" + db);
-            Assert.Null(Row("FZ_DataGrowthTracking", id));
+            b.Open(list + "&DatabaseDetailID=" + db);
+            DeleteRow(b);
+            Assert.Empty(Rows("*", "FZ_DataGrowthTracking", "ID = " + id).Rows);
         }
 
         [Fact]
@@ -286,8 +242,8 @@ namespace Raltatix.Tests
         {
             var b = site.AdminBrowser();
             int db = AddDatabase(b);
-            int tool = Insert("CO_Products", new Hashtable { { "ProductName", "DataGuard " + tag } });
-            int target = Insert("OS_Server", new Hashtable { { "ServerName", "dr-" + tag } });
+            int tool = Insert("CO_Products", "ProductName", "DataGuard " + tag);
+            int target = Insert("OS_Server", "ServerName", "dr-" + tag);
             const string list = "DatabaseManagement/DisasterRecoveryPlanList";
             AddRecord(b, list, db, P + "ddlDRCategory", "Replication", P + "ddlTargetServerID", target, P + "ddlDatabaseToolID", tool,
                 P + "txtDRLocation", "Site B", P + "dtbRecoveryBeginDate", "03-01-2024", P + "txtRecoveryBeginTime", "22:00:00");
@@ -305,8 +261,9 @@ namespace Raltatix.Tests
                 new[] { form[P + "txtID"], form[P + "ddlDatabaseToolID"], form[P + "dtbRecoveryBeginDate"], form[P + "txtRecoveryBeginTime"] });
             b.Post(P + "cmdStore", F(P + "txtDRLocation", "Site C"));
             Assert.Equal("Site C", Row("DB_DisasterRecoveryPlan", id)["DRLocation"]);
-            DeleteFirstRow(b, list + "&DatabaseDetailID=" + db);
-            Assert.Null(Row("DB_DisasterRecoveryPlan", id));
+            b.Open(list + "&DatabaseDetailID=" + db);
+            DeleteRow(b);
+            Assert.Empty(Rows("*", "DB_DisasterRecoveryPlan", "ID = " + id).Rows);
         }
 
         [Fact]
@@ -330,8 +287,9 @@ namespace Raltatix.Tests
             b.Get("Content.aspx?page=DatabaseManagement/MttrActivityEdit&ID=" + id);
             b.Post(P + "cmdStore", F(P + "txtRecoveryEndTime", "23:00:00", P + "dtbRecoveryEndDate", "03-01-2024"));
             Assert.Equal("1.00", Row("DB_MTTRActivity", id)["MTTR"]);
-            DeleteFirstRow(b, list + "&DatabaseDetailID=" + db);
-            Assert.Null(Row("DB_MTTRActivity", id));
+            b.Open(list + "&DatabaseDetailID=" + db);
+            DeleteRow(b);
+            Assert.Empty(Rows("*", "DB_MTTRActivity", "ID = " + id).Rows);
         }
 
         [Fact]
@@ -339,7 +297,7 @@ namespace Raltatix.Tests
         {
             var b = site.AdminBrowser();
             int db = AddDatabase(b);
-            int software = Insert("CO_Products", new Hashtable { { "ProductName", "RMAN " + tag } });
+            int software = Insert("CO_Products", "ProductName", "RMAN " + tag);
             const string list = "Databases/UC_DB_DBMSBackupsList";
             AddRecord(b, list, db, P + "txtBackupMethod", "Nightly " + tag, P + "ddlBackupSoftwareID", software, P + "ddlBackupType", "Incremental",
                 P + "dtbStartDate", "03-01-2024", P + "txtStartTime", "22:00:00", P + "dtbEndDate", "03-02-2024", P + "txtBackupRetentionPeriod", "30");
@@ -360,8 +318,9 @@ namespace Raltatix.Tests
             Assert.Equal(software.ToString(), SiteClient.FormFields(b.Html)[P + "ddlBackupSoftwareID"]);
             b.Post(P + "cmdStore", F(P + "txtEndTime", "06:00:00"));
             Assert.Equal("8.00", Row("DB_DBMSBackups", id)["BackupDuration"]);
-            DeleteFirstRow(b, list + "&DatabaseDetailID=" + db);
-            Assert.Null(Row("DB_DBMSBackups", id));
+            b.Open(list + "&DatabaseDetailID=" + db);
+            DeleteRow(b);
+            Assert.Empty(Rows("*", "DB_DBMSBackups", "ID = " + id).Rows);
         }
 
         [Fact]
@@ -369,7 +328,7 @@ namespace Raltatix.Tests
         {
             var b = site.AdminBrowser();
             int db = AddDatabase(b);
-            int host = Insert("OS_Server", new Hashtable { { "ServerName", "host-" + tag } });
+            int host = Insert("OS_Server", "ServerName", "host-" + tag);
             const string list = "Databases/UC_DB_DBMSJobsList";
             AddRecord(b, list, db, P + "txtTitle", "Stats " + tag, P + "ddlHostServerID", host, P + "ddlJobType", "Statistics",
                 P + "dtbStartDate", "03-01-2024", P + "txtStartTime", "08:00:00", P + "dtbEndDate", "03-01-2024", P + "txtEndTime", "17:30:00");
@@ -389,8 +348,9 @@ namespace Raltatix.Tests
             b.Get("Content.aspx?page=Databases/UC_DB_DBMSJobsEdit&ID=" + id);
             b.Post(P + "cmdStore", F(P + "txtStartTime", "", P + "txtEndTime", "", P + "dtbEndDate", "03-03-2024"));
             Assert.Equal("48", Row("DB_DBMSJobs", id)["NetTime"]);
-            DeleteFirstRow(b, list + "&DatabaseDetailID=" + db);
-            Assert.Null(Row("DB_DBMSJobs", id));
+            b.Open(list + "&DatabaseDetailID=" + db);
+            DeleteRow(b);
+            Assert.Empty(Rows("*", "DB_DBMSJobs", "ID = " + id).Rows);
         }
     }
 
@@ -404,7 +364,7 @@ namespace Raltatix.Tests
 
         private int SafeEntry(string loginId)
         {
-            return (int)svc.SelectByParameters("ID", "FZ_DBASafe", "LoginID = '" + StringSecurity.EncryptString(loginId) + "'").Tables[0].Rows[0][0];
+            return (int)Rows("ID", "FZ_DBASafe", "LoginID = '" + StringSecurity.EncryptString(loginId) + "'").Rows[0][0];
         }
 
         [Fact]
@@ -439,15 +399,15 @@ namespace Raltatix.Tests
 
             b.Open("DBASafe/DBASafeList");
             b.Post(P + "cmdSearch", F(P + "txtSystemSubType", tag));
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
-            Assert.Null(Row("FZ_DBASafe", id));
+            DeleteRow(b);
+            Assert.Empty(Rows("*", "FZ_DBASafe", "ID = " + id).Rows);
         }
 
         [Fact]
         public void AnotherUserSeesOnlyTheCredentialsGrantedToTheirRole()
         {
             var b = site.AdminBrowser();
-            int server = Insert("OS_Server", new Hashtable { { "ServerName", "srv-" + tag } });
+            int server = Insert("OS_Server", "ServerName", "srv-" + tag);
             b.Open("DBASafe/DBASafeEdit");
             b.Post(P + "cmdStore", F(P + "ddlSystemType", "Server", P + "ddlServerID", server, P + "txtLoginID", "root" + tag, P + "txtPassword", "pw", P + "txtSystemSubType", tag));
             Assert.Contains("Success: Saved.", b.Alerts());
@@ -475,13 +435,13 @@ namespace Raltatix.Tests
         public void SecureElementsAreStoredEncryptedListedDecryptedEditedAndDeleted()
         {
             var b = site.AdminBrowser();
-            int app = Insert("APP_Applications", new Hashtable { { "ApplicationName", "App " + tag } });
+            int app = Insert("APP_Applications", "ApplicationName", "App " + tag);
             b.Open("DBASafe/SecureElementsList");
             b.Post(P + "cmdAdd");
             b.Post(P + "cmdStore", F(P + "ddlSystemType", "Application", P + "ddlApplicationID", app, P + "txtDescription1", "API key",
                 P + "txtSecureElement01", "key-" + tag, P + "txtSecureElement10", "last-" + tag));
             Assert.Contains("Success: Saved.", b.Alerts());
-            DataRow row = svc.SelectByParameters("*", "FZ_SecureElements", "ApplicationID = " + app).Tables[0].Rows[0];
+            DataRow row = Rows("*", "FZ_SecureElements", "ApplicationID = " + app).Rows[0];
             int id = (int)row["ID"];
             Assert.Equal(new[] { "API key", "key-" + tag }, new[] { StringSecurity.DecryptString((string)row["Description1"]), StringSecurity.DecryptString((string)row["SecureElement01"]) });
             Assert.DoesNotContain(tag, (string)row["SecureElement01"]);
@@ -498,9 +458,8 @@ namespace Raltatix.Tests
 
             b.Open("DBASafe/SecureElementsList");
             b.Post(P + "cmdSearch", F(P + "ddlSystemType", "Application"));
-            int index = Regex.Matches(b.Html, @"SecureElementsEdit&amp;ID=(\d+)&#39;").Cast<Match>().Select(m => m.Groups[1].Value).ToList().IndexOf(id.ToString());
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$" + index));
-            Assert.Null(Row("FZ_SecureElements", id));
+            DeleteRow(b, ListedIds(b, "SecureElementsEdit").IndexOf(id));
+            Assert.Empty(Rows("*", "FZ_SecureElements", "ID = " + id).Rows);
         }
     }
 }

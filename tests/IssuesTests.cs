@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -13,47 +12,10 @@ using Xunit;
 namespace Raltatix.Tests
 {
     /// <summary>What the issue log, project and alert tests share: forms, rows made as the site writes them.</summary>
-    public abstract class IssueAreaTest
+    public abstract class IssueAreaTest : SiteTest
     {
-        protected const string P = "ctl03$";
-        protected readonly SiteFixture site;
-        protected readonly Service.Service svc = new Service.Service();
-        protected readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        protected IssueAreaTest(SiteFixture site)
+        protected IssueAreaTest(SiteFixture site) : base(site)
         {
-            this.site = site;
-        }
-
-        protected static Dictionary<string, string> F(params object[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[(string)kv[i]] = kv[i + 1].ToString();
-            return d;
-        }
-
-        /// <summary>The page's text, tags and extra spaces removed.</summary>
-        protected static string Text(SiteClient b)
-        {
-            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(b.Html, "<[^>]*>", " ")), @"\s+", " ");
-        }
-
-        protected DataRow Row(string table, string condition)
-        {
-            return svc.SelectByParameters("*", table, condition).Tables[0].Rows.Cast<DataRow>().Single();
-        }
-
-        protected int Insert(string table, params object[] kv)
-        {
-            var ht = new Hashtable();
-            for (int i = 0; i < kv.Length; i += 2) ht[kv[i]] = kv[i + 1];
-            return svc.InsertByText(Sql.GetInsertSql(table, ht));
-        }
-
-        /// <summary>A contact of the administrator's (RegisterUser makes the first).</summary>
-        protected int AdminContact()
-        {
-            return (int)svc.SelectByParameters("ContactID", "CL_ContactList", "SystemUserID = (select ID from Sys_Users where LoginName = 'administrator')").Tables[0].Rows[0][0];
         }
 
         protected static string Today
@@ -106,7 +68,7 @@ namespace Raltatix.Tests
             Assert.Equal("HR" + tag, SiteClient.FormFields(b.Html)[P + "txtDatabaseName"]);
             b.Post(P + "cmdStore", F(P + "ddlStatus", "In Progress", P + "txtNotes", "tuning"));
             Assert.Contains("Success: Saved.", b.Alerts());
-            Assert.Equal("In Progress", Row("IL_IssueDetails", "ID = " + id)["Status"]);
+            Assert.Equal("In Progress", Row("IL_IssueDetails", id)["Status"]);
 
             b.Open("IssueManagement/UC_IL_IssueDetailsView&ID=" + id);
             Assert.Contains("Database Name HR" + tag + " Database Server srv-" + tag, Text(b));
@@ -129,8 +91,8 @@ namespace Raltatix.Tests
             int app = Insert("APP_Applications", "ApplicationName", "App " + tag, "ProductID", product);
             int onServer = AddIssue(b, "Disk " + tag, "&ServerID=" + server);
             int onApp = AddIssue(b, "Crash " + tag, "&ApplicationID=" + app);
-            Assert.Equal(new object[] { "Server", server, 0 }, new[] { "SystemType", "ServerID", "ApplicationID" }.Select(c => Row("IL_IssueDetails", "ID = " + onServer)[c]));
-            Assert.Equal(new object[] { "Application", 0, app }, new[] { "SystemType", "ServerID", "ApplicationID" }.Select(c => Row("IL_IssueDetails", "ID = " + onApp)[c]));
+            Assert.Equal(new object[] { "Server", server, 0 }, new[] { "SystemType", "ServerID", "ApplicationID" }.Select(c => Row("IL_IssueDetails", onServer)[c]));
+            Assert.Equal(new object[] { "Application", 0, app }, new[] { "SystemType", "ServerID", "ApplicationID" }.Select(c => Row("IL_IssueDetails", onApp)[c]));
 
             b.Open("IssueManagement/UC_IL_IssueDetailsList&ServerID=" + server);
             Assert.Contains("Server Disk " + tag, Text(b));
@@ -168,10 +130,10 @@ namespace Raltatix.Tests
             b.Open("IssueManagement/UC_IL_IssueDetailsList");
             b.Post(P + "cmdSearch", F(P + "txtIssueName", "Gone " + tag));
             Assert.Contains("Warning: Child Records Will Also Get Deleted.", WebUtility.HtmlDecode(b.Html));
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            DeleteRow(b);
             Assert.DoesNotContain("Gone " + tag, Text(b));
             foreach (string table in new[] { "IL_IssueDetails", "IL_FollowUpActivities", "IL_IssueResolution", "IL_LessonsLearned" })
-                Assert.Empty(svc.SelectByParameters("*", table, (table == "IL_IssueDetails" ? "ID = " : "IssueDetailID = ") + id).Tables[0].Rows);
+                Assert.Empty(Rows("*", table, (table == "IL_IssueDetails" ? "ID = " : "IssueDetailID = ") + id).Rows);
             DataRow log = Row("IL_IssueDetailsLog", "IssueDetailID = " + id);
             Assert.Equal("Gone " + tag, log["IssueName"]);
             Assert.NotEqual(DBNull.Value, log["DeletedLogDate"]);
@@ -186,11 +148,11 @@ namespace Raltatix.Tests
             b.Get("Content.aspx?Page=IssueManagement/UC_IL_IssueDetailsEdit&ID=" + id);
             b.Post(P + "cmdStore", F(P + "ddlStatus", "Resolved"));
             Assert.Contains("Error: One or more activities associated to this issue are not completed.", b.Alerts());
-            Assert.Equal("Open", Row("IL_IssueDetails", "ID = " + id)["Status"]);
+            Assert.Equal("Open", Row("IL_IssueDetails", id)["Status"]);
             svc.UpdateByText(Sql.GetUpdateSql("IL_FollowUpActivities", new Hashtable { { "ActivityStatus", "Complete" } }, "ID = " + follow));
             b.Post(P + "cmdStore", F(P + "ddlStatus", "Resolved"));
             Assert.Contains("Success: Saved.", b.Alerts());
-            Assert.Equal("Resolved", Row("IL_IssueDetails", "ID = " + id)["Status"]);
+            Assert.Equal("Resolved", Row("IL_IssueDetails", id)["Status"]);
         }
 
         [Fact]
@@ -247,8 +209,8 @@ namespace Raltatix.Tests
 
             b.Open("IssueManagement/UC_FollowUpActivitiesList");
             b.Post(P + "cmdSearch", F(P + "txtIssueTitle", "Follow " + tag));
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
-            Assert.Empty(svc.SelectByParameters("*", "IL_FollowUpActivities", "ID = " + id).Tables[0].Rows);
+            DeleteRow(b);
+            Assert.Empty(Rows("*", "IL_FollowUpActivities", "ID = " + id).Rows);
         }
 
         [Fact]
@@ -271,9 +233,9 @@ namespace Raltatix.Tests
             Assert.Contains("Issue Fixed " + tag + " Summary Index " + tag + " Description added an index on orders", Text(b));
 
             b.Open("IssueManagement/UC_IL_IssueResolutionList&IssueDetailID=" + issue);
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            DeleteRow(b);
             Assert.DoesNotContain("Index " + tag, Text(b));
-            Assert.Empty(svc.SelectByParameters("*", "IL_IssueResolution", "ID = " + id).Tables[0].Rows);
+            Assert.Empty(Rows("*", "IL_IssueResolution", "ID = " + id).Rows);
         }
 
         [Fact]
@@ -297,8 +259,8 @@ namespace Raltatix.Tests
             Assert.Contains("Issue Lesson " + tag + " Summary Plans " + tag + " Recommendations review daily", Text(b));
 
             b.Open("IssueManagement/UC_IL_LessonsLearnedList&IssueDetailID=" + issue);
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
-            Assert.Empty(svc.SelectByParameters("*", "IL_LessonsLearned", "ID = " + id).Tables[0].Rows);
+            DeleteRow(b);
+            Assert.Empty(Rows("*", "IL_LessonsLearned", "ID = " + id).Rows);
         }
     }
 
@@ -349,9 +311,9 @@ namespace Raltatix.Tests
             Insert("CO_ProjectActivities", "ProjectDetailID", id, "TaskName", "T" + tag);
             b.Open("ProjectManagement/ProjectDetailList");
             b.Post(P + "cmdSearch", F(P + "txtProjectName", "Upgrade " + tag));
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            DeleteRow(b);
             Assert.DoesNotContain("Upgrade " + tag, Text(b));
-            Assert.Empty(svc.SelectByParameters("*", "CO_ProjectActivities", "ProjectDetailID = " + id).Tables[0].Rows);
+            Assert.Empty(Rows("*", "CO_ProjectActivities", "ProjectDetailID = " + id).Rows);
         }
 
         [Fact]
@@ -380,7 +342,7 @@ namespace Raltatix.Tests
             svc.UpdateByText(Sql.GetUpdateSql("CO_ProjectActivities", new Hashtable { { "Status", "Complete" } }, "ID = " + task));
             b.Post(P + "cmdStore", F(P + "ddlStatus", "Complete"));
             Assert.Contains("Success: Saved.", b.Alerts());
-            Assert.Equal("Complete", Row("CO_ProjectDetail", "ID = " + id)["Status"]);
+            Assert.Equal("Complete", Row("CO_ProjectDetail", id)["Status"]);
         }
 
         [Fact]
@@ -412,8 +374,8 @@ namespace Raltatix.Tests
             Assert.Equal("In Progress", Row("CO_ProjectActivities", "ID = " + row["ID"])["Status"]);
 
             b.Open("ProjectManagement/ProjectActivitiesList&ProjectDetailID=" + project);
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
-            Assert.Empty(svc.SelectByParameters("*", "CO_ProjectActivities", "ProjectDetailID = " + project).Tables[0].Rows);
+            DeleteRow(b);
+            Assert.Empty(Rows("*", "CO_ProjectActivities", "ProjectDetailID = " + project).Rows);
         }
     }
 
@@ -481,8 +443,6 @@ namespace Raltatix.Tests
     [Collection("Site")]
     public class AlertsTests : IssueAreaTest
     {
-        private static readonly string Web = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../web"));
-
         public AlertsTests(SiteFixture site) : base(site)
         {
         }

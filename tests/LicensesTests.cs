@@ -1,56 +1,24 @@
 using System;
-using System.Collections;
-using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Net;
-using System.Text.RegularExpressions;
 using Raltatix.Model;
-using Raltatix.Tool;
 using Xunit;
 
 namespace Raltatix.Tests
 {
     /// <summary>The licences area as a user meets it: models, model types, licences, renewals, usage.</summary>
     [Collection("Site")]
-    public class LicensesTests
+    public class LicensesTests : SiteTest
     {
-        private const string P = "ctl03$";
-        private readonly SiteFixture site;
-        private readonly Service.Service svc = new Service.Service();
-        private readonly string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-
-        public LicensesTests(SiteFixture site)
+        public LicensesTests(SiteFixture site) : base(site)
         {
-            this.site = site;
-        }
-
-        private static Dictionary<string, string> F(params object[] kv)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < kv.Length; i += 2) d[(string)kv[i]] = kv[i + 1].ToString();
-            return d;
-        }
-
-        private static string Text(SiteClient b)
-        {
-            return WebUtility.HtmlDecode(Regex.Replace(b.Html, "<[^>]*>", " "));
-        }
-
-        /// <summary>The id the page handed to the documents pop-up, after checking its folder.</summary>
-        private static int Documents(SiteClient b, int foldType)
-        {
-            Match m = Regex.Match(WebUtility.HtmlDecode(b.Html), @"id=""ctl03_hlDocuments"" onclick=""OpenUrl\('Content.aspx\?Page=UC_DocumentationManageList&RelatedID=(\d+)&FoldTypeID=(\d+)&title=");
-            Assert.True(m.Success, "no documents link");
-            Assert.Equal(foldType.ToString(), m.Groups[2].Value);
-            return int.Parse(m.Groups[1].Value);
         }
 
         /// <summary>A model on a new vendor's product, added through the model form; its id.</summary>
         private int AddModel(SiteClient b)
         {
             int vendor = svc.COContactor_Insert(new CO_ContactorModel { ContactorTypeID = 1, OrganizationName = "Vendor " + tag });
-            int product = svc.InsertByText(Sql.GetInsertSql("CO_Products", new Hashtable { { "VendorID", vendor }, { "ProductName", "Product " + tag } }));
+            int product = Insert("CO_Products", "VendorID", vendor, "ProductName", "Product " + tag);
             b.Open("Licenses/UC_LicenseModelList");
             b.Post(P + "Add");
             b.Post(null, F("__EVENTTARGET", P + "ddlVendor", P + "ddlVendor", vendor));
@@ -73,7 +41,7 @@ namespace Raltatix.Tests
 
             b.Open("Licenses/UC_LicenseModelTypeList");
             b.Post(P + "cmdSearch", F(P + "txtType", tag));
-            int id = int.Parse(Regex.Match(b.Html, @"UC_LicenseModelTypeEdit&amp;LicenseModelTypeID=(\d+)&#39;").Groups[1].Value);
+            int id = ListedIds(b, "UC_LicenseModelTypeEdit", "LicenseModelTypeID").First();
             b.Get("Content.aspx?page=Licenses/UC_LicenseModelTypeEdit&LicenseModelTypeID=" + id);
             Assert.Equal("Type " + tag, SiteClient.FormFields(b.Html)[P + "txtModelTypeName"]);
             b.Post(P + "cmdStore", F(P + "txtModelTypeDescription", "per named user"));
@@ -98,7 +66,7 @@ namespace Raltatix.Tests
             b.Post(P + "cmdStore", F(P + "txtVersion", "21c"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("Licenses/UC_LicenseModelView&LicenseModelID=" + model);
-            Assert.Contains("Vendor " + tag + " Product Product " + tag + " Software Edition Version 21c", Regex.Replace(Text(b), @"\s+", " "));
+            Assert.Contains("Vendor " + tag + " Product Product " + tag + " Software Edition Version 21c", Text(b));
 
             b.Open("Licenses/UC_LicenseModelSelect");
             Assert.Contains("ReturnToParent('" + model + "','Model " + tag + "','Vendor " + tag + "','Product " + tag + "')", WebUtility.HtmlDecode(b.Html));
@@ -106,7 +74,7 @@ namespace Raltatix.Tests
             svc.App_Licenses_Add(new App_LicensesModel { LicenseModelID = model });
             b.Open("Licenses/UC_LicenseModelList");
             b.Post(P + "Search", F(P + "txtModelName", tag));
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            DeleteRow(b);
             Assert.DoesNotContain("Model " + tag, b.Html);
             Assert.Empty(svc.App_Licenses_GetAllData().Tables[0].Select("LicenseModelID = " + model));
         }
@@ -128,7 +96,7 @@ namespace Raltatix.Tests
             int id = Documents(b, 2);
 
             b.Open("Licenses/UC_LicensesList&LicenseModelID=" + model);
-            Assert.Contains(id + " Model " + tag + " Annual Upgrade Terminated 4 0.50 2.00 Yes", Regex.Replace(Text(b), @"\s+", " "));
+            Assert.Contains(id + " Model " + tag + " Annual Upgrade Terminated 4 0.50 2.00 Yes", Text(b));
             string edit = "UC_LicensesEdit&amp;LicenseID=" + id + "&#39;";
             foreach (var search in new[] { F(P + "ddlModel", model, P + "ddlLicenseTerm", "Annual", P + "ddlPurchaseType", "Upgrade", P + "ddlStatus", "Terminated"),
                 F(P + "ddlLicenseTerm", "Perpetual"), F(P + "ddlPurchaseType", "New"), F(P + "ddlStatus", "Active") })
@@ -144,11 +112,11 @@ namespace Raltatix.Tests
             b.Post(P + "cmdStore", F(P + "txtUnit", "6"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("Licenses/UC_LicensesView&LicenseID=" + id);
-            Assert.Contains("Vendor Vendor " + tag + " Product Product " + tag, Regex.Replace(Text(b), @"\s+", " "));
-            Assert.Contains("Total Licenses 3.00", Regex.Replace(Text(b), @"\s+", " "));
+            Assert.Contains("Vendor Vendor " + tag + " Product Product " + tag, Text(b));
+            Assert.Contains("Total Licenses 3.00", Text(b));
 
             b.Open("Licenses/UC_LicensesList&LicenseModelID=" + model);
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            DeleteRow(b);
             Assert.DoesNotContain(edit, b.Html);
         }
 
@@ -165,18 +133,18 @@ namespace Raltatix.Tests
             int id = Documents(b, 4);
 
             b.Open("Licenses/UC_LicenseRenewalsList&LicenseModelID=" + model);
-            Assert.Contains(id + " Model " + tag + " Perpetual Maintenance 01-10-2025 300.00", Regex.Replace(Text(b), @"\s+", " "));
+            Assert.Contains(id + " Model " + tag + " Perpetual Maintenance 01-10-2025 300.00", Text(b));
             Assert.Contains("6.00", b.Html);
             b.Get("Content.aspx?page=Licenses/UC_LicenseRenewalsEdit&RenewalID=" + id);
             Assert.Equal("Model " + tag, SiteClient.FormFields(b.Html)[P + "txtLicenseModelName"]);
             b.Post(P + "cmdStore", F(P + "txtAmount", "350"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("Licenses/UC_LicenseRenewalsView&RenewalID=" + id);
-            Assert.Contains("Vendor Vendor " + tag + " Product Product " + tag, Regex.Replace(Text(b), @"\s+", " "));
+            Assert.Contains("Vendor Vendor " + tag + " Product Product " + tag, Text(b));
             Assert.Contains("350.00", b.Html);
 
             b.Open("Licenses/UC_LicenseRenewalsList&LicenseModelID=" + model);
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            DeleteRow(b);
             Assert.DoesNotContain("RenewalID=" + id + "&#39;", b.Html);
         }
 
@@ -185,8 +153,8 @@ namespace Raltatix.Tests
         {
             var b = site.AdminBrowser();
             int model = AddModel(b);
-            int server = svc.InsertByText(Sql.GetInsertSql("OS_Server", new Hashtable { { "ServerName", "srv-" + tag } }));
-            int unit = svc.InsertByText(Sql.GetInsertSql("DB_BusinessUnits", new Hashtable { { "Division", "Div " + tag }, { "Department", "Accounting" } }));
+            int server = Insert("OS_Server", "ServerName", "srv-" + tag);
+            int unit = Insert("DB_BusinessUnits", "Division", "Div " + tag, "Department", "Accounting");
             b.Open("Licenses/UC_LicenseUsageList&LicenseModelID=" + model);
             b.Post(P + "Add");
             Assert.Equal("Model " + tag, SiteClient.FormFields(b.Html)[P + "txtLicenseModelName"]);
@@ -196,17 +164,17 @@ namespace Raltatix.Tests
 
             b.Open("Licenses/UC_LicenseUsageList");
             b.Post(P + "Search", F(P + "txtDivision", tag));
-            Assert.Contains(id + " Model " + tag + " Vendor " + tag + " Product " + tag + " srv-" + tag + " Div " + tag + " Accounting", Regex.Replace(Text(b), @"\s+", " "));
+            Assert.Contains(id + " Model " + tag + " Vendor " + tag + " Product " + tag + " srv-" + tag + " Div " + tag + " Accounting", Text(b));
             Assert.Contains("3.00", b.Html);
             b.Get("Content.aspx?page=Licenses/UC_LicenseUsageEdit&UsageID=" + id);
             Assert.Equal(server.ToString(), SiteClient.FormFields(b.Html)[P + "ddlServer"]);
             b.Post(P + "cmdStore", F(P + "txtUnit", "4"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("Licenses/UC_LicenseUsageView&UsageID=" + id);
-            Assert.Contains("Total Licenses 6.00", Regex.Replace(Text(b), @"\s+", " "));
+            Assert.Contains("Total Licenses 6.00", Text(b));
 
             b.Open("Licenses/UC_LicenseUsageList&LicenseModelID=" + model);
-            b.Post(null, F("__EVENTTARGET", P + "gvList", "__EVENTARGUMENT", "Delete$0"));
+            DeleteRow(b);
             Assert.DoesNotContain("UsageID=" + id + "&#39;", b.Html);
         }
     }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -12,42 +11,15 @@ namespace Raltatix.Tests
 {
     /// <summary>Products, product keys, technical support, document library, vendors, service types, attached documents.</summary>
     [Collection("Site")]
-    public class ProductsTests
+    public class ProductsTests : SiteTest
     {
-        private const string P = "ctl03$";
-        private readonly SiteFixture site;
-        private readonly Service.Service svc = new Service.Service();
-
-        public ProductsTests(SiteFixture site)
+        public ProductsTests(SiteFixture site) : base(site)
         {
-            this.site = site;
-        }
-
-        private DataTable Rows(string sql)
-        {
-            return svc.SelectByText(sql).Tables[0];
-        }
-
-        private int Id(string sql)
-        {
-            return Convert.ToInt32(Rows(sql).Rows[0][0]);
-        }
-
-        private static Dictionary<string, string> F(params string[] pairs)
-        {
-            var d = new Dictionary<string, string>();
-            for (int i = 0; i < pairs.Length; i += 2) d[P + pairs[i]] = pairs[i + 1];
-            return d;
         }
 
         private static string Field(SiteClient b, string name)
         {
             return SiteClient.FormFields(b.Html)[P + name].Trim();
-        }
-
-        private static void Delete(SiteClient b, int row)
-        {
-            b.Post(null, new Dictionary<string, string> { { "__EVENTTARGET", P + "gvList" }, { "__EVENTARGUMENT", "Delete$" + row } });
         }
 
         /// <summary>States of the country the vendor edit form selects (PublicData.americaName).</summary>
@@ -62,7 +34,7 @@ namespace Raltatix.Tests
         {
             Country();
             b.Open("Vendor/UC_EditContactor&type=" + type);
-            b.Post(P + "btnSubmit", F("txtOrganizationName", name, "txtCity", "Austin", "ddlState", Id("select ID from CO_State where Name = 'Texas'").ToString()));
+            b.Post(P + "btnSubmit", ControlFields("txtOrganizationName", name, "txtCity", "Austin", "ddlState", Id("select ID from CO_State where Name = 'Texas'").ToString()));
             Assert.Contains("Success: Saved.", b.Alerts());
             return Id("select ContactorID from CO_Contactor where OrganizationName = '" + name + "'");
         }
@@ -70,7 +42,7 @@ namespace Raltatix.Tests
         private int Product(SiteClient b, int vendor, string name)
         {
             b.Open("Product/UC_EditProduct&VendorID=" + vendor);
-            b.Post(P + "btnSubmit", F("txtProductName", name, "txtProductSuit", "Suite", "txtProductVersion", "1.0", "txtPoNumber", "PO-" + name));
+            b.Post(P + "btnSubmit", ControlFields("txtProductName", name, "txtProductSuit", "Suite", "txtProductVersion", "1.0", "txtPoNumber", "PO-" + name));
             Assert.Contains("Success: Saved.", b.Alerts());
             return Id("select ProductID from CO_Products where ProductName = '" + name + "'");
         }
@@ -82,17 +54,17 @@ namespace Raltatix.Tests
             int vendor = Vendor(b, "Vend A7");
             Vendor(b, "Client A7", "2");
             b.Open("Vendor/UC_EditContactor&type=1");
-            b.Post(P + "btnSubmit", F("txtOrganizationName", "vend a7"));
+            b.Post(P + "btnSubmit", ControlFields("txtOrganizationName", "vend a7"));
             Assert.Contains("Error: Data Already Exists.", b.Alerts());
 
             b.Open("Vendor/UC_ContactorList");
-            b.Post(P + "cmdSearch", F("txtOrganizationName", "A7"));
+            b.Post(P + "cmdSearch", ControlFields("txtOrganizationName", "A7"));
             Assert.Matches("Vendor</td><td>No</td><td>Vend A7</td>", b.Html);
             Assert.Matches("Client</td><td>No</td><td>Client A7</td>", b.Html);
 
             b.Open("Vendor/UC_EditContactor&ID=" + vendor);
             Assert.Equal("Vend A7", Field(b, "txtOrganizationName"));
-            b.Post(P + "btnSubmit", F("txtCity", "Dallas", "ddlRating", "B"));
+            b.Post(P + "btnSubmit", ControlFields("txtCity", "Dallas", "ddlRating", "B"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("Vendor/UC_ViewContactor&ID=" + vendor);
             Assert.Equal("Dallas", Field(b, "txtCity"));
@@ -100,8 +72,8 @@ namespace Raltatix.Tests
             Assert.Equal("Texas", Field(b, "txtState"));
 
             b.Open("Vendor/UC_ContactorList");
-            b.Post(P + "cmdSearch", F("txtOrganizationName", "Vend A7"));
-            Delete(b, 0);
+            b.Post(P + "cmdSearch", ControlFields("txtOrganizationName", "Vend A7"));
+            DeleteRow(b);
             Assert.Empty(Rows("select 1 from CO_Contactor where ContactorID = " + vendor).Rows);
         }
 
@@ -111,24 +83,24 @@ namespace Raltatix.Tests
             var b = site.AdminBrowser();
             b.Open("Vendor/UC_CO_ServiceTypes");
             b.Post(P + "cmdAdd");
-            b.Post(P + "cmdStore", F("txtModelTypeName", ""));
+            b.Post(P + "cmdStore", ControlFields("txtModelTypeName", ""));
             Assert.Empty(b.Alerts());
-            b.Post(P + "cmdStore", F("txtModelTypeName", "Hosting S7", "txtDescription", "racks"));
+            b.Post(P + "cmdStore", ControlFields("txtModelTypeName", "Hosting S7", "txtDescription", "racks"));
             Assert.Contains("Success: Value(s) Added.", b.Alerts());
             int id = Id("select ServiceTypeID from CO_ServiceTypes where ServiceTypeName = 'Hosting S7'");
             b.Open("Vendor/UC_CO_ServiceTypesEdit");
-            b.Post(P + "cmdStore", F("txtModelTypeName", "hosting s7"));
+            b.Post(P + "cmdStore", ControlFields("txtModelTypeName", "hosting s7"));
             Assert.Contains("Error: Values Already Exist.", b.Alerts());
 
             b.Open("Vendor/UC_CO_ServiceTypesEdit&ServiceTypeID=" + id);
-            b.Post(P + "cmdStore", F("txtDescription", "cages"));
+            b.Post(P + "cmdStore", ControlFields("txtDescription", "cages"));
             b.Open("Vendor/UC_CO_ServiceTypesView&ServiceTypeID=" + id);
             Assert.Contains("cages", b.Html);
 
             b.Open("Vendor/UC_CO_ServiceTypes");
-            b.Post(P + "cmdSearch", F("txtServiceTypeName", "Hosting S7"));
+            b.Post(P + "cmdSearch", ControlFields("txtServiceTypeName", "Hosting S7"));
             Assert.Contains(">Hosting S7<", b.Html);
-            Delete(b, 0);
+            DeleteRow(b);
             Assert.Empty(Rows("select 1 from CO_ServiceTypes where ServiceTypeID = " + id).Rows);
         }
 
@@ -140,29 +112,29 @@ namespace Raltatix.Tests
             int p1 = Product(b, v1, "Prod P7");
             Product(b, v2, "Prod Q7");
             b.Open("Product/UC_EditProduct&VendorID=" + v1);
-            b.Post(P + "btnSubmit", F("txtProductName", "prod p7", "txtProductSuit", "suite"));
+            b.Post(P + "btnSubmit", ControlFields("txtProductName", "prod p7", "txtProductSuit", "suite"));
             Assert.Contains("Error: Product Already Exists.", b.Alerts());
 
             b.Open("Product/UC_ProductList");
-            b.Post(P + "cmdSearch", F("ddlVendor", v2.ToString()));
+            b.Post(P + "cmdSearch", ControlFields("ddlVendor", v2.ToString()));
             Assert.Contains(">Prod Q7<", b.Html);
             Assert.DoesNotContain(">Prod P7<", b.Html);
 
             b.Open("Product/UC_EditProduct&ProductID=" + p1);
-            b.Post(P + "btnSubmit", F("txtProductVersion", "2.0", "dtPurchaseDate", "03-15-2024"));
+            b.Post(P + "btnSubmit", ControlFields("txtProductVersion", "2.0", "dtPurchaseDate", "03-15-2024"));
             Assert.Contains("Success: Saved.", b.Alerts());
             b.Open("Product/UC_ViewProduct&ProductID=" + p1);
             Assert.Equal("2.0", Field(b, "txtProductVersion"));
             Assert.Contains(">PO-Prod P7<", b.Html);
 
             b.Open("Product/UC_ProductSelect");
-            b.Post(P + "cmdSearch", F("txProductName", "Prod P7"));
+            b.Post(P + "cmdSearch", ControlFields("txProductName", "Prod P7"));
             Assert.Contains("ReturnToParent(&#39;" + p1 + "&#39;,&#39;Suite&#39;,&#39;Prod P7&#39;,&#39;2.0&#39;", b.Html);
             Assert.Contains("UC_ViewProduct&amp;ProductID=" + p1, b.Html);
 
             svc.InsertByText("insert into CO_ProductKeys (ProductID, ProductKey) values (" + p1 + ", 'k')");
             b.Open("Product/UC_ProductList&VendorID=" + v1);
-            Delete(b, 0);
+            DeleteRow(b);
             Assert.Empty(Rows("select 1 from CO_Products where ProductID = " + p1).Rows);
             Assert.Empty(Rows("select 1 from CO_ProductKeys where ProductID = " + p1).Rows);
         }
@@ -174,7 +146,7 @@ namespace Raltatix.Tests
             int product = Product(b, Vendor(b, "Vend K7"), "Prod K7");
             b.Open("Product/UC_ProductKeyList&ProductID=" + product);
             b.Post(P + "cmdAdd");
-            b.Post(P + "cmdAdd", F("txtProductKey", "AAAA-K7", "txtProductCode", "CODE-K7", "dtbExpiryDate", "12-31-2030"));
+            b.Post(P + "cmdAdd", ControlFields("txtProductKey", "AAAA-K7", "txtProductCode", "CODE-K7", "dtbExpiryDate", "12-31-2030"));
             Assert.Contains("Success: Saved.", b.Alerts());
             DataRow row = Rows("select * from CO_ProductKeys where ProductID = " + product).Rows[0];
             Assert.Equal(StringSecurity.EncryptString("AAAA-K7"), row["ProductKey"]);
@@ -185,14 +157,14 @@ namespace Raltatix.Tests
             Assert.Contains("UC_ProductKeyEdit&amp;ProductKeyID=" + key, b.Html);
             b.Open("Product/UC_ProductKeyEdit&ProductKeyID=" + key);
             Assert.Equal("AAAA-K7", Field(b, "txtProductKey"));
-            b.Post(P + "cmdAdd", F("txtProductKey", "BBBB-K7"));
+            b.Post(P + "cmdAdd", ControlFields("txtProductKey", "BBBB-K7"));
             b.Open("Product/UC_ProductKeyView&ProductKeyID=" + key);
             Assert.Contains(">BBBB-K7<", b.Html);
             Assert.Contains(">Prod K7<", b.Html);
 
             b.Open("Product/UC_ProductKeyList");
-            b.Post(P + "BtSearch", F("ddlProductName", product.ToString()));
-            Delete(b, 0);
+            b.Post(P + "BtSearch", ControlFields("ddlProductName", product.ToString()));
+            DeleteRow(b);
             Assert.Empty(Rows("select 1 from CO_ProductKeys where ProductKeyID = " + key).Rows);
         }
 
@@ -215,9 +187,9 @@ namespace Raltatix.Tests
             int contact = Id("select ContactID from CL_ContactList where FirstName = 'Tess'");
             b.Open("Product/UC_TechnicalSupportList&ProductID=" + product);
             b.Post(P + "cmdAdd");
-            b.Post(P + "btnSubmit", F("ddlContactorList", contact.ToString(), "txtLoginID", "t7", "txtPassword", "pw7", "txtSupportType", "Gold"));
+            b.Post(P + "btnSubmit", ControlFields("ddlContactorList", contact.ToString(), "txtLoginID", "t7", "txtPassword", "pw7", "txtSupportType", "Gold"));
             Assert.Contains("Success: Saved.", b.Alerts());
-            b.Post(P + "btnSubmit", F("txtSupportType", "Platinum"));
+            b.Post(P + "btnSubmit", ControlFields("txtSupportType", "Platinum"));
             Assert.Contains("Success: Saved.", b.Alerts());
             DataRow row = Rows("select * from CO_TechnicalSupport where ProductID = " + product).Rows[0];
             Assert.Equal("Platinum", row["SupportType"]);
@@ -225,15 +197,15 @@ namespace Raltatix.Tests
             int id = Convert.ToInt32(row["TechnicalSupportID"]);
 
             b.Open("Product/UC_TechnicalSupportList");
-            b.Post(P + "cmdSearch", F("ddlProduct", product.ToString()));
+            b.Post(P + "cmdSearch", ControlFields("ddlProduct", product.ToString()));
             Assert.Contains(">t7</td><td>pw7<", b.Html);
             b.Open("Product/UC_ViewTechnicalSupport&ID=" + id);
             Assert.Contains(">Tess Seven<", b.Html);
             Assert.Equal("pw7", Field(b, "txtPassword"));
 
             b.Open("Product/UC_TechnicalSupportList");
-            b.Post(P + "cmdSearch", F("ddlProduct", product.ToString()));
-            Delete(b, 0);
+            b.Post(P + "cmdSearch", ControlFields("ddlProduct", product.ToString()));
+            DeleteRow(b);
             Assert.Empty(Rows("select 1 from CO_TechnicalSupport where TechnicalSupportID = " + id).Rows);
         }
 
@@ -244,22 +216,22 @@ namespace Raltatix.Tests
             int product = Product(b, Vendor(b, "Vend D7"), "Prod D7");
             b.Open("Product/UC_CO_DocumentLibraryList&ProductID=" + product);
             b.Post(P + "cmdAdd");
-            b.Post(P + "btnSubmit", F("ddlDocument", "User Guide", "txtDocumentName", "Guide D7"));
+            b.Post(P + "btnSubmit", ControlFields("ddlDocument", "User Guide", "txtDocumentName", "Guide D7"));
             Assert.Contains("Success: Saved.", b.Alerts());
             int id = Id("select ID from CO_DocumentLibrary where DocumentName = 'Guide D7'");
             Assert.Contains("RelatedID=" + id + "&amp;FoldTypeID=25", b.Html);
             b.Open("Product/UC_CO_DocumentLibraryEdit&ProductID=" + product);
-            b.Post(P + "btnSubmit", F("ddlDocument", "User Guide", "txtDocumentName", "guide d7"));
+            b.Post(P + "btnSubmit", ControlFields("ddlDocument", "User Guide", "txtDocumentName", "guide d7"));
             Assert.Contains("Error: Data Already Exists.", b.Alerts());
 
             b.Open("Product/UC_CO_DocumentLibraryEdit&ID=" + id);
-            b.Post(P + "btnSubmit", F("txtNotes", "edited D7"));
+            b.Post(P + "btnSubmit", ControlFields("txtNotes", "edited D7"));
             b.Open("Product/UC_CO_DocumentLibraryView&ID=" + id);
             Assert.Contains(">edited D7<", b.Html);
             Assert.Contains(">Vend D7<", b.Html);
 
             b.Open("Product/UC_CO_DocumentLibraryList");
-            b.Post(P + "cmdSearch", F("ddlDocument", "User Guide", "ddlProduct", product.ToString()));
+            b.Post(P + "cmdSearch", ControlFields("ddlDocument", "User Guide", "ddlProduct", product.ToString()));
             Assert.Contains(">Guide D7<", b.Html);
             Assert.Contains("UC_CO_DocumentLibraryEdit&amp;ID=" + id, b.Html);
         }
@@ -303,16 +275,16 @@ namespace Raltatix.Tests
             b.Open(page);
             Upload(b, "spec 7.bin", v2);
             b.Open(page);
-            Delete(b, 0);
+            DeleteRow(b);
             string link = Links(b).Single();
             Assert.StartsWith("Content.aspx?Page=UC_DocumentationDownload&ID=", link);
             Assert.Equal(v2, Download(b, link));
             b.Open(page);
-            Delete(b, 0);
+            DeleteRow(b);
             Assert.Empty(Rows("select 1 from CO_Documentations where RelatedID = 7001").Rows);
         }
 
-        private static readonly string WebConfig = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../web/Web.config");
+        private static readonly string WebConfig = Path.Combine(Web, "Web.config");
 
         /// <summary>Sets TypeOfSavingFile in the site's Web.config and waits until the restarted site shows the page's links in that mode.</summary>
         private SiteClient SaveFilesInDatabase(bool inDatabase, string page, string linkStart)

@@ -1,70 +1,53 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
-using Raltatix.Tool;
 using Xunit;
 
 namespace Raltatix.Tests
 {
     /// <summary>The reports as a user meets them: parameter page, report, exports, print, the home page charts.</summary>
     [Collection("Site")]
-    public class ReportsTests
+    public class ReportsTests : SiteTest
     {
-        private const string P = "ctl03$";
-        private static readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+        /// <summary>The tag of the rows that <see cref="Seed"/> makes once for all the tests of the class.</summary>
+        private static readonly string Tag = NewTag();
         private static readonly Lazy<Dictionary<string, int>> Ids = new Lazy<Dictionary<string, int>>(Seed);
-        private readonly SiteFixture site;
 
-        public ReportsTests(SiteFixture site)
+        public ReportsTests(SiteFixture site) : base(site)
         {
-            this.site = site;
-        }
-
-        private static int Add(string table, params object[] kv)
-        {
-            var ht = new Hashtable();
-            for (int i = 0; i < kv.Length; i += 2) ht[kv[i]] = kv[i + 1];
-            return new Service.Service().InsertByText(Sql.GetInsertSql(table, ht));
         }
 
         /// <summary>Inventory and licences of one product, each with an empty twin, as the other areas' pages write them.</summary>
         private static Dictionary<string, int> Seed()
         {
-            var svc = new Service.Service();
             var d = new Dictionary<string, int>();
-            int admin = (int)svc.SelectByText("select ID from Sys_Users where LoginName = 'administrator'").Tables[0].Rows[0][0];
-            d["vendor"] = Add("CO_Contactor", "ContactorTypeID", 1, "OrganizationName", "Vendor " + Tag);
-            d["product"] = Add("CO_Products", "VendorID", d["vendor"], "ProductName", "Product " + Tag);
-            d["product0"] = Add("CO_Products", "VendorID", d["vendor"], "ProductName", "Product0 " + Tag);
-            d["unit"] = Add("DB_BusinessUnits", "Division", "Div " + Tag, "Department", "Dept", "Group", "Grp");
-            d["unit0"] = Add("DB_BusinessUnits", "Division", "Empty " + Tag, "Department", "Dept", "Group", "Grp");
-            d["server"] = Add("OS_Server", "ServerName", "srv-" + Tag, "OS", "OS " + Tag, "ServerArchitecture", "64-bit", "StorageType", "SAN", "BusinessUnitID", d["unit"]);
-            d["server0"] = Add("OS_Server", "ServerName", "srv0-" + Tag);
-            d["dbms"] = Add("DB_DBMSType", "DBVendor", "Vendor " + Tag, "DBMS", "DBMS " + Tag);
-            d["dbms0"] = Add("DB_DBMSType", "DBVendor", "Vendor " + Tag, "DBMS", "DBMS0 " + Tag);
-            d["app"] = Add("APP_Applications", "ApplicationName", "App " + Tag, "ProductID", d["product"], "BusinessUnitID", d["unit"]);
-            d["app0"] = Add("APP_Applications", "ApplicationName", "App0 " + Tag);
-            int owner = Add("CL_ContactList", "SystemUserID", admin, "FirstName", "Ada");
-            d["db1"] = Add("DB_DatabaseDetail", "DBMSTypeID", d["dbms"], "DatabaseName", "proddb-" + Tag, "ServerNameID", d["server"], "DatabaseSize", 50m,
+            int admin = Id("select ID from Sys_Users where LoginName = 'administrator'");
+            d["vendor"] = Insert("CO_Contactor", "ContactorTypeID", 1, "OrganizationName", "Vendor " + Tag);
+            d["product"] = Insert("CO_Products", "VendorID", d["vendor"], "ProductName", "Product " + Tag);
+            d["product0"] = Insert("CO_Products", "VendorID", d["vendor"], "ProductName", "Product0 " + Tag);
+            d["unit"] = Insert("DB_BusinessUnits", "Division", "Div " + Tag, "Department", "Dept", "Group", "Grp");
+            d["unit0"] = Insert("DB_BusinessUnits", "Division", "Empty " + Tag, "Department", "Dept", "Group", "Grp");
+            d["server"] = Insert("OS_Server", "ServerName", "srv-" + Tag, "OS", "OS " + Tag, "ServerArchitecture", "64-bit", "StorageType", "SAN", "BusinessUnitID", d["unit"]);
+            d["server0"] = Insert("OS_Server", "ServerName", "srv0-" + Tag);
+            d["dbms"] = Insert("DB_DBMSType", "DBVendor", "Vendor " + Tag, "DBMS", "DBMS " + Tag);
+            d["dbms0"] = Insert("DB_DBMSType", "DBVendor", "Vendor " + Tag, "DBMS", "DBMS0 " + Tag);
+            d["app"] = Insert("APP_Applications", "ApplicationName", "App " + Tag, "ProductID", d["product"], "BusinessUnitID", d["unit"]);
+            d["app0"] = Insert("APP_Applications", "ApplicationName", "App0 " + Tag);
+            int owner = Insert("CL_ContactList", "SystemUserID", admin, "FirstName", "Ada");
+            d["db1"] = Insert("DB_DatabaseDetail", "DBMSTypeID", d["dbms"], "DatabaseName", "proddb-" + Tag, "ServerNameID", d["server"], "DatabaseSize", 50m,
                 "DatabaseCategory", "Production", "Priority", "High", "Status", "Active", "ITOwnerID", owner);
-            d["db2"] = Add("DB_DatabaseDetail", "DBMSTypeID", d["dbms"], "DatabaseName", "testdb-" + Tag, "ServerNameID", d["server"], "DatabaseSize", 5m,
+            d["db2"] = Insert("DB_DatabaseDetail", "DBMSTypeID", d["dbms"], "DatabaseName", "testdb-" + Tag, "ServerNameID", d["server"], "DatabaseSize", 5m,
                 "DatabaseCategory", "Cat " + Tag, "Priority", "Pri " + Tag, "Status", "Active", "ITOwnerID", owner, "ParentDatabase", d["db1"]);
-            Add("CO_DatabaseDetailAndApplications", "DatabaseDetailID", d["db1"], "ApplicationID", d["app"]);
-            Add("CO_DatabaseDetailAndApplications", "DatabaseDetailID", d["db2"], "ApplicationID", d["app"]);
-            Add("FZ_DataGrowthTracking", "DatabaseDetailID", d["db1"], "Date", "2009-03-15", "Time", "2009-03-15 10:30:00", "DatabaseTotalAllocatedSpace", 60m);
-            int model = Add("App_LicenseModels", "ModelName", "Model " + Tag, "ProductID", d["product"]);
-            Add("APP_Licenses", "LicenseModelID", model, "Status", "Active", "Unit", 4, "MultiplyingFactor", 2.5m, "AmountPaid", 1200m, "MaintenanceSupportCost", 300m);
-            Add("APP_LicenseRenewals", "LicenseModelID", model, "RenewedOn", "2009-03-15", "Amount", 400m);
-            Add("APP_LicenseUsage", "LicenseModelID", model, "ServerID", d["server"], "BusinessUnitID", d["unit"], "Status", "Active", "TotalLicenses", 3m, "InstallationType", "Production");
+            Insert("CO_DatabaseDetailAndApplications", "DatabaseDetailID", d["db1"], "ApplicationID", d["app"]);
+            Insert("CO_DatabaseDetailAndApplications", "DatabaseDetailID", d["db2"], "ApplicationID", d["app"]);
+            Insert("FZ_DataGrowthTracking", "DatabaseDetailID", d["db1"], "Date", "2009-03-15", "Time", "2009-03-15 10:30:00", "DatabaseTotalAllocatedSpace", 60m);
+            int model = Insert("App_LicenseModels", "ModelName", "Model " + Tag, "ProductID", d["product"]);
+            Insert("APP_Licenses", "LicenseModelID", model, "Status", "Active", "Unit", 4, "MultiplyingFactor", 2.5m, "AmountPaid", 1200m, "MaintenanceSupportCost", 300m);
+            Insert("APP_LicenseRenewals", "LicenseModelID", model, "RenewedOn", "2009-03-15", "Amount", 400m);
+            Insert("APP_LicenseUsage", "LicenseModelID", model, "ServerID", d["server"], "BusinessUnitID", d["unit"], "Status", "Active", "TotalLicenses", 3m, "InstallationType", "Production");
             return d;
-        }
-
-        private static string Text(string html)
-        {
-            return Regex.Replace(WebUtility.HtmlDecode(Regex.Replace(html, "<[^>]*>", " ")), @"\s+", " ");
         }
 
         /// <summary>
@@ -76,7 +59,7 @@ namespace Raltatix.Tests
             var set = values.Split('&').Select(kv => kv.Split('=')).ToDictionary(kv => kv[0], kv => Regex.Replace(kv[1], @"\{(\w+)\}", m => m.Groups[1].Value == "tag" ? Tag : Ids.Value[m.Groups[1].Value].ToString()));
             b.Open("Report/" + name + "Parameter");
             if (set.ContainsKey("ddlVendor"))
-                b.Post(null, new Dictionary<string, string> { { "__EVENTTARGET", P + "ddlVendor" }, { P + "ddlVendor", set["ddlVendor"] } });
+                b.Post(null, F("__EVENTTARGET", P + "ddlVendor", P + "ddlVendor", set["ddlVendor"]));
             Match open = Regex.Match(WebUtility.HtmlDecode(b.Html), @"OpenReport\('([^']*)', '([^']*)'\)");
             Dictionary<string, string> form = SiteClient.FormFields(b.Html);
             string url = "WebReport.aspx?page=" + open.Groups[1].Value + "&name=" + name + "Report";

@@ -1,7 +1,5 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Linq;
 using Raltatix.Data;
 using Raltatix.Tool;
 using Xunit;
@@ -10,13 +8,10 @@ namespace Raltatix.Tests
 {
     /// <summary>The site's start as a new install meets it: first run, log in, frame, menu, home, log out.</summary>
     [Collection("Site")]
-    public class SiteStartTests
+    public class SiteStartTests : SiteTest
     {
-        private readonly SiteFixture site;
-
-        public SiteStartTests(SiteFixture site)
+        public SiteStartTests(SiteFixture site) : base(site)
         {
-            this.site = site;
         }
 
         [Fact]
@@ -67,7 +62,6 @@ namespace Raltatix.Tests
         [Fact]
         public void AnExpiredTrialClosesTheLogin()
         {
-            var svc = new Service.Service();
             DataRow row = svc.Sys_Register_SelectAll().Tables[0].Rows[0];
             var register = new Sys_Register
             {
