@@ -60,6 +60,13 @@ namespace Raltatix.Tests
         }
     
         [Fact]
+        public void TheWebServiceAnswersASignedInUser()
+        {
+            var browser = site.AdminBrowser();
+            Assert.Contains(">Hello World</string>", browser.Get("Service.asmx/HelloWorld"));
+        }
+
+        [Fact]
         public void AnExpiredTrialClosesTheLogin()
         {
             DataRow row = svc.Sys_Register_SelectAll().Tables[0].Rows[0];
