@@ -19,20 +19,22 @@ namespace Raltatix.Data
         {
         }
 
-        private static DbProviderFactory Factory
+        /// <summary>
+        /// The provider is read from the configuration once; a change of Web.config restarts the
+        /// application anyway.
+        /// </summary>
+        private static readonly DbProviderFactory Factory = GetFactory();
+
+        private static DbProviderFactory GetFactory()
         {
-            get
-            {
-                ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["RaltatixConnection"];
-                string provider = settings == null || string.IsNullOrEmpty(settings.ProviderName) ? "System.Data.SqlClient" : settings.ProviderName;
-                return DbProviderFactories.GetFactory(provider);
-            }
+            ConnectionStringSettings settings = ConfigurationManager.ConnectionStrings["RaltatixConnection"];
+            string provider = settings == null || string.IsNullOrEmpty(settings.ProviderName) ? "System.Data.SqlClient" : settings.ProviderName;
+            return DbProviderFactories.GetFactory(provider);
         }
 
         private static T Run<T>(string connectionString, CommandType commandType, string commandText, SqlParameter[] commandParameters, Func<DbCommand, T> execute)
         {
-            DbProviderFactory factory = Factory;
-            using (DbConnection connection = factory.CreateConnection())
+            using (DbConnection connection = Factory.CreateConnection())
             {
                 connection.ConnectionString = connectionString;
                 connection.Open();
