@@ -181,3 +181,11 @@ function Blur(box) {
     for (var i = 0; i < 3; i++) if (p[i].length == 1) p[i] = '0' + p[i];
     box.value = p.join(':');
 }
+
+// Status lists of databases, servers and applications: choosing "Decommissioned" fills an empty
+// decommission date with today (MM-dd-yyyy).
+function DecommissionToday(statusId, dateId) {
+    var date = document.getElementById(dateId), d = new Date(), p = function (n) { return (n < 10 ? '0' : '') + n; };
+    if (document.getElementById(statusId).value == 'Decommissioned' && date.value == '')
+        date.value = p(d.getMonth() + 1) + '-' + p(d.getDate()) + '-' + d.getFullYear();
+}

@@ -48,10 +48,6 @@
         var p = '<%= txtPID.ClientID %>'.replace(/ID$/, ''), n = ['ID', 'DBMS', 'InstanceName', 'DatabaseName', 'ServerName'];
         for (var i = 0; i < n.length; i++) ById(p + n[i]).value = '';
     }
-    function ChangeStatus() {
-        var d = ById('<%= dtbDecommissionedOn.ClientID %>'), t = new Date();
-        if (ById('<%= ddlStatus.ClientID %>').value == 'Decommissioned' && d.value == '')
-            d.value = ('0' + (t.getMonth() + 1)).slice(-2) + '-' + ('0' + t.getDate()).slice(-2) + '-' + t.getFullYear();
-    }
+    function ChangeStatus() { DecommissionToday('<%= ddlStatus.ClientID %>', '<%= dtbDecommissionedOn.ClientID %>'); }
     ChangeDBMS();
 </script>

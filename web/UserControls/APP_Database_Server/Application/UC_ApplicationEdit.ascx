@@ -7,13 +7,7 @@ function SetReturnValue(v) {
     for (var i = 0; i < picking.length; i++) if (picking[i]) document.getElementById(picking[i]).value = v[i];
     if (picking[0] == '<%= hidProductID.ClientID %>') document.getElementById('<%= txtApplicationName.ClientID %>').value = v[2];
 }
-function ChangeStatus() {
-    var date = document.getElementById('<%= dtbDecommissionedOn.ClientID %>');
-    if (document.getElementById('<%= ddlStatus.ClientID %>').value == 'Decommissioned' && date.value == '') {
-        var d = new Date(), p = function (n) { return (n < 10 ? '0' : '') + n; };
-        date.value = p(d.getMonth() + 1) + '-' + p(d.getDate()) + '-' + d.getFullYear();
-    }
-}
+function ChangeStatus() { DecommissionToday('<%= ddlStatus.ClientID %>', '<%= dtbDecommissionedOn.ClientID %>'); }
 </script>
 <table class="form">
     <tr><td>Product</td><td><asp:TextBox ID="txtProductName" runat="server"></asp:TextBox><asp:HiddenField ID="hidProductID" runat="server" />

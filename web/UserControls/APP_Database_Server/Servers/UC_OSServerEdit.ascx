@@ -5,13 +5,7 @@ function SetReturnValue(v) {
     var ids = ['<%= txtBusinessUnitID.ClientID %>', '<%= txtDivision.ClientID %>', '<%= txtDepartment.ClientID %>', '<%= txtGroup.ClientID %>'];
     for (var i = 0; i < ids.length; i++) document.getElementById(ids[i]).value = v[i];
 }
-function ChangeStatus() {
-    var date = document.getElementById('<%= dtbDecommissionedOn.ClientID %>');
-    if (document.getElementById('<%= ddlStatus.ClientID %>').value == 'Decommissioned' && date.value == '') {
-        var d = new Date(), p = function (n) { return (n < 10 ? '0' : '') + n; };
-        date.value = p(d.getMonth() + 1) + '-' + p(d.getDate()) + '-' + d.getFullYear();
-    }
-}
+function ChangeStatus() { DecommissionToday('<%= ddlStatus.ClientID %>', '<%= dtbDecommissionedOn.ClientID %>'); }
 </script>
 <table class="form">
     <tr><td>Server Name</td><td><asp:TextBox ID="txtServerName" runat="server"></asp:TextBox>
