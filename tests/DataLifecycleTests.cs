@@ -123,10 +123,16 @@ namespace Raltatix.Tests
         public void DataRetentionRecordsAreKeptPerDatabaseUnderAComplianceRegulation()
         {
             int compliance = Insert("CO_Compliance", "Compliance", "SOX " + tag);
-            RecordsPerDatabase("DataRetention", "hlPolicyDocument", 18, null,
+            RecordsPerDatabase("DataRetention", "hlPolicyDocument", 19, null,
                 F(P + "txtDataRetentionCategory", "Ledger " + tag, P + "ddlComplianceID", compliance, P + "txtDataRetentionPeriod", "7",
                   P + "ddlDataRetentionPeriodUnit", "Years", P + "dtbDataTobeRetainedBy", "01-31-2032"),
-                "Ledger " + tag + " SOX " + tag + " 7 Years 01-31-2032", "txtDataRetentionPeriod", "10");
+                "Ledger " + tag + " SOX " + tag + " 7 Years 01-31-2032", "txtDataRetentionPeriod", "10", (b, id) =>
+                {
+                    // The list's Policy link opens the folder that the edit page's Policy Document link shows.
+                    b.Open("APP_Database_Server/UC_DataRetentionList");
+                    b.Post(P + "cmdSearch", F(P + "txtDatabaseName", "db-" + tag));
+                    Assert.Contains("RelatedID=" + id + "&FoldTypeID=19&title=Manage Data Retention Policy", b.Html);
+                });
         }
 
         [Fact]

@@ -73,7 +73,9 @@ namespace Raltatix.Tests
             b.Get("Content.aspx?page=DatabaseManagement/DBMSEdit&ID=" + id);
             b.Post(P + "cmdStore", F(P + "txtNotes", "second"));
             Assert.Contains("Success: Saved.", b.Alerts());
-            b.Open("DatabaseManagement/DBMSView&ID=" + id);
+            b.Open("DatabaseManagement/DBMSList");
+            b.Post(P + "cmdSearch", F(P + "txtDBVendor", tag));
+            FollowView(b, "DatabaseManagement/DBMSView&ID=" + id);
             Assert.Contains("DBMS DBMS " + tag + " Vendor Vendor " + tag + " Notes second", Text(b));
 
             b.Open("DatabaseManagement/DBMSList");
@@ -401,6 +403,27 @@ namespace Raltatix.Tests
             b.Post(P + "cmdSearch", F(P + "txtSystemSubType", tag));
             DeleteRow(b);
             Assert.Empty(Rows("*", "FZ_DBASafe", "ID = " + id).Rows);
+        }
+
+        [Fact]
+        public void ADatabaseEntryIsRefusedUntilItsDatabaseIsPicked()
+        {
+            int dbms = Insert("DB_DBMSType", "DBVendor", "Oracle", "DBMS", "Pick " + tag);
+            int db = Insert("DB_DatabaseDetail", "DBMSTypeID", dbms, "DatabaseName", "Db" + tag, "ServerNameID", Insert("OS_Server", "ServerName", "srv-" + tag));
+            using (var browser = new Browser())
+            {
+                browser.Open("DBASafe/DBASafeEdit");
+                browser.Choose("ctl03_ddlSystemType", "Database");
+                browser.Type("ctl03_txtLoginID", "nodb" + tag);
+                browser.Type("ctl03_txtPassword", "pw");
+                browser.Click("ctl03_cmdStore");
+                Assert.True(browser.Shown("ctl03_CustomValidator1"));
+                Assert.Empty(Rows("ID", "FZ_DBASafe", "LoginID = '" + StringSecurity.EncryptString("nodb" + tag) + "'").Rows);
+                browser.PickDatabase(dbms, "Db" + tag);
+                browser.Click("ctl03_cmdStore");
+                Assert.Equal("Success: Saved.", browser.Alert());
+            }
+            Assert.Equal(db, Row("FZ_DBASafe", SafeEntry("nodb" + tag))["DatabaseDetailID"]);
         }
 
         [Fact]

@@ -183,6 +183,31 @@ namespace Raltatix.Tests
         }
 
         [Fact]
+        public void TheIssueFormRefusesADatabaseIssueWithNoDatabasePickedOrATargetDateNotInMMddyyyy()
+        {
+            int dbms = Insert("DB_DBMSType", "DBVendor", "Oracle", "DBMS", "Pick " + tag);
+            int db = Insert("DB_DatabaseDetail", "DBMSTypeID", dbms, "DatabaseName", "Db" + tag, "ServerNameID", Insert("OS_Server", "ServerName", "srv-" + tag));
+            using (var browser = new Browser())
+            {
+                browser.Open("IssueManagement/UC_IL_IssueDetailsEdit");
+                browser.Choose("ctl03_ddlSystemType", "Database");
+                browser.Type("ctl03_txtIssueName", "Dated " + tag);
+                browser.Click("ctl03_cmdStore");
+                Assert.True(browser.Shown("ctl03_CustomValidator1"));
+                browser.PickDatabase(dbms, "Db" + tag);
+                browser.Type("ctl03_dtbTargetDate", "13-45-2026");
+                browser.Click("ctl03_cmdStore");
+                Assert.Equal(new[] { false, true }, new[] { browser.Shown("ctl03_CustomValidator1"), browser.Shown("ctl03_CustomValidator2") });
+                Assert.Empty(Rows("*", "IL_IssueDetails", "IssueName = 'Dated " + tag + "'").Rows);
+                browser.Type("ctl03_dtbTargetDate", "12-31-2026");
+                browser.Click("ctl03_cmdStore");
+                Assert.Equal("Success: Saved.", browser.Alert());
+            }
+            DataRow row = Row("IL_IssueDetails", "IssueName = 'Dated " + tag + "'");
+            Assert.Equal(new object[] { db, new DateTime(2026, 12, 31) }, new[] { row["DatabaseDetailID"], row["TargetDate"] });
+        }
+
+        [Fact]
         public void FollowUpActivitiesOfAnIssueAreAddedListedEditedViewedAndDeleted()
         {
             var b = site.AdminBrowser();
@@ -203,7 +228,8 @@ namespace Raltatix.Tests
             b.Get("Content.aspx?Page=IssueManagement/UC_FollowUpActivitiesEdit&ID=" + id);
             b.Post(P + "cmdStore", F(P + "ddlActivityStatus", "Complete", P + "ddlCompletedBy", contact));
             Assert.Contains("Success: Saved.", b.Alerts());
-            b.Open("IssueManagement/UC_FollowUpActivitiesView&ID=" + id);
+            b.Open("IssueManagement/UC_FollowUpActivitiesList&IssueDetailID=" + issue);
+            FollowView(b, "IssueManagement/UC_FollowUpActivitiesView&ID=" + id);
             Assert.Contains("Issue Follow " + tag + " Activity Title Check " + tag + " Status Complete", Text(b));
             Assert.Contains("Assigned By Ada Admin Assigned To Al Assignee" + tag + " Completed By Al Assignee" + tag, Text(b));
 
@@ -255,7 +281,8 @@ namespace Raltatix.Tests
             b.Get("Content.aspx?Page=IssueManagement/UC_IL_LessonsLearnedEdit&ID=" + id);
             b.Post(P + "cmdStore", F(P + "txtRecommendations", "review daily"));
             Assert.Contains("Success: Saved.", b.Alerts());
-            b.Open("IssueManagement/UC_IL_LessonsLearnedView&ID=" + id);
+            b.Open("IssueManagement/UC_IL_LessonsLearnedList&IssueDetailID=" + issue);
+            FollowView(b, "IssueManagement/UC_IL_LessonsLearnedView&ID=" + id);
             Assert.Contains("Issue Lesson " + tag + " Summary Plans " + tag + " Recommendations review daily", Text(b));
 
             b.Open("IssueManagement/UC_IL_LessonsLearnedList&IssueDetailID=" + issue);

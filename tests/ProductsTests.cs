@@ -66,7 +66,9 @@ namespace Raltatix.Tests
             Assert.Equal("Vend A7", Field(b, "txtOrganizationName"));
             b.Post(P + "btnSubmit", ControlFields("txtCity", "Dallas", "ddlRating", "B"));
             Assert.Contains("Success: Saved.", b.Alerts());
-            b.Open("Vendor/UC_ViewContactor&ID=" + vendor);
+            b.Open("Vendor/UC_ContactorList");
+            b.Post(P + "cmdSearch", ControlFields("txtOrganizationName", "Vend A7"));
+            FollowView(b, "Vendor/UC_ViewContactor&ID=" + vendor);
             Assert.Equal("Dallas", Field(b, "txtCity"));
             Assert.Equal("Vendor", Field(b, "txtContactorType"));
             Assert.Equal("Texas", Field(b, "txtState"));
@@ -94,7 +96,9 @@ namespace Raltatix.Tests
 
             b.Open("Vendor/UC_CO_ServiceTypesEdit&ServiceTypeID=" + id);
             b.Post(P + "cmdStore", ControlFields("txtDescription", "cages"));
-            b.Open("Vendor/UC_CO_ServiceTypesView&ServiceTypeID=" + id);
+            b.Open("Vendor/UC_CO_ServiceTypes");
+            b.Post(P + "cmdSearch", ControlFields("txtServiceTypeName", "Hosting S7"));
+            FollowView(b, "Vendor/UC_CO_ServiceTypesView&ServiceTypeID=" + id);
             Assert.Contains("cages", b.Html);
 
             b.Open("Vendor/UC_CO_ServiceTypes");
@@ -123,7 +127,8 @@ namespace Raltatix.Tests
             b.Open("Product/UC_EditProduct&ProductID=" + p1);
             b.Post(P + "btnSubmit", ControlFields("txtProductVersion", "2.0", "dtPurchaseDate", "03-15-2024"));
             Assert.Contains("Success: Saved.", b.Alerts());
-            b.Open("Product/UC_ViewProduct&ProductID=" + p1);
+            b.Open("Product/UC_ProductList&VendorID=" + v1);
+            FollowView(b, "Product/UC_ViewProduct&ProductID=" + p1);
             Assert.Equal("2.0", Field(b, "txtProductVersion"));
             Assert.Contains(">PO-Prod P7<", b.Html);
 
@@ -158,7 +163,9 @@ namespace Raltatix.Tests
             b.Open("Product/UC_ProductKeyEdit&ProductKeyID=" + key);
             Assert.Equal("AAAA-K7", Field(b, "txtProductKey"));
             b.Post(P + "cmdAdd", ControlFields("txtProductKey", "BBBB-K7"));
-            b.Open("Product/UC_ProductKeyView&ProductKeyID=" + key);
+            b.Open("Product/UC_ProductKeyList");
+            b.Post(P + "BtSearch", ControlFields("ddlProductName", product.ToString()));
+            FollowView(b, "Product/UC_ProductKeyView&ProductKeyID=" + key);
             Assert.Contains(">BBBB-K7<", b.Html);
             Assert.Contains(">Prod K7<", b.Html);
 
@@ -199,7 +206,7 @@ namespace Raltatix.Tests
             b.Open("Product/UC_TechnicalSupportList");
             b.Post(P + "cmdSearch", ControlFields("ddlProduct", product.ToString()));
             Assert.Contains(">t7</td><td>pw7<", b.Html);
-            b.Open("Product/UC_ViewTechnicalSupport&ID=" + id);
+            FollowView(b, "Product/UC_ViewTechnicalSupport&ID=" + id);
             Assert.Contains(">Tess Seven<", b.Html);
             Assert.Equal("pw7", Field(b, "txtPassword"));
 
@@ -226,7 +233,8 @@ namespace Raltatix.Tests
 
             b.Open("Product/UC_CO_DocumentLibraryEdit&ID=" + id);
             b.Post(P + "btnSubmit", ControlFields("txtNotes", "edited D7"));
-            b.Open("Product/UC_CO_DocumentLibraryView&ID=" + id);
+            b.Open("Product/UC_CO_DocumentLibraryList&ProductID=" + product);
+            FollowView(b, "Product/UC_CO_DocumentLibraryView&ID=" + id);
             Assert.Contains(">edited D7<", b.Html);
             Assert.Contains(">Vend D7<", b.Html);
 

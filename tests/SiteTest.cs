@@ -81,6 +81,15 @@ namespace Raltatix.Tests
             return Regex.Matches(b.Html, edit + "&amp;" + key + @"=(\d+)&#39;").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).ToList();
         }
 
+        /// <summary>Follows the listed row's View link to <paramref name="view"/> (page and key, e.g. "Product/UC_ViewProduct&amp;ProductID=7").</summary>
+        protected static void FollowView(SiteClient b, string view)
+        {
+            Match m = Regex.Match(b.Html, "<a href=\"([^\"]*Page=" + Regex.Escape(view.Replace("&", "&amp;")) + ")\">View</a>");
+            Assert.True(m.Success, "no View link to " + view + " on " + b.Url);
+            b.Get(new Uri(b.Url, WebUtility.HtmlDecode(m.Groups[1].Value)).AbsoluteUri);
+            Assert.Equal(HttpStatusCode.OK, b.Response.StatusCode);
+        }
+
         /// <summary>Deletes a row of the list (gvList) on the page, as its Delete link does.</summary>
         protected static void DeleteRow(SiteClient b, int row = 0)
         {

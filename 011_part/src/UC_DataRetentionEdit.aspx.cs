@@ -94,7 +94,7 @@ public partial class UserControls_APP_Database_Server_UC_DataRetentionEdit : Ral
                     // are attached by RelatedID.
                     hlPolicyDocument.NavigateUrl = "javascript: void(0);";
                     hlPolicyDocument.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                    iID, (int)PublicData.FoldType.DataRetention, "Manage Data Retention Policy Document Documentations"));
+                    iID, (int)PublicData.FoldType.DataRetentionPolicyDocument, "Manage Data Retention Policy Document Documentations"));
                     hlPolicyDocument.Text = "View";
                     hlPolicyDocument.Visible = true;                    
                     
@@ -177,7 +177,7 @@ public partial class UserControls_APP_Database_Server_UC_DataRetentionEdit : Ral
                     // for a loaded record.
                     hlPolicyDocument.NavigateUrl = "javascript: void(0);";
                     hlPolicyDocument.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                    iID, (int)PublicData.FoldType.DataRetention, "Manage Data Retention Policy Document Documentations"));
+                    iID, (int)PublicData.FoldType.DataRetentionPolicyDocument, "Manage Data Retention Policy Document Documentations"));
                     hlPolicyDocument.Text = "View";
                     hlPolicyDocument.Visible = true;
                 }

@@ -89,6 +89,19 @@ function ChangeSystemType(ddl) {
     }
 }
 
+// Forms with a system type: a Database entry needs its database chosen (the validator's
+// ControlToValidate is the database ID box, with ValidateEmptyText).
+function CheckSystemType(source, args) {
+    var ddl = document.querySelector('select[id$="ddlSystemType"]');
+    args.IsValid = !ddl || ddl.value != 'Database' || args.Value != '';
+}
+
+// Date boxes: a date typed as MM-dd-yyyy that exists (the validator skips an empty box).
+function CheckDate(source, args) {
+    var m = /^(\d{2})-(\d{2})-(\d{4})$/.exec(args.Value), d = m && new Date(m[3], m[1] - 1, m[2]);
+    args.IsValid = !!d && d.getMonth() == m[1] - 1 && d.getDate() == +m[2];
+}
+
 // Add an application from a form that links to one.
 function AddApplication() { return OpenUrl('Content.aspx?Page=APP_Database_Server/Application/UC_ApplicationEdit', 800, 600); }
 

@@ -5,7 +5,7 @@
         ID <asp:TextBox ID="txtID" runat="server" Columns="4"></asp:TextBox> DBMS <asp:TextBox ID="txtDBMS" runat="server"></asp:TextBox>
         Instance <asp:TextBox ID="txtInstanceName" runat="server"></asp:TextBox> Database <asp:TextBox ID="txtDatabaseName" runat="server"></asp:TextBox>
         Server <asp:TextBox ID="txtServerName" runat="server"></asp:TextBox>
-        <asp:CustomValidator ID="CustomValidator1" runat="server" ClientValidationFunction="CheckSystemType" ErrorMessage="Select the database." CssClass="error" /></td></tr>
+        <asp:CustomValidator ID="CustomValidator1" runat="server" ControlToValidate="txtID" ValidateEmptyText="true" ClientValidationFunction="CheckSystemType" ErrorMessage="Select the database." CssClass="error" /></td></tr>
     <tr class="Application"><td>Application</td><td colspan="3"><asp:DropDownList ID="ddlApplicationID" runat="server"></asp:DropDownList> <asp:HyperLink ID="hlAddApplication" runat="server" Text="Add Application"></asp:HyperLink></td></tr>
     <tr class="Server"><td>Server</td><td colspan="3"><asp:DropDownList ID="ddlServerID" runat="server"></asp:DropDownList> <asp:HyperLink ID="hlAddServer" runat="server" Text="Add Server"></asp:HyperLink></td></tr>
     <tr><td>Sub Type</td><td><asp:TextBox ID="txtSystemSubType" runat="server"></asp:TextBox></td>
@@ -22,9 +22,5 @@
 <asp:Button ID="cmdStore" runat="server" Text="Store" OnClick="cmdStore_Click" />
 <input type="button" id="cmdReturn" runat="server" value="Return" />
 <script type="text/javascript">
-    // A database entry needs the database chosen.
-    function CheckSystemType(source, args) {
-        args.IsValid = document.getElementById('<%= ddlSystemType.ClientID %>').value != 'Database' || document.getElementById('<%= txtID.ClientID %>').value != '';
-    }
     ChangeSystemType(document.getElementById('<%= ddlSystemType.ClientID %>'));
 </script>

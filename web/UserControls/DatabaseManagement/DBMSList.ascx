@@ -11,6 +11,7 @@
         <asp:BoundField DataField="DBVendor" HeaderText="Vendor" SortExpression="DBVendor" />
         <asp:BoundField DataField="DBMS" HeaderText="DBMS" SortExpression="DBMS" />
         <asp:BoundField DataField="Notes" HeaderText="Notes" HtmlEncode="false" />
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="~/Content.aspx?Page=DatabaseManagement/DBMSView&ID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

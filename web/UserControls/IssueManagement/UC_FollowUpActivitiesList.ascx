@@ -16,7 +16,7 @@
         <asp:BoundField DataField="AlertDate" HeaderText="Alert Date" SortExpression="AlertDate" DataFormatString="{0:MM-dd-yyyy}" />
         <asp:BoundField DataField="Description" HeaderText="Description" HtmlEncode="false" />
         <asp:BoundField DataField="Notes" HeaderText="Notes" HtmlEncode="false" />
-        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="Content.aspx?Page=IssueManagement/UC_FollowUpActivitiesView&ID={0}" />
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="~/Content.aspx?Page=IssueManagement/UC_FollowUpActivitiesView&ID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

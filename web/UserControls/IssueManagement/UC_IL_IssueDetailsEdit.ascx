@@ -13,7 +13,7 @@
     <tr><td>Related To</td><td><asp:DropDownList ID="ddlSystemType" runat="server"><asp:ListItem>Database</asp:ListItem><asp:ListItem>Application</asp:ListItem><asp:ListItem>Server</asp:ListItem><asp:ListItem>Other</asp:ListItem></asp:DropDownList></td></tr>
     <tr class="Database"><td>Database</td><td><asp:TextBox ID="txtID" runat="server" Width="40" />
         <a href="javascript:void(0);" onclick="OpenUrl('Content.aspx?Page=DatabaseManagement/DatabaseDetailSelect', 800, 600)">Select</a>
-        <asp:CustomValidator ID="CustomValidator1" runat="server" ErrorMessage="Select a database." CssClass="error" Display="Dynamic" /></td></tr>
+        <asp:CustomValidator ID="CustomValidator1" runat="server" ControlToValidate="txtID" ValidateEmptyText="true" ClientValidationFunction="CheckSystemType" ErrorMessage="Select a database." CssClass="error" Display="Dynamic" /></td></tr>
     <tr class="Database"><td>DBMS</td><td><asp:TextBox ID="txtDBMS" runat="server" /></td></tr>
     <tr class="Database"><td>Instance</td><td><asp:TextBox ID="txtInstanceName" runat="server" /></td></tr>
     <tr class="Database"><td>Database Name</td><td><asp:TextBox ID="txtDatabaseName" runat="server" /></td></tr>
@@ -31,9 +31,9 @@
     <tr><td>Status</td><td><asp:DropDownList ID="ddlStatus" runat="server"><asp:ListItem>Open</asp:ListItem><asp:ListItem>In Progress</asp:ListItem><asp:ListItem>Resolved</asp:ListItem></asp:DropDownList></td></tr>
     <tr><td>Assigned To</td><td><asp:DropDownList ID="ddlAssignedToID" runat="server" /></td></tr>
     <tr><td>Target Date</td><td><rt:DateTextBox ID="dtbTargetDate" runat="server" />
-        <asp:CustomValidator ID="CustomValidator2" runat="server" ErrorMessage="Use MM-dd-yyyy." CssClass="error" Display="Dynamic" /></td></tr>
+        <asp:CustomValidator ID="CustomValidator2" runat="server" ControlToValidate="dtbTargetDate" ClientValidationFunction="CheckDate" ErrorMessage="Use MM-dd-yyyy." CssClass="error" Display="Dynamic" /></td></tr>
     <tr><td>Date Resolved</td><td><rt:DateTextBox ID="dtbDateResolved" runat="server" />
-        <asp:CustomValidator ID="CustomValidator3" runat="server" ErrorMessage="Use MM-dd-yyyy." CssClass="error" Display="Dynamic" /></td></tr>
+        <asp:CustomValidator ID="CustomValidator3" runat="server" ControlToValidate="dtbDateResolved" ClientValidationFunction="CheckDate" ErrorMessage="Use MM-dd-yyyy." CssClass="error" Display="Dynamic" /></td></tr>
     <tr><td>Impact Assessment</td><td><asp:TextBox ID="txtImpactAssessment" runat="server" TextMode="MultiLine" /></td></tr>
     <tr><td>Notes</td><td><asp:TextBox ID="txtNotes" runat="server" TextMode="MultiLine" /></td></tr>
     <tr><td></td><td><asp:HyperLink ID="hlDocuments" runat="server" Text="Documents" Visible="false" />

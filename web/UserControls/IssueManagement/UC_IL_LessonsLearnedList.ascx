@@ -12,7 +12,7 @@
         <asp:BoundField DataField="Summary" HeaderText="Summary" SortExpression="Summary" HtmlEncode="false" />
         <asp:BoundField DataField="Recommendations" HeaderText="Recommendations" HtmlEncode="false" />
         <asp:BoundField DataField="Notes" HeaderText="Notes" HtmlEncode="false" />
-        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="Content.aspx?Page=IssueManagement/UC_IL_LessonsLearnedView&ID={0}" />
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="~/Content.aspx?Page=IssueManagement/UC_IL_LessonsLearnedView&ID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

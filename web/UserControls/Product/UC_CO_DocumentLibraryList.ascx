@@ -25,6 +25,7 @@
         <asp:TemplateField HeaderText="Documents">
             <ItemTemplate><a href="javascript:void(0);" onclick="OpenUrl('Content.aspx?Page=UC_DocumentationManageList&amp;RelatedID=<%# Eval("ID") %>&amp;FoldTypeID=<%# GetFoldType() %>&amp;title=Documents', 800, 600)">Documents</a></ItemTemplate>
         </asp:TemplateField>
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ID" DataNavigateUrlFormatString="~/Content.aspx?Page=Product/UC_CO_DocumentLibraryView&ID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

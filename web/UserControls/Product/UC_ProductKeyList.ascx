@@ -18,6 +18,7 @@
         <asp:TemplateField HeaderText="Grant">
             <ItemTemplate><a href="javascript:void(0);" onclick="OpenUrl('Content.aspx?Page=Common/GrantAccess&amp;ID=<%# Eval("ProductKeyID") %>&amp;type=<%# GetGrantType() %>', 800, 600)">Grant</a></ItemTemplate>
         </asp:TemplateField>
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ProductKeyID" DataNavigateUrlFormatString="~/Content.aspx?Page=Product/UC_ProductKeyView&ProductKeyID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

@@ -15,6 +15,7 @@
         <asp:BoundField DataField="ProductEdition" HeaderText="Edition" SortExpression="ProductEdition" />
         <asp:BoundField DataField="ProductDescription" HeaderText="Description" HtmlEncode="false" />
         <asp:BoundField DataField="Notes" HeaderText="Notes" HtmlEncode="false" />
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ProductID" DataNavigateUrlFormatString="~/Content.aspx?Page=Product/UC_ViewProduct&ProductID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

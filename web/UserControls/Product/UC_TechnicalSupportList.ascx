@@ -23,6 +23,7 @@
         <asp:TemplateField HeaderText="Grant">
             <ItemTemplate><a href="javascript:void(0);" onclick="OpenUrl('Content.aspx?Page=Common/GrantAccess&amp;ID=<%# Eval("TechnicalSupportID") %>&amp;type=<%# GetGrantType() %>', 800, 600)">Grant</a></ItemTemplate>
         </asp:TemplateField>
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="TechnicalSupportID" DataNavigateUrlFormatString="~/Content.aspx?Page=Product/UC_ViewTechnicalSupport&ID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

@@ -9,6 +9,7 @@
     <Columns>
         <asp:BoundField DataField="ServiceTypeName" HeaderText="Service Type" SortExpression="ServiceTypeName" />
         <asp:BoundField DataField="Description" HeaderText="Description" HtmlEncode="false" />
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ServiceTypeID" DataNavigateUrlFormatString="~/Content.aspx?Page=Vendor/UC_CO_ServiceTypesView&ServiceTypeID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>

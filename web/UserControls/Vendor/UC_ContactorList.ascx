@@ -20,6 +20,7 @@
         <asp:BoundField DataField="Status" HeaderText="Status" SortExpression="Status" />
         <asp:BoundField DataField="Rating" HeaderText="Rating" SortExpression="Rating" />
         <asp:BoundField DataField="Notes" HeaderText="Notes" HtmlEncode="false" />
+        <asp:HyperLinkField Text="View" DataNavigateUrlFields="ContactorID" DataNavigateUrlFormatString="~/Content.aspx?Page=Vendor/UC_ViewContactor&ID={0}" />
         <asp:CommandField ShowDeleteButton="true" />
     </Columns>
 </asp:GridView>
