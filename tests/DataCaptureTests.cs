@@ -30,7 +30,7 @@ namespace Raltatix.Tests
             string name = "capture" + Guid.NewGuid().ToString("N") + ".csv";
             html = browser.PostFile(FieldName(browser, "fileData"), name, Encoding.ASCII.GetBytes("DBMS,Server Name,Instance Name,Database Name\r\nMySQL,srv1,Default,sales\r\n"));
             Assert.Contains("Error: Can not upload the file, please try later or contact support@vendor.example.", html);
-            string saved = Path.Combine(Web, "App_Data/UploadFile/ImportData", name);
+            string saved = Path.Combine(Web, "UploadFile/ImportData", name);
             Assert.True(File.Exists(saved), "the uploaded file was not saved before the driver was asked");
 
             browser.Post(FieldName(browser, "cmdClear"));

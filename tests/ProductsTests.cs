@@ -326,7 +326,7 @@ namespace Raltatix.Tests
                 Upload(b, "on disk.bin", v1);
                 b.Open(page);
                 string link = Links(b).Last();
-                Assert.Matches("/App_Data/UploadFile/\\d+\\.bin$", link);
+                Assert.Matches("^" + Regex.Escape(SiteClient.BaseUrl) + "/?UploadFile/\\d+\\.bin$", link);
                 Assert.Equal(v1, Download(b, link));
                 Assert.Equal(2, Rows("select 1 from CO_Documentations where RelatedID = 7002").Rows.Count);
             }

@@ -8,7 +8,7 @@
 </head>
 <body>
     <form id="form1" runat="server">
-        <p>DBA Wallet keeps the inventory of your licences, products, servers, applications and databases.</p>
+        <p>DBA Wallet keeps the inventory of your licenses, products, servers, applications and databases.</p>
         <input type="button" id="btReturn" runat="server" value="Return" />
     </form>
 </body>

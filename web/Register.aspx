@@ -13,7 +13,7 @@
     <table class="form">
     <tr><td>Registration ID *</td><td><asp:TextBox ID="txtRegisterID" runat="server"></asp:TextBox><asp:RequiredFieldValidator ID="rfvRegisterID" runat="server" ControlToValidate="txtRegisterID" ErrorMessage="The registration ID is required." Display="Dynamic" /></td></tr>
     <tr><td>Password *</td><td><asp:TextBox ID="txtPasword" runat="server" TextMode="Password"></asp:TextBox><asp:RequiredFieldValidator ID="rfvPasword" runat="server" ControlToValidate="txtPasword" ErrorMessage="The password is required." Display="Dynamic" /></td></tr>
-    <tr><td>Licence</td><td><asp:TextBox ID="txtLicense" runat="server"></asp:TextBox> (empty: extend the trial)</td></tr>
+    <tr><td>License</td><td><asp:TextBox ID="txtLicense" runat="server"></asp:TextBox> (empty: extend the trial)</td></tr>
     <tr><td></td><td><asp:Button ID="cmdStore" runat="server" Text="Register" OnClick="cmdStore_Click" />
         <input type="button" id="cmdReturn" runat="server" value="Return" /></td></tr>
     </table>

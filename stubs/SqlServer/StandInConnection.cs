@@ -32,8 +32,8 @@ namespace SqlServerStandIn
         }
 
         /// <summary>
-        /// Rewrites SqlClient keywords (Data Source=host,port; Initial Catalog; User ID; Password;
-        /// Connect Timeout; pooling) as MySqlConnector's, and adds the options the site relies on:
+        /// Rewrites the SqlClient keywords of the site's connection string (Data Source=host,port;
+        /// Initial Catalog; User ID; Password) as MySqlConnector's, and adds the options the site relies on:
         /// TINYINT(1) as Boolean, no zero dates, user variables, utf8mb4, backslashes as plain characters.
         /// </summary>
         public static string ToMySql(string sqlClient)
@@ -45,25 +45,19 @@ namespace SqlServerStandIn
                 string value = Convert.ToString(given[key]);
                 switch (key.ToLowerInvariant().Replace(" ", ""))
                 {
-                    case "datasource": case "server": case "address": case "addr": case "networkaddress":
-                        string host = value.StartsWith("tcp:", StringComparison.OrdinalIgnoreCase) ? value.Substring(4) : value;
-                        int slash = host.IndexOf('\\');
-                        if (slash >= 0) host = host.Substring(0, slash);
+                    case "datasource":
+                        string host = value;
                         int comma = host.IndexOf(',');
                         if (comma >= 0)
                         {
                             b.Port = uint.Parse(host.Substring(comma + 1).Trim());
                             host = host.Substring(0, comma);
                         }
-                        b.Server = host.Trim() == "." || host.Trim() == "(local)" ? "localhost" : host.Trim();
+                        b.Server = host.Trim();
                         break;
-                    case "initialcatalog": case "database": b.Database = value; break;
-                    case "userid": case "uid": case "user": b.UserID = value; break;
-                    case "password": case "pwd": b.Password = value; break;
-                    case "connecttimeout": case "connectiontimeout": case "timeout": b.ConnectionTimeout = uint.Parse(value); break;
-                    case "pooling": b.Pooling = bool.Parse(value); break;
-                    case "maxpoolsize": b.MaximumPoolSize = uint.Parse(value); break;
-                    case "minpoolsize": b.MinimumPoolSize = uint.Parse(value); break;
+                    case "initialcatalog": b.Database = value; break;
+                    case "userid": b.UserID = value; break;
+                    case "password": b.Password = value; break;
                 }
             }
             b.AllowUserVariables = true;

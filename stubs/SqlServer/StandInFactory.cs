@@ -2,20 +2,16 @@
 // site's own database, which runs on MariaDB here (see TSql.cs for what it rewrites).
 // Register it under the invariant name "SqlServerStandIn" in <system.data><DbProviderFactories>.
 using System.Data.Common;
-using MySqlConnector;
 
 namespace SqlServerStandIn
 {
-    /// <summary>Creates the stand-in's connections, commands, parameters and data adapters.</summary>
+    /// <summary>Creates the stand-in's connections and data adapters.</summary>
     public sealed class StandInFactory : DbProviderFactory
     {
         public static readonly StandInFactory Instance = new StandInFactory();
 
         public override DbConnection CreateConnection() => new StandInConnection();
-        public override DbCommand CreateCommand() => new StandInCommand();
-        public override DbParameter CreateParameter() => new MySqlParameter();
         public override DbDataAdapter CreateDataAdapter() => new StandInDataAdapter();
-        public override DbConnectionStringBuilder CreateConnectionStringBuilder() => new DbConnectionStringBuilder();
     }
 
     /// <summary>A plain data adapter; its commands are the stand-in's.</summary>

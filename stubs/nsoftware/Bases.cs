@@ -54,10 +54,7 @@ namespace nsoftware.core {
         public ipw80cn(object owner) { Owner = owner; }
 
         public int da() { return timeout; }
-        public virtual void aq(int value) {
-            if (value < 0) throw new LibraryError(201, "Timeout must not be negative.");
-            timeout = value;
-        }
+        public virtual void aq(int value) { timeout = value; }
         // Config: "name" reads a setting, "name=value" writes it.
         public string a2(string setting) { return cf(new ipw80an(setting)); }
         protected internal virtual string cf(ipw80an setting) {

@@ -1,8 +1,9 @@
 // Stand-in for the library's missing internals: its Win32 interop layer (RAS dialing,
 // IP helper, ICMP, Winsock service lookup, kernel32 memory helpers). Only the members the
-// present code calls are declared. The IP helper queries are answered from
-// System.Net.NetworkInformation; the other Windows calls do not exist here, so each one
-// raises the library's system error (CSystemException). Structures carry only the fields read.
+// present code calls are declared. The network parameters query is answered from
+// System.Net.NetworkInformation; the other Windows calls (the adapter list among them) do not
+// exist here, so each one raises the library's system error (CSystemException). Structures
+// carry only the fields read.
 using System;
 using nsoftware.core;
 
@@ -96,7 +97,7 @@ namespace nsoftware.Sys.Internal.Private {
     internal enum TNetworkParameterNodeType { Broadcast = 1, POINTTOPOINT = 2, Mixed = 4, Hybrid = 8 }
     internal enum TAdapterInfoType { Other = 1, Ethernet = 6, TokenRing = 9, Fddi = 15, Ppp = 23, Loopback = 24, Slip = 28 }
     internal class AdapterInfo { }
-    // The IP helper calls are answered from System.Net.NetworkInformation, which runs everywhere.
+    // The network parameters are answered from System.Net.NetworkInformation, which runs everywhere.
     internal static class CIPHlpAPI {
         public static NetworkParameters GetNetworkParams() {
             var g = System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties();
@@ -110,9 +111,7 @@ namespace nsoftware.Sys.Internal.Private {
             if (dns.Count > 0) { p.dnsServer = dns[0]; p.otherDNSServers = string.Join(" ", dns.GetRange(1, dns.Count - 1).ToArray()); }
             return p;
         }
-        public static void GetAdapterInfo(System.Collections.IList list, bool oldApi) {
-            foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces()) list.Add(new AdapterInfo());
-        }
+        public static void GetAdapterInfo(System.Collections.IList list, bool oldApi) { throw Unavailable.Call("GetAdaptersInfo"); }
         public static string GetMacAddress(string address) { throw Unavailable.Call("SendARP"); }
     }
 
