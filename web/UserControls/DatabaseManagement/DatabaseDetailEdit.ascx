@@ -15,9 +15,9 @@
     <tr><td>Edition</td><td><asp:TextBox ID="txtDatabaseEdition" runat="server"></asp:TextBox></td>
         <td>Patch Level</td><td><asp:TextBox ID="txtPatchLevel" runat="server"></asp:TextBox></td></tr>
     <tr><td>Patched On</td><td><rt:DateTextBox ID="dtbPatchedOn" runat="server"></rt:DateTextBox></td>
-        <td>Type</td><td><asp:DropDownList ID="ddlDatabaseType" runat="server"><asp:ListItem>OLTP</asp:ListItem><asp:ListItem>Data Warehouse</asp:ListItem><asp:ListItem>Mixed</asp:ListItem></asp:DropDownList></td></tr>
+        <td>Type</td><td><asp:DropDownList ID="ddlDatabaseType" runat="server"><asp:ListItem>OLTP</asp:ListItem><asp:ListItem>Data Warehouse</asp:ListItem><asp:ListItem>Mixed</asp:ListItem><asp:ListItem>Other</asp:ListItem></asp:DropDownList></td></tr>
     <tr><td>Category</td><td><asp:DropDownList ID="ddlDatabaseCategory" runat="server"><asp:ListItem>Backup</asp:ListItem><asp:ListItem>Certification</asp:ListItem><asp:ListItem>Compliance</asp:ListItem><asp:ListItem>Demonstration</asp:ListItem><asp:ListItem>Development</asp:ListItem><asp:ListItem>Peer</asp:ListItem><asp:ListItem Selected="True">Production</asp:ListItem><asp:ListItem>QA</asp:ListItem><asp:ListItem>Reporting</asp:ListItem><asp:ListItem>Test</asp:ListItem><asp:ListItem>Training</asp:ListItem><asp:ListItem>Other</asp:ListItem></asp:DropDownList></td>
-        <td>Priority</td><td><asp:DropDownList ID="ddlPriority" runat="server"><asp:ListItem>Critical</asp:ListItem><asp:ListItem>High</asp:ListItem><asp:ListItem>Medium</asp:ListItem><asp:ListItem>Low</asp:ListItem></asp:DropDownList></td></tr>
+        <td>Priority</td><td><asp:DropDownList ID="ddlPriority" runat="server"><asp:ListItem>Mission Critical</asp:ListItem><asp:ListItem>High</asp:ListItem><asp:ListItem>Medium</asp:ListItem><asp:ListItem>Low</asp:ListItem><asp:ListItem>None</asp:ListItem></asp:DropDownList></td></tr>
     <tr><td>Production Database</td><td colspan="3"><a href="javascript:void(0)" onclick="SelectDatabase('<%= txtPID.ClientID %>', 'Production')">Select</a>
         ID <asp:TextBox ID="txtPID" runat="server" Columns="4"></asp:TextBox> DBMS <asp:TextBox ID="txtPDBMS" runat="server"></asp:TextBox>
         Instance <asp:TextBox ID="txtPInstanceName" runat="server"></asp:TextBox> Database <asp:TextBox ID="txtPDatabaseName" runat="server"></asp:TextBox>
@@ -30,7 +30,7 @@
         <td>Primary DBA</td><td><asp:DropDownList ID="ddlPrimaryDBAID" runat="server"></asp:DropDownList></td></tr>
     <tr><td>Secondary DBA</td><td><asp:DropDownList ID="ddlSecondaryDBAID" runat="server"></asp:DropDownList></td>
         <td>Tertiary DBA</td><td><asp:DropDownList ID="ddlTertiaryDBAID" runat="server"></asp:DropDownList></td></tr>
-    <tr><td>Status</td><td><asp:DropDownList ID="ddlStatus" runat="server"><asp:ListItem>Active</asp:ListItem><asp:ListItem>Inactive</asp:ListItem><asp:ListItem>Decommissioned</asp:ListItem></asp:DropDownList></td>
+    <tr><td>Status</td><td><asp:DropDownList ID="ddlStatus" runat="server"><asp:ListItem>Active</asp:ListItem><asp:ListItem>Inactive</asp:ListItem><asp:ListItem>Dropped</asp:ListItem><asp:ListItem>Decommissioned</asp:ListItem><asp:ListItem>Archived</asp:ListItem></asp:DropDownList></td>
         <td></td><td><asp:HyperLink ID="hlApplication" runat="server" Text="Applications" Visible="false"></asp:HyperLink>
         <asp:HyperLink ID="hlDocuments" runat="server" Text="Documents" Visible="false"></asp:HyperLink></td></tr>
     <tr><td>Notes</td><td colspan="3"><asp:TextBox ID="txtNotes" runat="server" TextMode="MultiLine" Columns="60"></asp:TextBox></td></tr>

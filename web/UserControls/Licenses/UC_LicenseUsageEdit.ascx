@@ -22,7 +22,7 @@ function SetReturnValue(v) {
     <tr><td>Server</td><td><asp:DropDownList ID="ddlServer" runat="server"></asp:DropDownList>
         <asp:HyperLink ID="hlAddServer" runat="server" Text="Add Server"></asp:HyperLink></td></tr>
     <tr><td>Status</td><td><asp:DropDownList ID="ddlStatus" runat="server">
-        <asp:ListItem>Installed</asp:ListItem><asp:ListItem>Uninstalled</asp:ListItem></asp:DropDownList></td></tr>
+        <asp:ListItem>Active</asp:ListItem><asp:ListItem>Inactive</asp:ListItem></asp:DropDownList></td></tr>
     <tr><td>Installed On</td><td><rt:DateTextBox ID="dtbInstallatedOn" runat="server" /></td></tr>
     <tr><td>Unit</td><td><asp:TextBox ID="txtUnit" runat="server"></asp:TextBox></td></tr>
     <tr><td>Multiplying Factor</td><td><asp:TextBox ID="txtMultiplyingFactor" runat="server"></asp:TextBox></td></tr>

@@ -19,7 +19,7 @@ function ChangeStatus() { DecommissionToday('<%= ddlStatus.ClientID %>', '<%= dt
         <td>Service Pack</td><td><asp:TextBox ID="txtServicePack" runat="server"></asp:TextBox></td></tr>
     <tr><td>Patched On</td><td><rt:DateTextBox ID="dtbPatchedOn" runat="server" /></td>
         <td>Server Architecture</td><td><asp:DropDownList ID="ddlServerArchitecture" runat="server">
-        <asp:ListItem>32-bit</asp:ListItem><asp:ListItem>64-bit</asp:ListItem></asp:DropDownList></td></tr>
+        <asp:ListItem>32-bit</asp:ListItem><asp:ListItem>64-bit</asp:ListItem><asp:ListItem>--</asp:ListItem></asp:DropDownList></td></tr>
     <tr><td>CPU Type</td><td><asp:TextBox ID="txtCPUType" runat="server"></asp:TextBox></td>
         <td>Number of CPUs</td><td><asp:TextBox ID="txtNumberofCPUs" runat="server"></asp:TextBox>
         <asp:RegularExpressionValidator ID="RegularExpressionValidator1" runat="server" ControlToValidate="txtNumberofCPUs" ValidationExpression="\d+" ErrorMessage="*" /></td></tr>
