@@ -120,6 +120,18 @@ namespace Raltatix.Tests
             Assert.Empty(Rows("*", "DB_DBMSJobs", "ID = " + job).Rows);
         }
 
+        /// <summary>A database saved as Mission Critical in its form shows in that section of Databases by Priority (the report with "--" chosen).</summary>
+        [Fact]
+        public void AMissionCriticalDatabaseIsReportedUnderItsPriority()
+        {
+            var b = site.AdminBrowser();
+            int dbms;
+            AddDatabase(b, out dbms, P + "ddlPriority", "Mission Critical");
+            Assert.Equal("Mission Critical", SiteClient.FormFields(b.Html)[P + "ddlPriority"]);
+            string report = Text(b.Get("WebReport.aspx?page=Report/DatabasePriorityReport&name=DatabasePriorityReport&Priority="));
+            Assert.Matches("Database Priority: Mission Critical \\. ((?!Database Priority:).)* DB" + tag + " ", report);
+        }
+
         [Fact]
         public void ThePickerHandsAProductionDatabaseToTheFormThatOpenedIt()
         {

@@ -148,6 +148,30 @@ namespace Raltatix.Tests
             Assert.DoesNotContain("RenewalID=" + id + "&#39;", b.Html);
         }
 
+        /// <summary>Usage saved Active in its form counts as used in Licenses by Vendor.</summary>
+        [Fact]
+        public void ActiveUsageCountsAsUsedInTheVendorReport()
+        {
+            var b = site.AdminBrowser();
+            int model = AddModel(b);
+            int server = Insert("OS_Server", "ServerName", "srv-" + tag);
+            b.Open("Licenses/UC_LicensesList&LicenseModelID=" + model);
+            b.Post(P + "Add");
+            b.Post(P + "cmdStore", F(P + "txtLicenseModelID", model, P + "txtUnit", "5", P + "txtMultiplyingFactor", "1"));
+            Assert.Contains("Success: Saved.", b.Alerts());
+            for (int i = 0; i < 2; i++)
+            {
+                b.Open("Licenses/UC_LicenseUsageList&LicenseModelID=" + model);
+                b.Post(P + "Add");
+                b.Post(P + "cmdStore", F(P + "ddlServer", server, P + "ddlStatus", "Active", P + "txtUnit", "1", P + "txtMultiplyingFactor", "1"));
+                Assert.Contains("Success: Saved.", b.Alerts());
+            }
+            int product = Id("select ProductID from CO_Products where ProductName = 'Product " + tag + "'");
+            string report = Text(b.Get("WebReport.aspx?page=Report/LicenseVendorReport&name=LicenseVendorReport&ProductID=" + product));
+            Assert.Contains("srv-" + tag + " Production Active 1.00", report);
+            Assert.Contains("Licenses Acquired: 5.00 Licenses Used: 2.00 ", report);
+        }
+
         [Fact]
         public void UsagePerModelIsAddedOnAServerAndUnitSearchedEditedViewedAndDeleted()
         {
