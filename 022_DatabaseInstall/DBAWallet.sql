@@ -806,6 +806,85 @@ BEGIN
   DELETE FROM FZ_SecureElements WHERE SystemType = 'Database' AND DatabaseDetailID = OLD.ID;
 END;;
 
+-- A record that other records still point at is not deleted: the delete fails, and the lists show
+-- "Error: Child Records Exist..". Unset references (0 or NULL) point at nothing; the change log of
+-- issues is history and does not count; a list's own children go with it (the trigger above).
+CREATE TRIGGER TR_CL_ContactList_InUse BEFORE DELETE ON CL_ContactList FOR EACH ROW
+IF EXISTS (SELECT 1 FROM DB_DatabaseDetail WHERE OLD.ContactID IN (ITOwnerID, PrimaryDBAID, SecondaryDBAID, TertiaryDBAID))
+  OR EXISTS (SELECT 1 FROM APP_Applications
+    WHERE OLD.ContactID IN (BusinessOwnerID, ITOwnerID, ApplicationManagerID, PrimarySupportUserID, SecondarySupportUserID))
+  OR EXISTS (SELECT 1 FROM OS_Server WHERE OLD.ContactID IN (BusinessOwnerID, ITOwnerID, ManagedBy, PrimarySystemAdmin, SecondarySystemAdmin))
+  OR EXISTS (SELECT 1 FROM IL_IssueDetails WHERE OLD.ContactID IN (ReportedByID, AssignedToID))
+  OR EXISTS (SELECT 1 FROM IL_FollowUpActivities WHERE OLD.ContactID IN (AssignedToID, CompletedByID))
+  OR EXISTS (SELECT 1 FROM CO_ProjectActivities WHERE AssignedToID = OLD.ContactID)
+  OR EXISTS (SELECT 1 FROM CO_TechnicalSupport WHERE ContactorID = OLD.ContactID)
+  OR EXISTS (SELECT 1 FROM APP_LicenseUsage WHERE ITOwnerID = OLD.ContactID) THEN
+  SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Child records exist';
+END IF;;
+
+CREATE TRIGGER TR_OS_Server_InUse BEFORE DELETE ON OS_Server FOR EACH ROW
+IF EXISTS (SELECT 1 FROM DB_DatabaseDetail WHERE ServerNameID = OLD.ServerID)
+  OR EXISTS (SELECT 1 FROM DB_DisasterRecoveryPlan WHERE TargetServerID = OLD.ServerID)
+  OR EXISTS (SELECT 1 FROM DB_DBMSJobs WHERE HostServerID = OLD.ServerID)
+  OR EXISTS (SELECT 1 FROM APP_LicenseUsage WHERE ServerID = OLD.ServerID)
+  OR EXISTS (SELECT 1 FROM IL_IssueDetails WHERE ServerID = OLD.ServerID)
+  OR EXISTS (SELECT 1 FROM CO_ProjectDetail WHERE ServerID = OLD.ServerID)
+  OR EXISTS (SELECT 1 FROM FZ_DBASafe WHERE ServerID = OLD.ServerID)
+  OR EXISTS (SELECT 1 FROM FZ_SecureElements WHERE ServerID = OLD.ServerID) THEN
+  SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Child records exist';
+END IF;;
+
+CREATE TRIGGER TR_APP_Applications_InUse BEFORE DELETE ON APP_Applications FOR EACH ROW
+IF EXISTS (SELECT 1 FROM IL_IssueDetails WHERE ApplicationID = OLD.APPID)
+  OR EXISTS (SELECT 1 FROM CO_ProjectDetail WHERE ApplicationID = OLD.APPID)
+  OR EXISTS (SELECT 1 FROM FZ_DBASafe WHERE ApplicationID = OLD.APPID)
+  OR EXISTS (SELECT 1 FROM FZ_SecureElements WHERE ApplicationID = OLD.APPID) THEN
+  SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Child records exist';
+END IF;;
+
+CREATE TRIGGER TR_DB_DatabaseDetail_InUse BEFORE DELETE ON DB_DatabaseDetail FOR EACH ROW
+IF EXISTS (SELECT 1 FROM DB_DatabaseDetail WHERE ParentDatabase = OLD.ID)
+  OR EXISTS (SELECT 1 FROM IL_IssueDetails WHERE DatabaseDetailID = OLD.ID)
+  OR EXISTS (SELECT 1 FROM CO_ProjectDetail WHERE DatabaseDetailID = OLD.ID)
+  OR EXISTS (SELECT 1 FROM FZ_DataAcquisition WHERE DatabaseDetailID = OLD.ID)
+  OR EXISTS (SELECT 1 FROM FZ_DataArchive WHERE DatabaseDetailID = OLD.ID)
+  OR EXISTS (SELECT 1 FROM FZ_DataPurging WHERE DatabaseDetailID = OLD.ID)
+  OR EXISTS (SELECT 1 FROM FZ_DataRetention WHERE DatabaseDetailID = OLD.ID)
+  OR EXISTS (SELECT 1 FROM FZ_RegulatoryCompliance WHERE DatabaseDetailID = OLD.ID) THEN
+  SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Child records exist';
+END IF;;
+
+CREATE TRIGGER TR_DB_BusinessUnits_InUse BEFORE DELETE ON DB_BusinessUnits FOR EACH ROW
+IF EXISTS (SELECT 1 FROM CL_ContactList WHERE BusinessUnitID = OLD.UnitTypeID)
+  OR EXISTS (SELECT 1 FROM APP_Applications WHERE BusinessUnitID = OLD.UnitTypeID)
+  OR EXISTS (SELECT 1 FROM OS_Server WHERE BusinessUnitID = OLD.UnitTypeID)
+  OR EXISTS (SELECT 1 FROM APP_LicenseUsage WHERE BusinessUnitID = OLD.UnitTypeID) THEN
+  SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Child records exist';
+END IF;;
+
+CREATE TRIGGER TR_CO_Category_InUse BEFORE DELETE ON CO_Category FOR EACH ROW
+IF EXISTS (SELECT 1 FROM APP_Applications WHERE BusinessCategoryID = OLD.ID)
+  OR EXISTS (SELECT 1 FROM OS_Server WHERE BusinessCategoryID = OLD.ID) THEN
+  SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Child records exist';
+END IF;;
+
+CREATE TRIGGER TR_CO_Compliance_InUse BEFORE DELETE ON CO_Compliance FOR EACH ROW
+IF EXISTS (SELECT 1 FROM FZ_RegulatoryCompliance WHERE ComplianceID = OLD.ID)
+  OR EXISTS (SELECT 1 FROM FZ_DataRetention WHERE ComplianceID = OLD.ID) THEN
+  SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Child records exist';
+END IF;;
+
+CREATE TRIGGER TR_DB_DBMSType_InUse BEFORE DELETE ON DB_DBMSType FOR EACH ROW
+IF EXISTS (SELECT 1 FROM DB_DatabaseDetail WHERE DBMSTypeID = OLD.ID) THEN
+  SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Child records exist';
+END IF;;
+
+CREATE TRIGGER TR_App_LicenseModelType_InUse BEFORE DELETE ON App_LicenseModelType FOR EACH ROW
+IF EXISTS (SELECT 1 FROM App_LicenseModels WHERE ModelTypeID = OLD.TypeId) THEN
+  SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'Child records exist';
+END IF;;
+
+
 -- CO_Country, CO_State, CO_Currency
 CREATE PROCEDURE UP_CO_Country_SelectAll()
 BEGIN
@@ -1075,10 +1154,11 @@ BEGIN
   WHERE a.APPID = APPID;
 END;;
 
+-- The application goes first: a refused delete (TR_APP_Applications_InUse) keeps its database links.
 CREATE PROCEDURE SP_APP_Applications_DeleteByPK(IN APPID INT)
 BEGIN
-  DELETE FROM CO_DatabaseDetailAndApplications WHERE ApplicationID = APPID;
   DELETE FROM APP_Applications WHERE APP_Applications.APPID = APPID;
+  DELETE FROM CO_DatabaseDetailAndApplications WHERE ApplicationID = APPID;
 END;;
 
 CREATE PROCEDURE SP_APP_Architecture_GetList()

@@ -64,6 +64,24 @@ namespace Raltatix.Tests
             Assert.DoesNotContain("Hopper" + tag, b.Html);
             Assert.Equal(0, svc.CL_ContactList_GetByID(id).Tables[0].Rows.Count);
         }
+
+        [Fact]
+        public void AContactThatADatabaseNamesIsNotDeletedAndAnUnusedOneIs()
+        {
+            var b = site.AdminBrowser();
+            int used = Insert("CL_ContactList", "FirstName", "Dana", "LastName", "Used" + tag);
+            int free = Insert("CL_ContactList", "FirstName", "Evan", "LastName", "Free" + tag);
+            Insert("DB_DatabaseDetail", "DatabaseName", "DB" + tag, "PrimaryDBAID", used);
+            b.Open("Contacts/UC_CL_ContactList");
+            b.Post(P + "btnSearch", F(P + "txtName", "used" + tag));
+            DeleteRow(b);
+            Assert.Contains("Error: Child Records Exist..", b.Alerts());
+            Assert.Equal(1, svc.CL_ContactList_GetByID(used).Tables[0].Rows.Count);
+            b.Post(P + "btnSearch", F(P + "txtName", "free" + tag));
+            DeleteRow(b);
+            Assert.Empty(b.Alerts());
+            Assert.Equal(0, svc.CL_ContactList_GetByID(free).Tables[0].Rows.Count);
+        }
     }
 
     /// <summary>The paged pickers of contacts and applications.</summary>
@@ -171,6 +189,21 @@ namespace Raltatix.Tests
             DeleteRow(b);
             Assert.Empty(ListedIds(b, "UC_ApplicationEdit"));
             Assert.Equal(0, svc.APP_Application_SelectByPK(id).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void AnApplicationThatAnIssueNamesIsNotDeletedAndKeepsItsDatabaseLinks()
+        {
+            var b = site.AdminBrowser();
+            int app = Insert("APP_Applications", "ApplicationName", "App " + tag);
+            Insert("CO_DatabaseDetailAndApplications", "DatabaseDetailID", Insert("DB_DatabaseDetail", "DatabaseName", "DB" + tag), "ApplicationID", app);
+            Insert("IL_IssueDetails", "SystemType", "Application", "ApplicationID", app, "IssueName", "Issue " + tag);
+            b.Open("APP_Database_Server/Application/UC_ApplicationsList");
+            b.Post(P + "cmdSearch", F(P + "txtApplicationName", tag));
+            DeleteRow(b);
+            Assert.Contains("Error: Child Records Exist..", b.Alerts());
+            Assert.Equal(1, svc.APP_Application_SelectByPK(app).Tables[0].Rows.Count);
+            Assert.Equal(1, Rows("*", "CO_DatabaseDetailAndApplications", "ApplicationID = " + app).Rows.Count);
         }
 
         [Fact]
@@ -304,6 +337,19 @@ namespace Raltatix.Tests
             b.Post(P + "cmdSearch", F(P + "txtDivision", "div" + tag, P + "txtGroup", "cash"));
             DeleteRow(b);
             Assert.Empty(ListedIds(b, "UC_BusinessUnitEdit"));
+        }
+
+        [Fact]
+        public void ABusinessUnitThatAServerNamesIsNotDeleted()
+        {
+            var b = site.AdminBrowser();
+            int unit = svc.Insert("DB_BusinessUnits", "Division", "'Div" + tag + "'");
+            Insert("OS_Server", "ServerName", "srv-" + tag, "BusinessUnitID", unit);
+            b.Open("APP_Database_Server/UC_BusinessUnitList");
+            b.Post(P + "cmdSearch", F(P + "txtDivision", "div" + tag));
+            DeleteRow(b);
+            Assert.Contains("Error: Child Records Exist..", b.Alerts());
+            Assert.Equal(1, Rows("*", "DB_BusinessUnits", "UnitTypeID = " + unit).Rows.Count);
         }
 
         [Theory]
