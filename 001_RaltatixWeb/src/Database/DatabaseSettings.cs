@@ -42,8 +42,8 @@ namespace Raltatix.Web.Database
                 if (_nodeList != null && _nodeList.Count > 0)
                 {
                     // Uses the first OraConn element's Defaultuid and Defaultpwd attributes.
-                    _oradefaultuid = _nodeList[0]["Defaultuid"].Value;
-                    _oradefaultpwd = _nodeList[0]["Defaultpwd"].Value;
+                    _oradefaultuid = _nodeList[0].Attributes["Defaultuid"].Value;
+                    _oradefaultpwd = _nodeList[0].Attributes["Defaultpwd"].Value;
                 }
             }
             catch { }
@@ -68,7 +68,7 @@ namespace Raltatix.Web.Database
                     XmlNodeList _nodeList = _xmlDoc.GetElementsByTagName("OraConn");
                     if (_nodeList != null && _nodeList.Count > 0)
                     {
-                        _nodeList[0]["Defaultuid"].Value = value;
+                        ((XmlElement)_nodeList[0]).SetAttribute("Defaultuid", value);
                     }
                     _xmlDoc.Save(OraConnSettingsFile);
                     _oradefaultuid = value;
@@ -93,7 +93,7 @@ namespace Raltatix.Web.Database
                     XmlNodeList _nodeList = _xmlDoc.GetElementsByTagName("OraConn");
                     if (_nodeList != null && _nodeList.Count > 0)
                     {
-                        _nodeList[0]["Defaultpwd"].Value = value;
+                        ((XmlElement)_nodeList[0]).SetAttribute("Defaultpwd", value);
                     }
                     _xmlDoc.Save(OraConnSettingsFile);
                     _oradefaultpwd = value;
