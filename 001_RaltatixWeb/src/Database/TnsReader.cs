@@ -144,7 +144,7 @@ namespace Raltatix.Web.Database
             matchesCollection = compreg.Matches(filecontent);
             foreach (Match m in matchesCollection)
             {
-                hosts.Add(m.Value.Replace("(", "").Replace(")", "").Split(new char[] { '=' })[1]);
+                hosts.Add(m.Value.Replace("(", "").Replace(")", "").Split(new char[] { '=' })[1].Trim());
             }
             return hosts;
         }
