@@ -45,8 +45,8 @@ namespace Raltatix.Web
                 anchor.InnerText = Raltatix.Tool.Format.GetStringByObject(data[_keyfield]);
             }
             
-            // The key value is put inside a single-quoted script literal as is.
-            anchor.Attributes.Add("onclick", "OpenUrl('" + string.Format(_url, Raltatix.Tool.Format.GetStringByObject(data[_keyfield])) + "')");
+            // The key value is escaped for use inside a single-quoted script literal.
+            anchor.Attributes.Add("onclick", "OpenUrl('" + string.Format(_url, HttpUtility.JavaScriptStringEncode(Raltatix.Tool.Format.GetStringByObject(data[_keyfield]))) + "')");
         }
         public OpenUrlField(string Url, FieldType Type, string keyfield)
 	    {
