@@ -141,7 +141,7 @@ public partial class UserControls_UC_DocumentationManageList : BasePage
             }
             if (Request.Params["title"] != null)
             {
-                lblTitle.Text = Format.GetStringByObject(Request.Params["title"]);
+                lblTitle.Text = HttpUtility.HtmlEncode(Format.GetStringByObject(Request.Params["title"]));
             }
             BindGridView();
         }
@@ -228,7 +228,7 @@ public partial class UserControls_UC_DocumentationManageList : BasePage
             e.Row.Attributes.Add("onmouseout", "RowOutByMouse(this)");
             e.Row.Attributes.Add("onmouseover", "RowOverByMouse(this)");
             //Delete
-            e.Row.Cells[3].Attributes.Add("onclick", "javascript:return confirm('Are you sure to delete \"" + Format.GetStringByObject(DataBinder.Eval(e.Row.DataItem, "DocumentName")) + "\"?')");
+            e.Row.Cells[3].Attributes.Add("onclick", "javascript:return confirm('Are you sure to delete \"" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(DataBinder.Eval(e.Row.DataItem, "DocumentName"))) + "\"?')");
 
         }
     }
