@@ -434,6 +434,7 @@ namespace Raltatix.Tests
             string tomorrow = DateTime.Today.AddDays(1).ToString("yyyy-MM-dd"), late = DateTime.Now.AddDays(-(int)DateTime.Now.DayOfWeek).ToString("yyyy-MM-dd");
             int project = Insert("CO_ProjectDetail", "ProjectName", "Mine " + tag, "ProjectOwnerID", admin, "Status", "Active", "PlannedFinishDate", tomorrow);
             Insert("CO_ProjectDetail", "ProjectName", "Late " + tag, "ProjectOwnerID", admin, "Status", "On Hold", "PlannedFinishDate", late);
+            Insert("CO_ProjectDetail", "ProjectName", "Done " + tag, "ProjectOwnerID", admin, "Status", "Complete", "PlannedFinishDate", late);
             Insert("CO_ProjectActivities", "ProjectDetailID", project, "TaskName", "Task " + tag, "AssignedToID", me, "Status", "In Progress", "TargetEndDate", late);
             Insert("CO_ProjectActivities", "ProjectDetailID", project, "TaskName", "Done " + tag, "AssignedToID", me, "Status", "Complete", "TargetEndDate", late);
             Insert("CO_ProjectActivities", "ProjectDetailID", project, "TaskName", "Theirs " + tag, "AssignedToID", other, "Status", "In Progress");

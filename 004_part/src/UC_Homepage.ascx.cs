@@ -9,6 +9,7 @@ using System.Web.UI.HtmlControls;
 using System.Data.Sql;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
+using System.Globalization;
 using Raltatix.Data;
 using Raltatix.Tool;
 using Raltatix.Web;
@@ -17,6 +18,7 @@ public partial class UserControls_UC_Homepage : BasePage
 {
     #region Attribute Definition
     private string projectStatus = "Active";
+    private string projectComplete = "Complete";
     private string activityComplete = "Complete";
     private string issueResolved = "Resolved";
     private string followUpActivitiesComplete = "Complete";
@@ -57,15 +59,16 @@ public partial class UserControls_UC_Homepage : BasePage
             {
                 dvProject.RowFilter = string.Format("Status = '{0}'", projectStatus);
                 lblProjectActive.Text = dvProject.Count.ToString();
-                dvProject.RowFilter = string.Format(@"
+                dvProject.RowFilter = string.Format(CultureInfo.InvariantCulture, @"
 (ActualFinishDate is not null and #{0}# <= ActualFinishDate and ActualFinishDate <= #{1}#) or
 (ActualFinishDate is null and #{0}# <= PlannedFinishDate and PlannedFinishDate <= #{1}#)
                 ", dtMon.Date, dtSun.Date);
                 lblProjectDueThisWeek.Text = dvProject.Count.ToString();
-                dvProject.RowFilter = string.Format(@"
+                dvProject.RowFilter = string.Format(CultureInfo.InvariantCulture, @"
+Status <> '{1}' and (
 (ActualFinishDate is not null and ActualFinishDate <= #{0}#) or
-(ActualFinishDate is null and PlannedFinishDate <= #{0}#)
-", DateTime.Now.Date);
+(ActualFinishDate is null and PlannedFinishDate <= #{0}#))
+", DateTime.Now.Date, projectComplete);
                 lblProjectOverDue.Text = dvProject.Count.ToString();
             }
             #endregion
@@ -78,12 +81,12 @@ where act.AssignedToID = con.ContactID and con.SystemUserID = {0} and Status <> 
             if (dvActivities != null)
             {
                 lblMyActivities.Text = dvActivities.Count.ToString();
-                dvActivities.RowFilter = string.Format(@"
+                dvActivities.RowFilter = string.Format(CultureInfo.InvariantCulture, @"
 (ActualEndDate is not null and #{0}# <= ActualEndDate and ActualEndDate <= #{1}#) or
 (ActualEndDate is null and #{0}# <= TargetEndDate and TargetEndDate <= #{1}#)
                 ", dtMon.Date, dtSun.Date);
                 lblActivitiesDueThisWeek.Text = dvActivities.Count.ToString();
-                dvActivities.RowFilter = string.Format(@"
+                dvActivities.RowFilter = string.Format(CultureInfo.InvariantCulture, @"
 (ActualEndDate is not null and ActualEndDate <= #{0}#) or
 (ActualEndDate is null and TargetEndDate <= #{0}#)
 ", DateTime.Now.Date);
@@ -100,11 +103,11 @@ where issue.AssignedToID = con.ContactID and con.SystemUserID = {0}
             {
                 dvIssue.RowFilter = string.Format("Status <> '{0}'", issueResolved);
                 lblMyIssues.Text = dvIssue.Count.ToString();
-                dvIssue.RowFilter = string.Format(@"
+                dvIssue.RowFilter = string.Format(CultureInfo.InvariantCulture, @"
 #{0}# <= TargetDate and TargetDate <= #{1}# and Status <> '{2}'
                 ", dtMon.Date, dtSun.Date, issueResolved);
                 lblIssueDueThisWeek.Text = dvIssue.Count.ToString();
-                dvIssue.RowFilter = string.Format(@"
+                dvIssue.RowFilter = string.Format(CultureInfo.InvariantCulture, @"
 TargetDate <= #{0}# and Status <> '{1}'
                 ", DateTime.Now.Date, issueResolved);
                 lblIssueOverdue.Text = dvIssue.Count.ToString();
@@ -119,12 +122,12 @@ where act.AssignedToID = con.ContactID and con.SystemUserID = {0} and ActivitySt
             if (dvFollowUpActivities != null)
             {
                 lblIssueActivities.Text = dvFollowUpActivities.Count.ToString();
-                dvFollowUpActivities.RowFilter = string.Format(@"
+                dvFollowUpActivities.RowFilter = string.Format(CultureInfo.InvariantCulture, @"
 (ActualEndDate is not null and #{0}# <= ActualEndDate and ActualEndDate <= #{1}#) or
 (ActualEndDate is null and #{0}# <= PlannedEndDate and PlannedEndDate <= #{1}#)
                 ", dtMon.Date, dtSun.Date);
                 lblIssueActivitiesDueThisWeek.Text = dvFollowUpActivities.Count.ToString();
-                dvFollowUpActivities.RowFilter = string.Format(@"
+                dvFollowUpActivities.RowFilter = string.Format(CultureInfo.InvariantCulture, @"
 (ActualEndDate is not null and ActualEndDate <= #{0}#) or
 (ActualEndDate is null and PlannedEndDate <= #{0}#)
                 ", DateTime.Now.Date);
