@@ -60,7 +60,7 @@ public partial class UserControls_DBASafe_SecureElementsEdit : Raltatix.Web.Base
             if (null != Request.UrlReferrer)
             {
                 cmdReturn.Attributes.Add("onclick", "window.location.href='" +
-                                                    Format.GetStringByObject(Request.UrlReferrer) + "';");
+                                                    HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
