@@ -123,6 +123,9 @@ namespace Raltatix.Tests
             b.Post(P + "cmdSearch", ControlFields("ddlVendor", v2.ToString()));
             Assert.Contains(">Prod Q7<", b.Html);
             Assert.DoesNotContain(">Prod P7<", b.Html);
+            b.Open("Product/UC_ProductList&VendorID=" + v1);
+            b.Post(P + "cmdSearch", ControlFields("ddlVendor", v2.ToString()));
+            Assert.Contains(">Prod Q7<", b.Html);
 
             b.Open("Product/UC_EditProduct&ProductID=" + p1);
             b.Post(P + "btnSubmit", ControlFields("txtProductVersion", "2.0", "dtPurchaseDate", "03-15-2024"));

@@ -139,6 +139,7 @@ public partial class UserControls_UC_ProductList : Raltatix.Web.BasePage
 
 	protected void cmdSearch_Click(object sender, EventArgs e)
 	{
+		VendorID = Format.GetIntByObject(ddlVendor.SelectedValue);
 		BindGridView(GetCondition());
 	}
 
