@@ -24,7 +24,7 @@ public partial class UserControls_ProjectManagement_ProjectDetailEdit : BasePage
             #region 返回按钮
             if (null != Request.UrlReferrer)
             {
-                cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                cmdReturn.Attributes.Add("onclick", "window.location.href='" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
