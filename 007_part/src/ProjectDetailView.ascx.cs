@@ -118,7 +118,7 @@ where pro.ID = {0}", iID);
             {
                 if (paths[0].Length >= 0)
                 {
-                    lblIamges.Text += String.Format("<a href=\"{0}\" target=\"_blank\">{1}</a><br />", paths[i][1], paths[i][0].Trim());
+                    lblIamges.Text += String.Format("<a href=\"{0}\" target=\"_blank\">{1}</a><br />", HttpUtility.HtmlAttributeEncode(paths[i][1]), HttpUtility.HtmlEncode(paths[i][0].Trim()));
                 }
             }
         }
