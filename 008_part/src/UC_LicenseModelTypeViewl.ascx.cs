@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Web;
 using System.Web.UI.HtmlControls;
 using System.Web.UI.WebControls;
 using Raltatix.Tool;
@@ -28,7 +29,7 @@ public partial class UserControls_Licenses_UC_LicenseModelTypeViewl : BasePage
             //新增按钮脚本
             if (null != Request.UrlReferrer)
             {
-                this.cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                this.cmdReturn.Attributes.Add("onclick", "window.location.href='" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
