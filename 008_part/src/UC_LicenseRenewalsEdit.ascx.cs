@@ -93,7 +93,7 @@ public partial class UserControls_Licenses_UC_LicenseRenewalsEdit : BasePage
             //新增按钮脚本
             if (null != Request.UrlReferrer)
             {
-                this.cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                this.cmdReturn.Attributes.Add("onclick", "window.location.href='" + System.Web.HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
