@@ -23,9 +23,9 @@ where det.ID = {0}", databaseDetailID);
             DataView dv = GetDataViewFromDataSet(GetService.SelectByText(sqlSelect));
             if (dv != null && dv.Count > 0)
             {
-                // These column values are written straight into label HTML and an inline onclick
-                // handler.
-                lblDatabaseDetail.Text = string.Format("Vendor: <u>{0}</u>; DBMS: <u>{1}</u>; Instance Name: <u>{2}</u>; Database Name: <u>{3}</u>; Server Name: <u>{4}</u>; <a href=\"javascript:void(0)\" onclick=\"OpenUrl('Content.aspx?Page=DatabaseManagement/DatabaseDetailView&ID={5}', 900, 700)\">More...</a>", dv[0]["DBVendor"], dv[0]["DBMS"], dv[0]["InstanceName"], dv[0]["DatabaseName"], dv[0]["ServerName"], dv[0]["ID"]);
+                // These column values are HTML-encoded into label HTML; the ID goes into an inline
+                // onclick handler.
+                lblDatabaseDetail.Text = string.Format("Vendor: <u>{0}</u>; DBMS: <u>{1}</u>; Instance Name: <u>{2}</u>; Database Name: <u>{3}</u>; Server Name: <u>{4}</u>; <a href=\"javascript:void(0)\" onclick=\"OpenUrl('Content.aspx?Page=DatabaseManagement/DatabaseDetailView&ID={5}', 900, 700)\">More...</a>", HttpUtility.HtmlEncode(Convert.ToString(dv[0]["DBVendor"])), HttpUtility.HtmlEncode(Convert.ToString(dv[0]["DBMS"])), HttpUtility.HtmlEncode(Convert.ToString(dv[0]["InstanceName"])), HttpUtility.HtmlEncode(Convert.ToString(dv[0]["DatabaseName"])), HttpUtility.HtmlEncode(Convert.ToString(dv[0]["ServerName"])), dv[0]["ID"]);
                 flag = true;
             }
         }
