@@ -47,7 +47,7 @@ public partial class UserControls_DatabaseManagement_MttrActivityEdit : Raltatix
             {
                 // The return button goes back to the referring page. Without a referrer it closes
                 // the window instead.
-                cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                cmdReturn.Attributes.Add("onclick", "window.location.href='" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
