@@ -30,7 +30,7 @@ public partial class UserControls_APP_Database_Server_UC_businessUnitView : Ralt
         {
             if (null != Request.UrlReferrer)//仅当浏览器取得的上级页面非空时生效
             {
-                cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                cmdReturn.Attributes.Add("onclick", "window.location.href='" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
