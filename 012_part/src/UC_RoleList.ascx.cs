@@ -79,7 +79,7 @@ public class UserControls_User_UC_RoleList : BasePage
 
     protected void gvList_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
-        string rolename=Format.GetStringByObject(DataBinder.Eval(gvList.Rows[e.RowIndex].DataItem, "Name"));
+        string rolename=Format.GetStringByObject(Server.HtmlDecode(gvList.Rows[e.RowIndex].Cells[1].Text));
         if(defaultRole.IndexOf(","+rolename+",")>-1)
         {
             GenerateClientAlerm("Can't delete this role!");
