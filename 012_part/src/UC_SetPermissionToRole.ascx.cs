@@ -83,8 +83,8 @@ public class UserControls_User_UC_SetPermissionToRole : BasePage
         {
             lblRoleInfo.Text = string.Format("Role ID: <u>{0}</u>; Role Name: <u>{1}</u>; Description: <u>{2}</u>;"
                                                 , dv[0]["ID"]
-                                                , dv[0]["Name"]
-                                                , dv[0]["Description"]);
+                                                , HttpUtility.HtmlEncode(Format.GetStringByObject(dv[0]["Name"]))
+                                                , HttpUtility.HtmlEncode(Format.GetStringByObject(dv[0]["Description"])));
         }
     }
 
