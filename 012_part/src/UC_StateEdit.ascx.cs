@@ -41,7 +41,7 @@ public partial class UserControls_System_UC_StateEdit : BasePage
         {
             if (null != Request.UrlReferrer)
             {
-                cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                cmdReturn.Attributes.Add("onclick", "window.location.href='" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
