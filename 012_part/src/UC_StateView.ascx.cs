@@ -34,7 +34,7 @@ public partial class UserControls_System_UC_StateView : BasePage
         {
             if (null != Request.UrlReferrer)
             {
-                cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                cmdReturn.Attributes.Add("onclick", "window.location.href='" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
