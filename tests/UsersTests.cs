@@ -346,6 +346,10 @@ namespace Raltatix.Tests
             Assert.Contains("Of the Marx brothers", admin.Open("System/CO_CountryView&ID=" + id));
 
             admin.Open("System/CO_CountryList");
+            Press(admin, "cmdSearch", "txtName", "Freedonia[5]");
+            Assert.DoesNotContain(">Freedonia5<", admin.Html);
+
+            admin.Open("System/CO_CountryList");
             Press(admin, "cmdSearch", "txtSymbol", "FD");
             Assert.Contains(">Freedonia5<", admin.Html);
             Assert.Contains("href=\"Content.aspx?Page=System/UC_StateList&amp;CountryID=" + id + "\"", admin.Html);

@@ -179,17 +179,17 @@ public class UserControls_System_CO_CountryList : BasePage
         {
             // Quotes are doubled to keep the text inside the RowFilter literal; the LIKE with % on
             // both sides matches anywhere in the value.
-            condition += string.Format(" and Name like '%{0}%'", txtName.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and Name like '%{0}%'", Sql.FilterLikeString(txtName.Text.Trim()));
         }
 
         if (txtSymbol.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Symbol like '%{0}%'", txtSymbol.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and Symbol like '%{0}%'", Sql.FilterLikeString(txtSymbol.Text.Trim()));
         }
 
         if (txtDescription.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Description like '%{0}%'", txtDescription.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and Description like '%{0}%'", Sql.FilterLikeString(txtDescription.Text.Trim()));
         }
 
         return condition;

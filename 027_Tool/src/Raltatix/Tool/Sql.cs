@@ -50,6 +50,29 @@ namespace Raltatix.Tool
         }
 
         /// <summary>
+        /// Makes typed text a literal for a DataView RowFilter LIKE: the wildcards '*' and '%' and the
+        /// brackets go inside brackets, and quotes are doubled.
+        /// </summary>
+        public static string FilterLikeString(string value)
+        {
+            StringBuilder sb = new StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '*' || c == '%' || c == '[' || c == ']')
+                {
+                    sb.Append('[').Append(c).Append(']');
+                }
+                else
+                {
+                    sb.Append(c);
+                }
+            }
+            sb.Replace("'", "''");
+
+            return sb.ToString();
+        }
+
+        /// <summary>
         /// 根据数据类型获取真正的值
         /// </summary>
         private static string GetValueByType(object obj)
