@@ -405,7 +405,9 @@ public partial class UserControls_DataCapture_ImportData : BasePage
         if (ds != null && ds.Tables.Count > 0)
         {
             GridViewRow gvr = gvList.Rows[e.RowIndex];
-            int index = gvList.PageSize * gvList.PageIndex + gvList.EditIndex;
+            DataView dvSorted = ds.Tables[0].DefaultView;
+            dvSorted.Sort = GetSortingString().ToLower();
+            int index = ds.Tables[0].Rows.IndexOf(dvSorted[gvList.PageSize * gvList.PageIndex + gvList.EditIndex].Row);
 
             for (int i = 0; i < gvList.Columns.Count; i++)
             {
