@@ -10,6 +10,7 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using ASP;
 using System.Data.Sql;
+using System.Data.SqlClient;
 
 using Raltatix.Service;
 using Raltatix.Tool;
@@ -24,7 +25,6 @@ public partial class UserControls_DataCapture_DatabaseInformation : BasePage
     private const string currentPagePermissionName = "DataCapture/DatabaseInformation";
     private string tableName = "DB_DatabaseDetail";
     private string DBMS = "MS SQL Server";
-    private string connection = "Server={0}\\{1}; User id={2}; Password={3}; Database={4}";
     #endregion
 
     #region Properties
@@ -81,7 +81,7 @@ public partial class UserControls_DataCapture_DatabaseInformation : BasePage
 
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        string sqlConnection = string.Format(connection, dt.Rows[i]["ServerName"], dt.Rows[i]["InstanceName"], login, password, "master");
+                        string sqlConnection = GetConnectionString(dt.Rows[i]["ServerName"], dt.Rows[i]["InstanceName"], login, password, "master");
                         if (GetService.CheckConnectionString(sqlConnection))
                         {
                             string sqlDatabase = string.Empty;
@@ -139,7 +139,7 @@ SERVERPROPERTY ('productlevel') PatchLevel
                                 decimal instanceSize = 0;
                                 for (int p = 0; p < dvDatabase.Count; p++)
                                 {
-                                    sqlConnection = string.Format(connection, dt.Rows[i]["ServerName"], dt.Rows[i]["InstanceName"], login, password, dvDatabase[p]["name"]);
+                                    sqlConnection = GetConnectionString(dt.Rows[i]["ServerName"], dt.Rows[i]["InstanceName"], login, password, dvDatabase[p]["name"]);
                                     DataView dvDatabaseDetail = GetDataViewFromDataSet(GetService.SelectByText(sqlConnection, sqlDatabaseDetail));
                                     SetDatabaseDetail(dtDetail, dvDatabaseDetail, ref instanceSize);
                                 }
@@ -147,7 +147,7 @@ SERVERPROPERTY ('productlevel') PatchLevel
                                 if (instanceSize > 0)
                                 {
                                     DataRow[] drs = dtDetail.Select(string.Format(
-                                        " ServerName = '{0}' and InstanceName = '{1}' ", dt.Rows[i]["ServerName"], Format.GetStringByObject(dt.Rows[i]["InstanceName"]).Length <= 0 ? "Default" : dt.Rows[i]["InstanceName"]));
+                                        " ServerName = '{0}' and InstanceName = '{1}' ", Format.GetStringByObject(dt.Rows[i]["InstanceName"]).Length <= 0 ? dt.Rows[i]["ServerName"] : dt.Rows[i]["ServerName"] + "\\" + dt.Rows[i]["InstanceName"], Format.GetStringByObject(dt.Rows[i]["InstanceName"]).Length <= 0 ? "Default" : dt.Rows[i]["InstanceName"]));
                                     foreach (DataRow dr in drs)
                                     { dr["InstanceSize"] = instanceSize; }
                                 }
@@ -164,6 +164,17 @@ SERVERPROPERTY ('productlevel') PatchLevel
                 lblErrorMessage.Text = string.Format("Error: {0}", ex.Message);
             }
         }
+    }
+
+    private string GetConnectionString(object serverName, object instanceName, string login, string password, object database)
+    {
+        string instance = Format.GetStringByObject(instanceName);
+        SqlConnectionStringBuilder builder = new SqlConnectionStringBuilder();
+        builder.DataSource = instance.Length > 0 ? string.Format("{0}\\{1}", serverName, instance) : Format.GetStringByObject(serverName);
+        builder.UserID = login;
+        builder.Password = password;
+        builder.InitialCatalog = Format.GetStringByObject(database);
+        return builder.ConnectionString;
     }
 
     private void SetDatabaseDetail(DataTable dt, DataView dvDatabase, ref decimal instanceSize)
