@@ -84,6 +84,13 @@ namespace Raltatix.Tests
             Assert.Equal(4, Convert.ToInt32(rows.Rows[0]["NumberofCPUs"]));
             Assert.Equal(7.5m, Convert.ToDecimal(rows.Rows[0]["PhysicalMemory"]));
             Assert.NotEqual(DBNull.Value, rows.Rows[0]["UpdatedBy"]);
+
+            // Another name uploaded from the same page adds a second server instead of renaming the first.
+            var page = site.AdminBrowser();
+            page.Open("DataCapture/SystemInformation");
+            foreach (string server in new[] { name + "a", name + "b" })
+                page.Post(FieldName(page, "cmdUpload"), new Dictionary<string, string> { { FieldName(page, "txtServerName"), server } });
+            Assert.Equal(2, Rows("ServerName", "OS_Server", string.Format("ServerName in ('{0}a', '{0}b')", name)).Rows.Count);
         }
 
         /// <summary>The import page's own row rules, called directly (their data comes only through the drivers).</summary>

@@ -226,6 +226,8 @@ public partial class UserControls_DataCapture_SystemInformation : BasePage
 
         if (dvServerID != null && dvServerID.Count > 0)
         { ServerID = Format.GetIntByObject(dvServerID[0]["ServerID"]); }
+        else
+        { ServerID = 0; }
 
         Hashtable oValue = new Hashtable();
         oValue["ServerName"] = txtServerName.Text.Trim();
