@@ -102,11 +102,11 @@ left join DB_DatabaseDetail det on tra.DatabaseDetailID = det.ID
 
         HtmlGenericControl htgTitle = new HtmlGenericControl("div");
         htgTitle.InnerHtml = string.Format("DBMS: <u>{0} -> {1}</u>; Instance Name: <u>{2}</u>; Database Name: <u>{3}</u>; Server Name: <u>{4}</u>."
-                                , drvDatabase["DBVendor"]
-                                , drvDatabase["DBMS"]
-                                , drvDatabase["InstanceName"]
-                                , drvDatabase["DatabaseName"]
-                                , drvDatabase["ServerName"]);
+                                , HttpUtility.HtmlEncode(Convert.ToString(drvDatabase["DBVendor"]))
+                                , HttpUtility.HtmlEncode(Convert.ToString(drvDatabase["DBMS"]))
+                                , HttpUtility.HtmlEncode(Convert.ToString(drvDatabase["InstanceName"]))
+                                , HttpUtility.HtmlEncode(Convert.ToString(drvDatabase["DatabaseName"]))
+                                , HttpUtility.HtmlEncode(Convert.ToString(drvDatabase["ServerName"])));
         ph.Controls.Add(htgTitle);
         #endregion
 
