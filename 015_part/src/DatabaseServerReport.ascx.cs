@@ -103,9 +103,9 @@ left join APP_Applications aa on aa.APPID = daa.ApplicationID
 
         HtmlGenericControl htgTitle = new HtmlGenericControl("div");
         htgTitle.InnerHtml = string.Format("Server Name: <u>{0}</u>; Server Vendor: <u>{1}</u>; OS: <u>{2}</u>."
-                                , drvServer["ServerName"]
-                                , drvServer["VendorName"]
-                                , drvServer["OS"]);
+                                , HttpUtility.HtmlEncode(Convert.ToString(drvServer["ServerName"]))
+                                , HttpUtility.HtmlEncode(Convert.ToString(drvServer["VendorName"]))
+                                , HttpUtility.HtmlEncode(Convert.ToString(drvServer["OS"])));
         ph.Controls.Add(htgTitle);
         #endregion
 
