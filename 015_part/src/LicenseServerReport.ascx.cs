@@ -141,12 +141,12 @@ where 1 = 1 {0} {1}
 
         HtmlGenericControl oSACPHeading = new HtmlGenericControl( "div" );
         oSACPHeading.InnerHtml = string.Format( "Vendor Name: <u>{0}</u>; Product Name: <u>{1}</u>; License Model Name: <u>{2}</u>; Product Edition: <u>{3}</u>; Model Type: <u>{4}</u>; Product Version: <u>{5}</u>.", 
-            drvModel[ "VendorName" ], 
-            drvModel[ "ProductName" ],
-            drvModel[ "ModelName" ],
-            drvModel["SoftwareEdition"],
-            drvModel["Type"],
-            drvModel["Version"]);
+            HttpUtility.HtmlEncode( Convert.ToString( drvModel[ "VendorName" ] ) ), 
+            HttpUtility.HtmlEncode( Convert.ToString( drvModel[ "ProductName" ] ) ),
+            HttpUtility.HtmlEncode( Convert.ToString( drvModel[ "ModelName" ] ) ),
+            HttpUtility.HtmlEncode( Convert.ToString( drvModel["SoftwareEdition"] ) ),
+            HttpUtility.HtmlEncode( Convert.ToString( drvModel["Type"] ) ),
+            HttpUtility.HtmlEncode( Convert.ToString( drvModel["Version"] ) ));
         ph.Controls.Add( oSACPHeading );
 
         ArrayList rowTitleList = new ArrayList();
@@ -251,7 +251,7 @@ where 1 = 1 {0} {1}
         if ( dvUsage.Count > 0 )
         {
             HtmlGenericControl ServerName = new HtmlGenericControl( "div" );
-            ServerName.InnerHtml = string.Format( "Server Name: <u>{0}</u>", dvUsage[0]["ServerName"] );
+            ServerName.InnerHtml = string.Format( "Server Name: <u>{0}</u>", HttpUtility.HtmlEncode( Convert.ToString( dvUsage[0]["ServerName"] ) ) );
             ph.Controls.Add( ServerName );
 
             dvUsage.Sort = "Division, Department";
