@@ -142,7 +142,7 @@ where iss.ID = {0}", RID);
                 // null result leaves the label empty.
                 this.lblIamges.Text +=
                     string.Format(@"<a href=""{0}"" target=""_blank"">{1}</a><br />",
-                                  files[i][1], files[i][0].Trim());
+                                  HttpUtility.HtmlAttributeEncode(files[i][1]), HttpUtility.HtmlEncode(files[i][0].Trim()));
             }
         }
     }
