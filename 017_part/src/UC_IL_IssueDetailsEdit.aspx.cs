@@ -52,7 +52,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueDetailsEdit : BaseP
         {
             if (null != Request.UrlReferrer)
             {
-                cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                cmdReturn.Attributes.Add("onclick", "window.location.href='" + System.Web.HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
