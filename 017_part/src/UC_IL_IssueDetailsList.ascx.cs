@@ -263,7 +263,7 @@ where ID = {1}
                 e.Row.Cells[gvList.Columns.Count - 1].Attributes.Add(
                     "onclick", "javascript:return confirm('" +
                     "Warning: Child Records Will Also Get Deleted.\\r\\n" +
-                    "Are you sure to delete \"" + Raltatix.Tool.Format.GetStringByObject(((DataRowView)e.Row.DataItem)["IssueName"]) + "\"?')");
+                    "Are you sure to delete \"" + HttpUtility.JavaScriptStringEncode(Raltatix.Tool.Format.GetStringByObject(((DataRowView)e.Row.DataItem)["IssueName"])) + "\"?')");
             else
                 gvList.Columns[gvList.Columns.Count - 1].Visible = false;
         }
