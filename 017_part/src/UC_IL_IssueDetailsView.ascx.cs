@@ -123,6 +123,6 @@ where iss.ID = {0}", RID);
         this.lblIamges.Text = "";
         for (int i = 0; fileInfo != null && i < fileInfo.Length; i++)
             if (fileInfo[0].Length >= 0)
-                this.lblIamges.Text += String.Format("<a href=\"{0}\" target=\"_blank\">{1}</a><br />", fileInfo[i][1], fileInfo[i][0].Trim());
+                this.lblIamges.Text += String.Format("<a href=\"{0}\" target=\"_blank\">{1}</a><br />", HttpUtility.HtmlAttributeEncode(fileInfo[i][1]), HttpUtility.HtmlEncode(fileInfo[i][0].Trim()));
     }
 }
