@@ -17,7 +17,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueResolutionView : Ba
         {
             if (null != Request.UrlReferrer)
             {
-                cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                cmdReturn.Attributes.Add("onclick", "window.location.href='" + System.Web.HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
