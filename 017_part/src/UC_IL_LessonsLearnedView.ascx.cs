@@ -39,7 +39,7 @@ public partial class UserControls_IssueManagement_UC_IL_LessonsLearnedView : Ral
         {
             if (null != Request.UrlReferrer)
             {
-                cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                cmdReturn.Attributes.Add("onclick", "window.location.href='" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
@@ -80,7 +80,7 @@ public partial class UserControls_IssueManagement_UC_IL_LessonsLearnedView : Ral
             {
                 if (showFileNames[0].Length >= 0)
                 {
-                    lblIamges.Text += string.Format("<a href=\"{0}\" target=\"_blank\">{1}</a><br />", showFileNames[i][1], showFileNames[i][0].Trim());
+                    lblIamges.Text += string.Format("<a href=\"{0}\" target=\"_blank\">{1}</a><br />", HttpUtility.HtmlAttributeEncode(showFileNames[i][1]), HttpUtility.HtmlEncode(showFileNames[i][0].Trim()));
                 }
             }
         }
