@@ -101,7 +101,7 @@ public partial class UserControls_IssueManagement_UC_FollowUpActivitiesView : Ba
             {
                 if (img[0].Length >= 0)
                 {
-                    lblIamges.Text += string.Format("<a href=\"{0}\" target=\"_blank\">{1}</a><br />", img[i][1], img[i][0].Trim());
+                    lblIamges.Text += string.Format("<a href=\"{0}\" target=\"_blank\">{1}</a><br />", HttpUtility.HtmlAttributeEncode(img[i][1]), HttpUtility.HtmlEncode(img[i][0].Trim()));
                 }
             }
         }
