@@ -335,6 +335,8 @@ namespace Raltatix.Tests
             b.Open(list + "&DatabaseDetailID=" + db);
             DeleteRow(b);
             Assert.Empty(Rows("*", "DB_DBMSBackups", "ID = " + id).Rows);
+            b.Get("Content.aspx?page=Databases/UC_DB_DBMSBackupsEdit&ID=" + Insert("DB_DBMSBackups", "DatabaseDetailID", db, "BackupMethod", "None " + tag, "BackupSoftwareID", 0));
+            Assert.Equal("0", SiteClient.FormFields(b.Html)[P + "ddlBackupSoftwareID"]);
         }
 
         [Fact]

@@ -110,6 +110,7 @@ public partial class UserControls_Databases_UC_DB_DBMSBackupsEdit : BasePage
             ddlBackupSoftwareID.DataTextField = ddlBackupCompressionSoftwareID.DataTextField;
             ddlBackupSoftwareID.DataValueField = ddlBackupCompressionSoftwareID.DataValueField;
             ddlBackupSoftwareID.DataBind();
+            ddlBackupSoftwareID.Items.Insert(0, new ListItem("--", "0"));
             ddlMediaManagementSoftwareID.DataSource = ddlBackupCompressionSoftwareID.DataSource;
             ddlMediaManagementSoftwareID.DataTextField = ddlBackupCompressionSoftwareID.DataTextField;
             ddlMediaManagementSoftwareID.DataValueField = ddlBackupCompressionSoftwareID.DataValueField;
