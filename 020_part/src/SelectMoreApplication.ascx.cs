@@ -104,7 +104,7 @@ public partial class UserControls_APP_Database_Server_Application_SelectMoreAppl
                     for (int i = 0; i < dv.Count; i++)
                     {
                         string DelStr = IsView ? "" : string.Format("&nbsp;&nbsp;&nbsp;<a href=\"javascript:void(0);\" onclick='DeleteApplications(\"{0}\")'>Delete</a>", dv[i]["APPID"]);
-                        strBuilder.Append(string.Format("<div id=\"{0}\" class=\"{1}\">Application Name: <u>{2}</u>; &nbsp; Patch Level: <u>{3}</u>; &nbsp; Priority: <u>{4}</u>; &nbsp; Status: <u>{5}</u>; &nbsp;<a href=\"javascript:void(0);\" onclick='OpenUrl(\"Content.aspx?page=APP_Database_Server/Application/UC_ApplicationView&ID={0}\")'><u>More..</u></a>{6}</div>", dv[i]["APPID"], divCss, dv[i]["ApplicationName"], dv[i]["PatchLevel"], dv[i]["Priority"], dv[i]["Status"], DelStr));
+                        strBuilder.Append(string.Format("<div id=\"{0}\" class=\"{1}\">Application Name: <u>{2}</u>; &nbsp; Patch Level: <u>{3}</u>; &nbsp; Priority: <u>{4}</u>; &nbsp; Status: <u>{5}</u>; &nbsp;<a href=\"javascript:void(0);\" onclick='OpenUrl(\"Content.aspx?page=APP_Database_Server/Application/UC_ApplicationView&ID={0}\")'><u>More..</u></a>{6}</div>", dv[i]["APPID"], divCss, HttpUtility.HtmlEncode(Convert.ToString(dv[i]["ApplicationName"])), HttpUtility.HtmlEncode(Convert.ToString(dv[i]["PatchLevel"])), HttpUtility.HtmlEncode(Convert.ToString(dv[i]["Priority"])), HttpUtility.HtmlEncode(Convert.ToString(dv[i]["Status"])), DelStr));
                     }
                     this.hidApplicationIds.Value = this.IDS;
                     this.divApplication.InnerHtml = strBuilder.ToString();
@@ -131,7 +131,7 @@ public partial class UserControls_APP_Database_Server_Application_SelectMoreAppl
                 for (int i = 0; i < dv.Count; i++)
                 {
                     string DelStr = IsView ? "" : string.Format("&nbsp;&nbsp;&nbsp;<a href=\"javascript:void(0);\" onclick='DeleteApplications(\"{0}\")'>Delete</a>", dv[i]["APPID"]);
-                    strBuilder.Append(string.Format("<div id=\"{0}\" class=\"{1}\">Application Name: <u>{2}</u>; &nbsp; Patch Level: <u>{3}</u>; &nbsp; Priority: <u>{4}</u>; &nbsp; Status: <u>{5}</u>; &nbsp;<a href=\"javascript:void(0);\" onclick='OpenUrl(\"Content.aspx?page=APP_Database_Server/Application/UC_ApplicationView&ID={0}\")'><u>More..</u></a>{6}</div>", dv[i]["APPID"], divCss, dv[i]["ApplicationName"], dv[i]["PatchLevel"], dv[i]["Priority"], dv[i]["Status"], DelStr));
+                    strBuilder.Append(string.Format("<div id=\"{0}\" class=\"{1}\">Application Name: <u>{2}</u>; &nbsp; Patch Level: <u>{3}</u>; &nbsp; Priority: <u>{4}</u>; &nbsp; Status: <u>{5}</u>; &nbsp;<a href=\"javascript:void(0);\" onclick='OpenUrl(\"Content.aspx?page=APP_Database_Server/Application/UC_ApplicationView&ID={0}\")'><u>More..</u></a>{6}</div>", dv[i]["APPID"], divCss, HttpUtility.HtmlEncode(Convert.ToString(dv[i]["ApplicationName"])), HttpUtility.HtmlEncode(Convert.ToString(dv[i]["PatchLevel"])), HttpUtility.HtmlEncode(Convert.ToString(dv[i]["Priority"])), HttpUtility.HtmlEncode(Convert.ToString(dv[i]["Status"])), DelStr));
                 }
                 this.hidApplicationIds.Value = ids;
                 this.divApplication.InnerHtml = strBuilder.ToString();
