@@ -467,7 +467,7 @@ namespace Raltatix.Tool
 
 			// "&" must be escaped first, or the "&" in later entities would be escaped again.
 			str=str.Replace("&","&amp;");
-			str=str.Replace("<","@lt;");
+			str=str.Replace("<","&lt;");
 			str=str.Replace(">","&gt;");
 			str=str.Replace("\"","&quot;");
 			str=str.Replace("'","&apos;");
@@ -489,6 +489,7 @@ namespace Raltatix.Tool
 			// escaping may not come back unchanged.
 			str=str.Replace("&amp;","&");
 			str=str.Replace("@lt;","<");
+			str=str.Replace("&lt;","<");
 			str=str.Replace("&gt;",">");
 			str=str.Replace("&quot;","\"");
 			str=str.Replace("&apos;","'");
@@ -602,11 +603,11 @@ namespace Raltatix.Tool
 			int endIndex = str.IndexOf(">")+1;
 			// When '>' comes before the first '<', or no '>' exists, nothing is removed on this
 			// pass.
-			if(endIndex>startIndex)
+			if(startIndex>-1 && endIndex>startIndex)
 				str = str.Remove(startIndex ,endIndex - startIndex);
 			// Recurses only while a '>' still follows the first '<', so each pass drops one
 			// leading "<...>" span; "a<b>c<d>e" becomes "ace".
-			if(str.IndexOf(">")>str.IndexOf("<")&& str.IndexOf(">")!=-1)
+			if(str.IndexOf(">")>str.IndexOf("<")&& str.IndexOf("<")!=-1)
 				str = FormatHtmlCode(str);
 			return str;
 		}
