@@ -41,9 +41,9 @@ namespace Raltatix.Tool
                 httpReq.UserAgent = "Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; Maxthon; .NET CLR 1.1.4322)";
                 System.Net.WebResponse wResponse = httpReq.GetResponse();  
                
-                // Decodes with the system default code page regardless of the page's declared
-                // charset.
-                StreamReader sr = new StreamReader(wResponse.GetResponseStream(),System.Text.Encoding.Default);    
+                // Decodes with the charset declared in the response, or the system default code page
+                // when none is declared.
+                StreamReader sr = new StreamReader(wResponse.GetResponseStream(),GetResponseEncoding(wResponse));    
 
 				html=sr.ReadToEnd();		
 				sr.Close();
@@ -52,6 +52,21 @@ namespace Raltatix.Tool
 			{
 			}
 			return html;
+		}
+
+		private static Encoding GetResponseEncoding(WebResponse response)
+		{
+			string contentType = response.ContentType;
+			if (contentType != null)
+			{
+				Match m = Regex.Match(contentType, @"charset\s*=\s*""?([^\s;""]+)", RegexOptions.IgnoreCase);
+				if (m.Success)
+				{
+					try { return Encoding.GetEncoding(m.Groups[1].Value); }
+					catch (ArgumentException) { }
+				}
+			}
+			return Encoding.Default;
 		}
 
 	}
