@@ -6,8 +6,8 @@ using System.Data.SqlClient; namespace Raltatix.Tool
     {
         public static SqlParameter CreateParameter(string ParameterName, DateTime Value)
         {
-            //只有掺入的日期不是null  而且年份大于等于公元1753年 和 年份小于1999 才是正确的
-            if (Value.Equals(null) || Value <= new DateTime(1753, 1, 1, 12, 0, 0) || Value >= new DateTime(1999, 1, 1))
+            //只有掺入的日期不是null  而且年份大于等于公元1753年 和 年份小于9999 才是正确的
+            if (Value.Equals(null) || Value <= new DateTime(1753, 1, 1, 12, 0, 0) || Value >= new DateTime(9999, 1, 1))
             {
                 throw new Exception("DateTime  overflow!");
             }
