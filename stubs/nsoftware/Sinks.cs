@@ -88,6 +88,7 @@ internal interface IMxEvents {
 internal interface McastEventListener {
   void FireDataIn(byte[] p0, string p1, int p2);
   void FireError(int p0, string p1);
+  void FireReadyToSend();
 }
 internal interface IMimeEvents {
   void FireHeader(int p0, string p1, byte[] p2);

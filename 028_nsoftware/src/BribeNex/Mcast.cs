@@ -264,7 +264,7 @@ namespace nsoftware.BribeNex {
 		///<summary>
 		///	<para>Fires when the component is ready to send data.</para>
 		///</summary>
-		private void FireReadyToSend() {
+		void nsoftware.core.McastEventListener.FireReadyToSend() {
 			if (OnReadyToSend != null) {
 				McastReadyToSendEventArgs e = new McastReadyToSendEventArgs();
 				try {
