@@ -93,7 +93,7 @@ internal class MarkupParser : ipw80cn
   }
   public bool GetIgnoreBadElementPrefixes()
   {
-    return !((((System.Int32)prefixFlags) & 2) == 0);
+    return (((System.Int32)prefixFlags) & 2) == 0;
   }
   private void ResetState()
   {
@@ -1340,7 +1340,7 @@ internal class MarkupParser : ipw80cn
         }
         else
         {
-          state = ch == '=' ? 6 : 5;
+          state = ch == '=' ? 6 : 3;
         }
       }
       else{
