@@ -80,7 +80,7 @@ internal class NameValuePair {
 
 
     public override int GetHashCode() {
-        return base.GetHashCode();
+        return name == null ? 0 : name.GetHashCode();
     }
 
 
