@@ -148,6 +148,7 @@ namespace nsoftware.core
 				base.e(true);
 			}
 			j2cs.ipw80w target = null, source = null;
+			ipw80dh closeError = null;
 			try
 			{
 			switch (action)
@@ -326,7 +327,7 @@ namespace nsoftware.core
 					catch (System.IO.IOException ex)
 					{
 						string message = "Cannot write to local file: " + ipw80dh.a(ex);
-						throw new ipw80dh(128, message);
+						closeError = new ipw80dh(128, message);
 					}
 				}
 				if (uploadStream == null || closeStreamAfterTransfer) if (source != null)
@@ -347,6 +348,7 @@ namespace nsoftware.core
 					currentAction = 0;
 					dl();
 				}
+				if (closeError != null) throw closeError;
 			}
 		}
 		/// <summary>
@@ -412,7 +414,7 @@ namespace nsoftware.core
 				if (gotResponse) ap(1);
 				if (!wait) return;
 				deadline = j2cs.ipw80b.a() + timeoutSeconds * 1000;
-				while (!gotResponse && retriesLeft > 0)
+				while (!gotResponse)
 				{
 					dl();
 					lock (((ipw80fk)this).t)
@@ -422,6 +424,7 @@ namespace nsoftware.core
 					}
 					if (j2cs.ipw80b.a() >= deadline)
 					{
+						if (retriesLeft <= 0) break;
 						o(sendBuffer, 0, sendLength);
 						deadline = j2cs.ipw80b.a() + timeoutSeconds * 1000;
 						retriesLeft--;
