@@ -80,7 +80,8 @@ internal class ipw80bo: ipw80bk
     // Increments a shared counter, so each call inserts a fresh ".DATA" suffix before the
     // extension of the first file.
     int index = ++this.server.p.vc.aud;
-    names.Append(first.Insert(first.LastIndexOf('.'), ".DATA" + index));
+    int dot = first.LastIndexOf('.');
+    names.Append(first.Insert(dot < 0 ? first.Length : dot, ".DATA" + index));
     for (int i = 1; i < files.Length; i++)
     {
       names.Append(";").Append(files[i]);
