@@ -176,6 +176,7 @@ namespace nsoftware.core {
 		private void resetMessage()
 		{
 			lastHeaderName = ipw80fk.eo;
+			recipients.Clear();
 			if (((ipw80cn)this).d == 0)
 			{
 				headers.Clear();
