@@ -93,7 +93,8 @@ namespace nsoftware.core
 						Array.Resize(ref values, names.Length);
 					}
 					names[count] = ipw80fa.a(line, 0, colon);
-					values[count] = ipw80fa.a(line, colon + 2);
+					int valueStart = (colon + 1 < line.Length && IsWhitespace(line[colon + 1])) ? colon + 2 : colon + 1;
+					values[count] = ipw80fa.a(line, valueStart);
 					count++;
 				}
 			}
