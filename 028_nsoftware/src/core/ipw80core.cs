@@ -295,7 +295,7 @@ namespace nsoftware.core {
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return ((address == null) ? 0 : address.GetHashCode()) ^ kind;
         }
 
         /* Other */
