@@ -249,6 +249,16 @@ namespace nsoftware.core
 				}
 				command = "";
 				stderrPort = 0;
+				if (pendingListener != null)
+				{
+					try
+					{
+						((j2cs.ipw80n)pendingListener).a();
+					}
+					catch (Exception)
+					{
+					}
+				}
 				pendingListener = null;
 			}
 		}
@@ -449,6 +459,9 @@ namespace nsoftware.core
 				listener.a();
 			}
 			catch (IOException)
+			{
+			}
+			catch (ObjectDisposedException)
 			{
 			}
 		}
