@@ -50,13 +50,13 @@ namespace nsoftware.core
 			{
 				if (buffer[position] == 46 && atLineStart)
 				{
-					target[written++] = 46;
+					target[offset + written++] = 46;
 					atLineStart = false;
 				}
 				else
 				{
 					atLineStart = (buffer[position] == 10);
-					target[written++] = buffer[position++];
+					target[offset + written++] = buffer[position++];
 				}
 			}
 			available = end - position;
