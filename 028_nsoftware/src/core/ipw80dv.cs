@@ -280,15 +280,16 @@ namespace nsoftware.core
 			
 			string baseName = ipw80fa.a(path, 0, path.LastIndexOf("."));
 			int attempt = 0;
+			bool queued = false;
 			// If renaming to ".queued" fails, "_0", "_1" and so on are appended to the base name,
 			// for example "msg_0.queued", with up to 10000 attempts. After that the file keeps its
 			// original name, and that name is what is returned.
-			while (!file.a(new j2cs.ipw80t(baseName + ".queued"))
+			while (!(queued = file.a(new j2cs.ipw80t(baseName + ".queued")))
 				   && (attempt < 10000))
 			{
 				baseName = ipw80fa.a(path, 0, path.LastIndexOf(".")) + "_" + (attempt++);
 			}
-			return file.e();
+			return queued ? new j2cs.ipw80t(baseName + ".queued").e() : file.e();
 		}
 		
 		/// <summary>
@@ -821,7 +822,7 @@ namespace nsoftware.core
 							this.s("AUTH NTLM " + this.a("NTLM", this.user, this.password, this.cy(), ""));
 							
 							// Challenge	
-							string challenge = ipw80fa.a(fr, fr.IndexOf(" "));
+							string challenge = ipw80fa.a(fr, fr.IndexOf(" ") + 1);
 							this.s(this.a("NTLM", this.user, this.password, this.cy(), challenge));
 							break;
 						}
