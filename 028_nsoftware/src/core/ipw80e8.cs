@@ -936,7 +936,7 @@ internal class ipw80e8 : ipw80fp, ipw80b7 {
       string type = stanzaParser.o("type");
       if (ipw80fa.b(id, lastId)) return ipw80fa.b(type, "result");
     }
-    return true;
+    return false;
   }
 
   private void CheckIqError() {
