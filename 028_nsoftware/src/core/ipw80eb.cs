@@ -439,6 +439,7 @@ namespace nsoftware.core
 			} catch(Exception e) {
 				// Any failure while opening tears the socket down so active stays false.
 				n();
+				if(mx != null) { try { mx.Close(); } catch {} mx = null; }
    				throw new ipw80dh( e );
 			}
 		}
@@ -530,6 +531,7 @@ namespace nsoftware.core
 						ThreadPool.QueueUserWorkItem(sendReadyCallback, mx);
 						throw new ipw80dh (135, "Operation would block.");
 					} else {
+						readyToSend = true;
 						throw new ipw80dh( e );
 					}
 				}
@@ -545,7 +547,7 @@ namespace nsoftware.core
 			if(mx == null || socket != mx) return; //Dont want the waitcallback get blocked on us
 
 		    // This will hang until either the timeout hits (trapped, dont comeplain) or the socket is ready to write (Blocked).
-		    while(!readyToSend){
+		    while(!readyToSend && socket == mx){
 				try {
                     // Polls 10 ms at a time; ap(1) yields between polls.
                     readyToSend = mx.Poll(10000, SelectMode.SelectWrite);
@@ -646,7 +648,7 @@ namespace nsoftware.core
 					try{
 						// Same 2048 threshold as InBufferSize; smaller values keep the socket
 						// default.
-						if(nOutBufferSize > 2048) mx.SetSocketOption( SocketOptionLevel.Udp, SocketOptionName.SendBuffer, nOutBufferSize );
+						if(nOutBufferSize > 2048) mx.SetSocketOption( SocketOptionLevel.Socket, SocketOptionName.SendBuffer, nOutBufferSize );
 					}
 					catch(Exception e){
 						string msg = "Could not set OutBufferSize: " + ipw80dh.a(e);
