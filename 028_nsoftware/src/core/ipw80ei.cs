@@ -141,9 +141,8 @@ namespace nsoftware.core
 					case 1:
 					if (current == 255)
 					{
-						// Skips the IAC and the byte after it; the run is only recopied from
-						// chunkStart when a later state resets it.
-						chunkStart += 2;
+						// Leaves the run as it is; the next state saves it before moving
+						// chunkStart past the IAC sequence.
 						parseState = 2;
 					}
 					else
@@ -165,6 +164,8 @@ namespace nsoftware.core
 					else
 					{
 						FlushPending();
+						chunkStart = index + 1;
+						chunkLength = 0;
 						if (current == 253)
 						{
 							parseState = 5;
@@ -233,6 +234,8 @@ namespace nsoftware.core
 					{
 						GrowPending(1);
 						pending[pending.Length - 1] = 255;
+						chunkStart = index + 1;
+						chunkLength = 0;
 						parseState = 3;
 					}
 					else
