@@ -31,9 +31,9 @@ namespace nsoftware.core
 			if (url.StartsWith("//"))
 			{
 				url = ipw80fa.a(url, 2);
-				e = url.IndexOf(':');
-				f = url.IndexOf('/');
-				// A colon counts as a port separator only before the first '/'.
+				e = url.IndexOf(':', url.StartsWith("[") ? System.Math.Max(url.IndexOf(']'), 0) : 0);
+				f = url.IndexOfAny(new char[] { '/', '?' });
+				// A colon counts as a port separator only before the first '/' or '?'.
 				if (!(e == -1 || (f != -1 && e >= f)))
 				{
 					b = ipw80fa.a(url, 0, e);
