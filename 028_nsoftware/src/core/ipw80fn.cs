@@ -1135,7 +1135,7 @@ namespace nsoftware.core
 					{
 					}
 				}
-				if (output != null)
+				if (output != null && 7 != action)
 				{
 					try
 					{
