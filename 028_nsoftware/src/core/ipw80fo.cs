@@ -34,6 +34,10 @@ namespace nsoftware.core
 				{
 					continue;
 				}
+				if (pattern.Length == 1)
+				{
+					return i;
+				}
 				for (int j = 1; j < pattern.Length && i + j < data.Length; j++)
 				{
 					if (data[i + j] != pattern[j])
