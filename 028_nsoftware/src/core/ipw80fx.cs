@@ -172,7 +172,7 @@ namespace nsoftware.core
 					}
 					catch (IOException)
 					{
-						ag(new ipw80dh(304, "Cannot write to file \"" + bv() + "\"."));
+						throw new ipw80dh(304, "Cannot write to file \"" + bv() + "\".");
 					}
 					k(ipw80fk.b);
 					h(ipw80d1.nulBytes);
@@ -261,7 +261,13 @@ namespace nsoftware.core
 			}
 			try
 			{
-				localFileStream.bb(data);
+				byte[] chunk = data;
+				if (data.Length > bytesRemaining)
+				{
+					chunk = new byte[Math.Max(bytesRemaining, 0)];
+					Array.Copy(data, chunk, chunk.Length);
+				}
+				localFileStream.bb(chunk);
 			}
 			catch (IOException)
 			{
