@@ -568,9 +568,9 @@ internal static string a(string  A0, string  A1)
 				break;
 		}
 	}
-	// With no terminating comma the value runs to the end, minus the last character, which is
-	// taken to be a closing quote.
-	if (j == -1) j = A0.Length - 1;
+	// With no terminating comma the value runs to the end, minus the last character when it is
+	// a closing quote.
+	if (j == -1) j = (A0[A0.Length - 1] == '"') ? A0.Length - 1 : A0.Length;
 
 	//Return field value
 	return ipw80fa.a(A0, i, j);
@@ -903,7 +903,6 @@ public override void cz(byte[] A_0, bool A_1) {
 						if (j > 0) {
 							gc += j;
 							ht.b(A_0, 0, j);
-							gb -= j;
 						}
 						ci(1, gc, A_0);
 					}
@@ -921,6 +920,7 @@ public override void cz(byte[] A_0, bool A_1) {
 					}
 				}
 
+				if (fz == 1 || fz == 3) gb -= System.Math.Min(A_0.Length, gb);
 				//End of document either indicated by zero byte chunk or connection close (signalled by empty A0)
 				switch (fz) {
 					case 3:
