@@ -67,7 +67,7 @@ internal class ipw80v : ipw80at {
      break;
    }
    // No terminating comma means the value runs to the end of the header.
-   if (end == -1) end = header.Length;
+   if (end == -1) { end = header.Length; if ((end > start) && (header[end - 1] == '"')) end--; }
    return ipw80fa.a(header, start, end);
   }
 
@@ -301,7 +301,7 @@ lock (Hasher) {
   }
 
   buffer.c(",response=").e(response);
-  buffer.c(",charset=" + charset);
+  if (charset.Length > 0) buffer.c(",charset=" + charset);
 
   // When a security layer is set, the whole response is transformed with it, just as the incoming
   // challenge was.
