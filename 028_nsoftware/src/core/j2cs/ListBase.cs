@@ -160,7 +160,7 @@ namespace nsoftware.core.j2cs {
 				if (i > 0) {
 					collectionString.Append(", ");
 				}
-				collectionString.Append(this[i].ToString());
+				collectionString.Append(this[i]);
 			}
 			collectionString.Append(']');
 			return collectionString.ToString();
@@ -171,7 +171,10 @@ namespace nsoftware.core.j2cs {
 		#region "clone()"
 		/// <summary>clone() (does a shallow "Memberwise" Copy)</summary>
 		public override object Clone() {
-			return this.MemberwiseClone();
+			ListBase copy = (ListBase)this.MemberwiseClone();
+			// Changing the capacity gives the copy its own backing array.
+			copy.Capacity = Capacity + 1;
+			return copy;
 		}
 		#endregion
 	}
