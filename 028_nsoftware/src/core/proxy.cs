@@ -195,17 +195,17 @@ namespace nsoftware.core {
     /// resetting) are ignored, so they raise no completion notice and leave the result fields
     /// untouched.
     /// </summary>
-    private void OnResolved(IAsyncResult result) { ipw80fh request = (ipw80fh)result.AsyncState; if (!this.pendingRequests.Contains((Object)request)) return;
+    private void OnResolved(IAsyncResult result) { ipw80fh request = (ipw80fh)result.AsyncState; lock (base.t) { if (!this.pendingRequests.Contains((Object)request)) return; }
  // A failed lookup still goes through FinishRequest, so the request leaves the queue and the
  // completion notice carries the error instead of being lost.
- ipw80dh error = null; string otherAddresses = "", address = "", hostName = ""; IPHostEntry entry; try { entry = Dns.EndResolve(result); } catch (System.Exception ex) { error = new ipw80dh(ex); address = ""; this.FinishRequest(request, error); return;
+ ipw80dh error = null; string otherAddresses = "", address = "", hostName = ""; IPHostEntry entry; try { entry = Dns.EndResolve(result); } catch (System.Exception ex) { error = new ipw80dh(ex); address = ""; lock (base.t) { if (this.pendingRequests.Contains((Object)request)) this.FinishRequest(request, error); } return;
  } switch (request.a) { case ResolveAddress: try { hostName = entry.HostName; address = ""; for (int index = 0; index < entry.AddressList.Length; index++) {
           if (entry.AddressList[index].AddressFamily == AddressFamily.InterNetwork) {
             address = entry.AddressList[index].Address.ToString();
           }
-        } } catch (System.IO.IOException ex) { error = new ipw80dh((System.Exception)ex); } lock (base.t) { this.arx = hostName; this.ary = request.b; this.FinishRequest(request, error); } break; case ResolveName: try { hostName = entry.HostName; IPAddress[] addresses = entry.AddressList; int count = addresses.Length; StringBuilder others = new StringBuilder(); for (int index = 1; index < count;) { others.Append(addresses[index].ToString()); if (index < count - 1) others.Append(" ");
+        } } catch (System.IO.IOException ex) { error = new ipw80dh((System.Exception)ex); } lock (base.t) { if (!this.pendingRequests.Contains((Object)request)) return; this.arx = hostName; this.ary = request.b; this.FinishRequest(request, error); } break; case ResolveName: try { hostName = entry.HostName; IPAddress[] addresses = entry.AddressList; int count = addresses.Length; StringBuilder others = new StringBuilder(); for (int index = 1; index < count;) { others.Append(addresses[index].ToString()); if (index < count - 1) others.Append(" ");
           index++;
-        } otherAddresses = others.ToString(); address = count > 0 ? addresses[0].ToString() : ""; } catch (System.IO.IOException ex) { error = new ipw80dh((System.Exception)ex); } lock (base.t) { this.arx = request.b; this.ary = address; this.arz = otherAddresses; this.FinishRequest(request, error); } break; }
+        } otherAddresses = others.ToString(); address = count > 0 ? addresses[0].ToString() : ""; } catch (System.IO.IOException ex) { error = new ipw80dh((System.Exception)ex); } lock (base.t) { if (!this.pendingRequests.Contains((Object)request)) return; this.arx = request.b; this.ary = address; this.arz = otherAddresses; this.FinishRequest(request, error); } break; }
  }
     /// <summary>
     /// The request leaves the queue before the completion notice is raised, so a handler sees the
