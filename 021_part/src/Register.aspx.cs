@@ -18,7 +18,7 @@ public partial class Register : System.Web.UI.Page
         {
             if (null != Request.UrlReferrer)
             {
-                this.cmdReturn.Attributes.Add("onclick", "window.location.href='" + Format.GetStringByObject(Request.UrlReferrer) + "';");
+                this.cmdReturn.Attributes.Add("onclick", "window.location.href='" + HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(Request.UrlReferrer)) + "';");
             }
             else
             {
