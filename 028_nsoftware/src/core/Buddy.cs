@@ -63,7 +63,7 @@ namespace nsoftware.core {
     }
 
     public override int GetHashCode() {
-      return base.GetHashCode();
+      return Id.GetHashCode();
     }
   }
 }

@@ -82,7 +82,7 @@ namespace nsoftware.core {
     }
 
     public override int GetHashCode() {
-      return base.GetHashCode();
+      return BareId == null ? 0 : System.StringComparer.OrdinalIgnoreCase.GetHashCode(BareId);
     }
   }
 }

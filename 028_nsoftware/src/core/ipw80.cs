@@ -61,7 +61,7 @@ namespace nsoftware.core {
             return sb.b();
         }
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return (namespaceUri ?? "").GetHashCode() ^ (name ?? "").GetHashCode();
         }
         public Object Clone() {
             return MemberwiseClone();

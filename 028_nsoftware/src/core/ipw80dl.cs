@@ -1548,7 +1548,7 @@ namespace nsoftware.core
 									// The first NTLM reply is expected to be a continuation, so
 									// only the second exchange must end in a tagged OK.
 									this.SendAuthLine(this.a("NTLM", userName, password, this.cy(), ""), false);
-									this.SendAuthLine(this.a("NTLM", userName, password, this.cy(), ipw80fa.a(fr, fr.IndexOf(" "))), true);
+									this.SendAuthLine(this.a("NTLM", userName, password, this.cy(), ipw80fa.a(fr, fr.IndexOf(" ") + 1)), true);
 									break;
 							}
 							break;
