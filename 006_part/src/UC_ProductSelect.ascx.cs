@@ -101,7 +101,7 @@ public partial class UserControls_Product_UC_ProductSelect : Raltatix.Web.BasePa
         string strResult = " 1 = 1 ";
         if (txProductName.Text.Trim().Length > 0)
         {
-            strResult += string.Format(" and ProductName like '%{0}%'", txProductName.Text.Trim().Replace("'", "''"));
+            strResult += string.Format(" and ProductName like '%{0}%'", Sql.FilterLikeString(txProductName.Text.Trim()));
         }
         if (ddlVendor.SelectedIndex > 0)
         {

@@ -154,7 +154,7 @@ public partial class UserControls_UC_ProductList : Raltatix.Web.BasePage
 		string condition = " 1 = 1 ";
 		if (txProductName.Text.Trim().Length > 0)
 		{
-            condition += String.Format(" and ProductName like '%{0}%'", txProductName.Text.Trim().Replace("'", "''"));
+            condition += String.Format(" and ProductName like '%{0}%'", Sql.FilterLikeString(txProductName.Text.Trim()));
 		}
         if (ddlVendor.SelectedIndex > 0)
         {

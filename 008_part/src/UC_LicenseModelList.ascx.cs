@@ -31,7 +31,7 @@ public partial class UserControls_Licenses_UC_LicenseModelList : BasePage {
 		DataView dv = new DataView( ds.Tables[ 0 ] );
 		string filterString = " 1 = 1 ";
 		if ( txtModelName.Text.Trim().Length > 0 ) {
-			filterString += string.Format( " and ModelName like '%{0}%'", txtModelName.Text.Trim().Replace( "'", "''" ) );
+			filterString += string.Format( " and ModelName like '%{0}%'", Sql.FilterLikeString(txtModelName.Text.Trim()) );
 		}
 		if ( ddlModelType.SelectedIndex > 0 ) {
 			filterString += string.Format( " and ModelTypeID = {0}", ddlModelType.SelectedValue );

@@ -55,10 +55,10 @@ left join CL_ContactList tac on tac.ContactID = li.ITOwnerID
 ", LicenseModelID > 0 ? " where li.LicenseModelID = " + LicenseModelID : string.Empty );
 		string filterString = " 1 = 1 ";
 		if ( txtDepartment.Text.Trim().Length > 0 ) {
-			filterString += string.Format( " and Department like '%{0}%'", txtDepartment.Text.Trim().Replace( "'", "''" ) );
+			filterString += string.Format( " and Department like '%{0}%'", Sql.FilterLikeString(txtDepartment.Text.Trim()) );
 		}
 		if ( txtDivision.Text.Trim().Length > 0 ) {
-			filterString += string.Format( " and Division like '%{0}%'", txtDivision.Text.Trim().Replace( "'", "''" ) );
+			filterString += string.Format( " and Division like '%{0}%'", Sql.FilterLikeString(txtDivision.Text.Trim()) );
 		}
 		DataView dv = GetDataViewFromDataSet( GetService.SelectByText( sqlText ) );
 		if ( dv != null ) {

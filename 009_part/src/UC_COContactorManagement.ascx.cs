@@ -133,7 +133,7 @@ public partial class UserControls_COContactorManagement : BasePage
         string result = " 1 = 1 ";
         if (this.txtOrganizationName.Text.Trim().Length > 0)
         {
-            result += string.Format(" and OrganizationName like '%{0}%'",this.txtOrganizationName.Text.Trim().Replace("'", "''") );
+            result += string.Format(" and OrganizationName like '%{0}%'",Sql.FilterLikeString(this.txtOrganizationName.Text.Trim()) );
         }
         if (this.ddlStatus.SelectedIndex > 0)
         {

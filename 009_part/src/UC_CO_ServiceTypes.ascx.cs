@@ -122,7 +122,7 @@ public partial class UserControls_UC_CO_ServiceTypes : Raltatix.Web.BasePage
         string result = " 1 = 1 ";
         if (this.txtServiceTypeName.Text.Trim().Length > 0)
         {
-            result += string.Format(" and ServiceTypeName like '%{0}%'", this.txtServiceTypeName.Text.Trim().Replace("'", "''"));
+            result += string.Format(" and ServiceTypeName like '%{0}%'", Sql.FilterLikeString(this.txtServiceTypeName.Text.Trim()));
         }
 
         return result;

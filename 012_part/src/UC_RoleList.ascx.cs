@@ -140,11 +140,11 @@ public class UserControls_User_UC_RoleList : BasePage
         string condition = " 1 = 1 ";
         if (txtName.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Name like '%{0}%'", txtName.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and Name like '%{0}%'", Sql.FilterLikeString(txtName.Text.Trim()));
         }
         if (txtDescription.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Description like '%{0}%'", txtDescription.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and Description like '%{0}%'", Sql.FilterLikeString(txtDescription.Text.Trim()));
         }
 
         return condition;

@@ -202,12 +202,12 @@ public class UserControls_System_UC_StateList : BasePage
         if (txtName.Text.Trim().Length > 0)
         {
             // Doubling single quotes keeps the typed text inside the filter string literal.
-            condition += string.Format(" and Name like '%{0}%'", txtName.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and Name like '%{0}%'", Sql.FilterLikeString(txtName.Text.Trim()));
         }
 
         if (txtDescription.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Description like '%{0}%'", txtDescription.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and Description like '%{0}%'", Sql.FilterLikeString(txtDescription.Text.Trim()));
         }
 
         return condition;

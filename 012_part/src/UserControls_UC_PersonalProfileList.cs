@@ -250,17 +250,17 @@ public class UserControls_UC_PersonalProfileList : BasePage
         {
             // Single quotes are doubled so a value such as O'Neil stays inside the DataView filter
             // literal.
-            condition += string.Format(" and EmployeeId like '%{0}%'", txtEmployeeId.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and EmployeeId like '%{0}%'", Sql.FilterLikeString(txtEmployeeId.Text.Trim()));
         }
 
         if (txtLoginName.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and LoginName like '%{0}%'", txtLoginName.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and LoginName like '%{0}%'", Sql.FilterLikeString(txtLoginName.Text.Trim()));
         }
 
         if (txtCellPhone.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and CellPhone like '%{0}%'", txtCellPhone.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and CellPhone like '%{0}%'", Sql.FilterLikeString(txtCellPhone.Text.Trim()));
         }
 
         return condition;

@@ -109,11 +109,11 @@ join CL_ContactList con on act.AssignedToID = con.ContactID and con.SystemUserID
         string strCondition = " 1 = 1 ";
         if (this.txtIssueTitle.Text.Trim().Length > 0)
         {
-            strCondition += string.Format(" and IssueName like '%{0}%'", this.txtIssueTitle.Text.Trim().Replace("'", "''"));
+            strCondition += string.Format(" and IssueName like '%{0}%'", Sql.FilterLikeString(this.txtIssueTitle.Text.Trim()));
         }
         if (this.txtActivityTitle.Text.Trim().Length > 0)
         {
-            strCondition += string.Format(" and ActivityTitle like '%{0}%'", this.txtActivityTitle.Text.Trim().Replace("'", "''"));
+            strCondition += string.Format(" and ActivityTitle like '%{0}%'", Sql.FilterLikeString(this.txtActivityTitle.Text.Trim()));
         }
         return strCondition;
     }

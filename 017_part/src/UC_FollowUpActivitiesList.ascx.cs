@@ -158,11 +158,11 @@ public partial class UserControls_IssueManagement_UC_FollowUpActivitiesList : Ra
         string strCondition = " 1 = 1 ";
         if (this.txtIssueTitle.Text.Trim().Length > 0)
         {
-            strCondition += string.Format(" and IssueName like '%{0}%'", this.txtIssueTitle.Text.Trim().Replace("'", "''"));
+            strCondition += string.Format(" and IssueName like '%{0}%'", Sql.FilterLikeString(this.txtIssueTitle.Text.Trim()));
         }
         if (this.txtActivityTitle.Text.Trim().Length > 0)
         {
-            strCondition += string.Format(" and ActivityTitle like '%{0}%'", this.txtActivityTitle.Text.Trim().Replace("'", "''"));
+            strCondition += string.Format(" and ActivityTitle like '%{0}%'", Sql.FilterLikeString(this.txtActivityTitle.Text.Trim()));
         }
         return strCondition;
     }

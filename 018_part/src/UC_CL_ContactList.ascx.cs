@@ -115,17 +115,17 @@ public partial class UserControls_UC_CL_ContactList : BasePage
 
         if (this.txtName.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and (FirstName like '%{0}%' or LastName like '%{0}%')", this.txtName.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and (FirstName like '%{0}%' or LastName like '%{0}%')", Sql.FilterLikeString(this.txtName.Text.Trim()));
         }
 
         if (this.txtContactType.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and ContactType like '%{0}%'", this.txtContactType.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and ContactType like '%{0}%'", Sql.FilterLikeString(this.txtContactType.Text.Trim()));
         }
 
         if (this.txtTitle.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Title like '%{0}%'", this.txtTitle.Text.Trim().Replace("'", "''"));
+            condition += string.Format(" and Title like '%{0}%'", Sql.FilterLikeString(this.txtTitle.Text.Trim()));
         }
 
         return condition;
