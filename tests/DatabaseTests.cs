@@ -13,7 +13,7 @@ namespace Raltatix.Tests
 {
     /// <summary>
     /// The database as the pages reach it: Raltatix.Service over the SQL Server stand-in and the
-    /// MariaDB schema (scripts/test loads 022_DatabaseInstall/DBAWallet.sql into DBAWallet_test).
+    /// MariaDB schema (scripts/test loads DatabaseInstall/DBAWallet.sql into DBAWallet_test).
     /// </summary>
     [Collection("Site")]
     public class DatabaseTests : SiteTest

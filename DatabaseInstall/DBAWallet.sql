@@ -4,7 +4,7 @@
 -- database. No seed rows: the default roles come from Application_Start (Sys_Roles_Insert), the
 -- first user from RegisterUser.aspx, the trial record from the login page.
 --
--- Conventions that the callers (025_RaltatixData/src/BaseData.cs) rely on:
+-- Conventions that the callers (Raltatix.Data/BaseData.cs) rely on:
 --  * Parameters are matched by name: each procedure declares exactly the parameters its Data class
 --    sends (for the Model-based classes: the Model's properties, in order).
 --  * Inside a procedure a parameter hides a column of the same name, so columns are always
