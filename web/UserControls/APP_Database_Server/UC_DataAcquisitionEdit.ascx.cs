@@ -108,7 +108,7 @@ public class UserControls_APP_Database_Server_FZ_DataAcquisitionEdit : BasePage
                     hlDocuments.NavigateUrl = "javascript: void(0);";
                     hlDocuments.Attributes.Add("onclick",
                         string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                            iID, 15, "Manage Data Acquisition Documentations"));
+                            iID, (int)PublicData.FoldType.DataAcquisition, "Manage Data Acquisition Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
 
@@ -186,7 +186,7 @@ public class UserControls_APP_Database_Server_FZ_DataAcquisitionEdit : BasePage
                     hlDocuments.NavigateUrl = "javascript: void(0);";
                     hlDocuments.Attributes.Add("onclick",
                         string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                            iID, 15, "Manage Data Acquisition Documentations"));
+                            iID, (int)PublicData.FoldType.DataAcquisition, "Manage Data Acquisition Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
                 }

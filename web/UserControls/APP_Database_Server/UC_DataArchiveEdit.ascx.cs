@@ -164,7 +164,7 @@ public class UserControls_APP_Database_Server_UC_DataArchiveEdit : BasePage
                                                string.Format(
                                                    "OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
                                                    iID,
-                                                   16,
+                                                   (int)PublicData.FoldType.DataArchiving,
                                                    "Manage Data Archiving Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
@@ -269,7 +269,7 @@ public class UserControls_APP_Database_Server_UC_DataArchiveEdit : BasePage
                                                string.Format(
                                                    "OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
                                                    iID,
-                                                   16,
+                                                   (int)PublicData.FoldType.DataArchiving,
                                                    "Manage Data Archiving Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;

@@ -138,7 +138,7 @@ public class UserControls_APP_Database_Server_UC_DataPurgingEdit : BasePage
                     hlDocuments.NavigateUrl = "javascript: void(0);";
                     hlDocuments.Attributes.Add("onclick",
                         string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                            iID, 17, "Manage Data Purging Documentations"));
+                            iID, (int)PublicData.FoldType.DataPurging, "Manage Data Purging Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
 
@@ -224,7 +224,7 @@ public class UserControls_APP_Database_Server_UC_DataPurgingEdit : BasePage
                     hlDocuments.NavigateUrl = "javascript: void(0);";
                     hlDocuments.Attributes.Add("onclick",
                         string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                            iID, 17, "Manage Data Purging Documentations"));
+                            iID, (int)PublicData.FoldType.DataPurging, "Manage Data Purging Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
                 }

@@ -73,7 +73,7 @@ public partial class UserControls_APP_Database_Server_UC_RegulatoryComplianceEdi
                     Format.InitDropDownList(ddlProductUsedForComplianceID, "", Format.GetStringByObject(dv[0]["ProductUsedForComplianceID"]));
                     txtNotes.Text = Format.GetStringByObject(dv[0]["Notes"]);
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", String.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, 20, "Manage Database Audit Compliance Documentations"));
+                    hlDocuments.Attributes.Add("onclick", String.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)Raltatix.Web.PublicData.FoldType.DatabaseAuditCompliance, "Manage Database Audit Compliance Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
 
@@ -139,7 +139,7 @@ public partial class UserControls_APP_Database_Server_UC_RegulatoryComplianceEdi
                 {
                     GenerateClientAlerm(this.Page, Raltatix.Web.ProjectTextFactory.GetValueByTag("save_successfully"));
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", String.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, 20, "Manage Database Audit Compliance Documentations"));
+                    hlDocuments.Attributes.Add("onclick", String.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)Raltatix.Web.PublicData.FoldType.DatabaseAuditCompliance, "Manage Database Audit Compliance Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
 

@@ -137,7 +137,7 @@ public partial class UserControls_DatabaseManagement_DatabaseDetailEdit : BasePa
                     //hlDocuments
                     hlDocuments.NavigateUrl = "javascript: void(0);";
                     hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)"
-                        , iID, 21, "Manage Database Detail Documentations"));
+                        , iID, (int)PublicData.FoldType.DatabaseDetail, "Manage Database Detail Documentations"));
                     hlDocuments.Visible = true;
 
                     string strSql = string.Format(@"select det.*,typ.*,ser.ServerName from DB_DatabaseDetail det
@@ -227,7 +227,7 @@ left join OS_Server ser on ser.ServerID = det.ServerNameID where det.ID = {0}", 
 
                     hlDocuments.NavigateUrl = "javascript: void(0);";
                     hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)"
-                        , iID, 21, "Manage Database Detail Documentations"));
+                        , iID, (int)PublicData.FoldType.DatabaseDetail, "Manage Database Detail Documentations"));
                     hlDocuments.Visible = true;
                 }
                 else

@@ -96,7 +96,7 @@ public partial class UserControls_DatabaseManagement_MttrActivityEdit : Raltatix
                     txtNotes.Text = Format.GetStringByObject(dv[0]["Notes"]);
 
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, 12, "Manage MTTR Activity Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.MTTRActivity, "Manage MTTR Activity Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
                     // The record's own DatabaseDetailID replaces any value from the query string,
@@ -186,7 +186,7 @@ public partial class UserControls_DatabaseManagement_MttrActivityEdit : Raltatix
                     GenerateClientAlerm(Page, ProjectTextFactory.GetValueByTag("save_successfully"));
 
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, 12, "Manage MTTR Activity Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.MTTRActivity, "Manage MTTR Activity Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
                 }

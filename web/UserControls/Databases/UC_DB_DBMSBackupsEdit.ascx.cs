@@ -74,7 +74,7 @@ public partial class UserControls_Databases_UC_DB_DBMSBackupsEdit : BasePage
                 txtBackupRetentionPeriod.Text = Format.GetStringByObject(dvT[0]["BackupRetentionPeriod"]);
                 txtNotes.Text = Format.GetStringByObject(dvT[0]["Notes"]);
                 hlDocuments.NavigateUrl = "javascript: void(0);";
-                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, 13, "Manage Database Backups Documentations"));
+                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.DatabaseBackups, "Manage Database Backups Documentations"));
                 hlDocuments.Visible = true;
 
                 DatabaseDetailID = Format.GetIntByObject(dvT[0]["DatabaseDetailID"]);
@@ -227,7 +227,7 @@ public partial class UserControls_Databases_UC_DB_DBMSBackupsEdit : BasePage
                     GenerateClientAlerm(Page, ProjectTextFactory.GetValueByTag("save_successfully"));
                     // Set Documentation
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, 13, "Manage Database Backups Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.DatabaseBackups, "Manage Database Backups Documentations"));
                     hlDocuments.Visible = true;
 
                 }

@@ -131,7 +131,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueDetailsEdit : BaseP
                     hlLog.Visible = true;
 
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, 5, "Manage Issue Details Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.IssueDetails, "Manage Issue Details Documentations"));
                     hlDocuments.Visible = true;
                 }
             }
@@ -258,7 +258,7 @@ where ID = {1}
                         hlLog.Visible = true;
 
                         hlDocuments.NavigateUrl = "javascript: void(0);";
-                        hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, 5, "Manage Issue Details Documentations"));
+                        hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.IssueDetails, "Manage Issue Details Documentations"));
                         hlDocuments.Visible = true;
                     }
                     else

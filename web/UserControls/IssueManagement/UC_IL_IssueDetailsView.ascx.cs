@@ -116,7 +116,7 @@ where iss.ID = {0}", RID);
     }
     private void BindImg(int id)
     {
-        string[][] fileInfo = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, 5);
+        string[][] fileInfo = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, (int)PublicData.FoldType.IssueDetails);
 
 
 

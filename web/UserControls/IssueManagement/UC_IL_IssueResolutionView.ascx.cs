@@ -50,7 +50,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueResolutionView : Ba
 
     private void BindImg(int id)
     {
-        string[][] pathInfoOfFoldType = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, 7);
+        string[][] pathInfoOfFoldType = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, (int)PublicData.FoldType.IssueResolution);
         if (pathInfoOfFoldType != null)
         {
             lblIamges.Text = "";

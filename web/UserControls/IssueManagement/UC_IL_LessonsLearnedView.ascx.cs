@@ -72,7 +72,7 @@ public partial class UserControls_IssueManagement_UC_IL_LessonsLearnedView : Ral
     }
     private void BindImg(int id)
     {
-        string[][] showFileNames = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, 8);
+        string[][] showFileNames = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, (int)PublicData.FoldType.LessonsLearned);
         if (showFileNames != null)
         {
             lblIamges.Text = "";

@@ -101,7 +101,7 @@ where li.UsageID = {0}
 
                 this.hlDocuments.NavigateUrl = "javascript: void(0);";
                 this.hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                    this.UsageID, 3, "Manage Track License Usage Documentations"));
+                    this.UsageID, (int)PublicData.FoldType.TrackLicenseUsage, "Manage Track License Usage Documentations"));
                 this.hlDocuments.Visible = true;
             }
         }
@@ -216,7 +216,7 @@ where model.LicenseModelID = {0}
 
                     this.hlDocuments.NavigateUrl = "javascript: void(0);";
                     this.hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                        this.UsageID, 3, "Manage Track License Usage Documentations"));
+                        this.UsageID, (int)PublicData.FoldType.TrackLicenseUsage, "Manage Track License Usage Documentations"));
                     this.hlDocuments.Visible = true;
                 }
                 else

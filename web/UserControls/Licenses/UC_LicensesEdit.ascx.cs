@@ -65,7 +65,7 @@ public partial class UserControls_Licenses_UC_LicensesEdit : BasePage {
 				txtNotes.Text = Format.GetStringByObject( dvView[ 0 ][ "Notes" ] );
 
 				hlDocuments.NavigateUrl = "javascript: void(0);";
-				hlDocuments.Attributes.Add( "onclick", string.Format( "OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", LicenseID, 2, "Manage License Inventory Documentations" ) );
+				hlDocuments.Attributes.Add( "onclick", string.Format( "OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", LicenseID, (int)PublicData.FoldType.LicenseInventory, "Manage License Inventory Documentations" ) );
 				hlDocuments.Visible = true;
 			}
 		}
@@ -153,7 +153,7 @@ public partial class UserControls_Licenses_UC_LicensesEdit : BasePage {
 						GenerateClientAlerm( Page, ProjectTextFactory.GetValueByTag( "save_successfully" ) );
 						
 						hlDocuments.NavigateUrl = "javascript: void(0);";
-						hlDocuments.Attributes.Add( "onclick", string.Format( "OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", LicenseID, 2, "Manage License Inventory Documentations" ) );
+						hlDocuments.Attributes.Add( "onclick", string.Format( "OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", LicenseID, (int)PublicData.FoldType.LicenseInventory, "Manage License Inventory Documentations" ) );
 						hlDocuments.Visible = true;
 					}
 					else {

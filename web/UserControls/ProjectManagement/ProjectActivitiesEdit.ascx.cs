@@ -102,7 +102,7 @@ public partial class UserControls_ProjectManagement_ProjectActivitiesEdit : Base
                     hlDocuments.Attributes.Add("onclick",
                         String.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
                         iID,
-                        24,
+                        (int)PublicData.FoldType.ProjectActivities,
                         "Manage Project Activities Documentations"));
                     hlDocuments.Visible = true;
                 }
@@ -186,7 +186,7 @@ public partial class UserControls_ProjectManagement_ProjectActivitiesEdit : Base
                     hlDocuments.Attributes.Add("onclick",
                         String.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
                         iID,
-                        24,
+                        (int)PublicData.FoldType.ProjectActivities,
                         "Manage Project Activities Documentations"));
                     hlDocuments.Visible = true;
 

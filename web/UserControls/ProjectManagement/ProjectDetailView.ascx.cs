@@ -108,7 +108,7 @@ where pro.ID = {0}", iID);
 
     private void BindImg(int id)
     {
-        String[][] paths = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, 23);
+        String[][] paths = Web_CO_Documentations.GetPathByRelatedIDAndFoldTypeID(id, (int)PublicData.FoldType.ProjectDetail);
 
         if (paths != null)
         {

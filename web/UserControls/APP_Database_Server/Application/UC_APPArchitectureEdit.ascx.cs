@@ -74,7 +74,7 @@ public partial class UserControls_APP_Database_Server_Application_UC_APPArchitec
                     txtNotes.Text = Raltatix.Tool.Format.GetStringByObject(dv[0]["Notes"]);
 
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, "10", "Manage Application Architecture Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.ApplicationArchitecture, "Manage Application Architecture Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
                 }
@@ -128,7 +128,7 @@ public partial class UserControls_APP_Database_Server_Application_UC_APPArchitec
                     GenerateClientAlerm(this.Page, ProjectTextFactory.GetValueByTag("update_successfully"));
 
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, "10", "Manage Application Architecture Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", iID, (int)PublicData.FoldType.ApplicationArchitecture, "Manage Application Architecture Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
                 }

@@ -66,7 +66,7 @@ public partial class UserControls_APP_Database_Server_Application_UC_Application
                 txtNotes.Text = Format.GetStringByObject(dv[0]["Notes"]);
                 txtDescription.Text = Format.GetStringByObject(dv[0]["Description"]);
                 hlDocuments.NavigateUrl = "javascript: void(0);";
-                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", RID, 9, "Manage Application Documentations"));
+                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", RID, (int)PublicData.FoldType.Application, "Manage Application Documentations"));
                 hlDocuments.Text = "View";
                 hlDocuments.Visible = true;
             }
@@ -259,7 +259,7 @@ public partial class UserControls_APP_Database_Server_Application_UC_Application
                     GenerateClientAlerm(Page, ProjectTextFactory.GetValueByTag("save_successfully"));
 
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", RID, 9, "Manage Application Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", RID, (int)PublicData.FoldType.Application, "Manage Application Documentations"));
                     hlDocuments.Text = "View";
                     hlDocuments.Visible = true;
                 }

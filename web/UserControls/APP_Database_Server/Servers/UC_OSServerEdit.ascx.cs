@@ -172,7 +172,7 @@ where ser.ServerID = {0}
                 Format.InitDropDownList(ddlSecondarySystemAdmin, "", Format.GetStringByObject(dvList[0]["SecondarySystemAdmin"]));
                 txtNotes.Text = Format.GetStringByObject(dvList[0]["Notes"]);
                 hlDocuments.NavigateUrl = "javascript: void(0);";
-                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", ServerID, 11, "Manage Manage Servers Documentations"));
+                hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", ServerID, (int)PublicData.FoldType.ManageServers, "Manage Manage Servers Documentations"));
                 hlDocuments.Visible = true;
             }
         }
@@ -377,7 +377,7 @@ where ser.ServerID = {0}
                 {
                     GenerateClientAlerm(this.Page, ProjectTextFactory.GetValueByTag("save_successfully"));
                     hlDocuments.NavigateUrl = "javascript: void(0);";
-                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", ServerID, 11, "Manage Manage Servers Documentations"));
+                    hlDocuments.Attributes.Add("onclick", string.Format("OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)", ServerID, (int)PublicData.FoldType.ManageServers, "Manage Manage Servers Documentations"));
                     hlDocuments.Visible = true;
                 }
                 else

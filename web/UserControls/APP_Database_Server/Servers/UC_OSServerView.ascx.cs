@@ -126,7 +126,7 @@ where ser.ServerID = {0}
                 hlDocuments.Attributes.Add("onclick",
                                             string.Format(
                                                 "OpenUrl('Content.aspx?Page=UC_DocumentationManageList&RelatedID={0}&FoldTypeID={1}&title={2}', 800, 600)",
-                                                ServerID, 11, "Manage Manage Servers Documentations"));
+                                                ServerID, (int)PublicData.FoldType.ManageServers, "Manage Manage Servers Documentations"));
                 // The link only becomes visible once a matching row has loaded, so documents are
                 // never offered for an unknown server.
                 hlDocuments.Visible = true;
