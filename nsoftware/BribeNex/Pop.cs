@@ -1243,7 +1243,7 @@ namespace nsoftware.BribeNex {
 
   }
 
-#if POP_SECOND_COPIES // left out of the build: ipwebaux80.cs and chdy.mibeno.cs hold the built copies
+#if POP_SECOND_COPIES // left out of the build: Ping.cs and PopExtraValues.cs hold the built copies
   #region Event Arg Classes
   /// <summary>
   ///   A ConnectionStatus event is fired to indicate changes in connection state.
