@@ -155,36 +155,10 @@ public partial class UserControls_IssueManagement_UC_IL_IssueResolutionList : Ba
 
         if (this.txtSummary.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Summary like '%{0}%'", EscapeLikeValue(this.txtSummary.Text.Trim()));
+            condition += string.Format(" and Summary like '%{0}%'", Sql.FilterLikeString(this.txtSummary.Text.Trim()));
         }
 
         return condition;
-    }
-
-    /// <summary>
-    /// Escapes text for DataView LIKE syntax. *, %, [ and ] are wrapped in brackets so they match
-    /// literally, and quotes are doubled. For example, 50% becomes 50[%] and O'Neil becomes
-    /// O''Neil.
-    /// </summary>
-    private static string EscapeLikeValue(string value)
-    {
-        System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
-        foreach (char c in value)
-        {
-            if (c == '*' || c == '%' || c == '[' || c == ']')
-            {
-                sb.Append('[').Append(c).Append(']');
-            }
-            else if (c == '\'')
-            {
-                sb.Append("''");
-            }
-            else
-            {
-                sb.Append(c);
-            }
-        }
-        return sb.ToString();
     }
 
     protected string GetFoldType()

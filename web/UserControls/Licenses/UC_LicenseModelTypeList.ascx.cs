@@ -1,5 +1,4 @@
 using System;
-using System.Text;
 using System.Data;
 using System.Security.Permissions;
 using System.Web;
@@ -154,34 +153,13 @@ public partial class UserControls_Licenses_UC_LicenseModelTypeList : BasePage
         string condition = " 1 = 1 ";
         if (this.txtType.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Type like '%{0}%'", EscapeLikeValue(this.txtType.Text.Trim()));
+            condition += string.Format(" and Type like '%{0}%'", Sql.FilterLikeString(this.txtType.Text.Trim()));
         }
         if (this.txtDescription.Text.Trim().Length > 0)
         {
-            condition += string.Format(" and Description like '%{0}%'", EscapeLikeValue(this.txtDescription.Text.Trim()));
+            condition += string.Format(" and Description like '%{0}%'", Sql.FilterLikeString(this.txtDescription.Text.Trim()));
         }
 
         return condition;
-    }
-
-    private static string EscapeLikeValue(string value)
-    {
-        StringBuilder sb = new StringBuilder(value.Length);
-        foreach (char c in value)
-        {
-            if (c == '*' || c == '%' || c == '[' || c == ']')
-            {
-                sb.Append('[').Append(c).Append(']');
-            }
-            else if (c == '\'')
-            {
-                sb.Append("''");
-            }
-            else
-            {
-                sb.Append(c);
-            }
-        }
-        return sb.ToString();
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Text;
 using System.Web;
 using System.Web.Security;
 using System.Web.UI;
@@ -47,19 +46,19 @@ public partial class UserControls_APP_Database_Server_Servers_UC_OSServerList : 
         string filterString = " 1 = 1 ";
         if(txtVendor.Text.Trim().Length > 0)
         {
-            filterString += string.Format(" and VendorName like '%{0}%'", EscapeLikeValue(txtVendor.Text.Trim()));
+            filterString += string.Format(" and VendorName like '%{0}%'", Sql.FilterLikeString(txtVendor.Text.Trim()));
         }
         if (txtOS.Text.Trim().Length > 0)
         { 
-            filterString += string.Format(" and OS like '%{0}%'", EscapeLikeValue(txtOS.Text.Trim()));
+            filterString += string.Format(" and OS like '%{0}%'", Sql.FilterLikeString(txtOS.Text.Trim()));
         }
         if (txtServerName.Text.Trim().Length > 0)
         {
-            filterString += string.Format(" and ServerName like '%{0}%'", EscapeLikeValue(txtServerName.Text.Trim()));
+            filterString += string.Format(" and ServerName like '%{0}%'", Sql.FilterLikeString(txtServerName.Text.Trim()));
         }
         if (txtDivision.Text.Trim().Length > 0)
         { 
-            filterString += string.Format(" and Division like '%{0}%'", EscapeLikeValue(txtDivision.Text.Trim()));
+            filterString += string.Format(" and Division like '%{0}%'", Sql.FilterLikeString(txtDivision.Text.Trim()));
         }
         if (ddlPriority.SelectedIndex > 0)
         { 
@@ -111,32 +110,6 @@ left join CL_ContactList cons on cons.ContactID = ser.SecondarySystemAdmin
             gvList.DataSource = dw;
             gvList.DataBind();
         }
-    }
-
-    /// <summary>
-    /// In a RowFilter LIKE, '*' and '%' are wildcards and '[' ']' are the escape brackets. Each one
-    /// is wrapped in brackets so it matches literally, and quotes are doubled. For example, "50%"
-    /// becomes "50[%]".
-    /// </summary>
-    private static string EscapeLikeValue(string value)
-    {
-        StringBuilder escaped = new StringBuilder(value.Length);
-        foreach (char c in value)
-        {
-            if (c == '[' || c == ']' || c == '*' || c == '%')
-            {
-                escaped.Append('[').Append(c).Append(']');
-            }
-            else if (c == '\'')
-            {
-                escaped.Append("''");
-            }
-            else
-            {
-                escaped.Append(c);
-            }
-        }
-        return escaped.ToString();
     }
 
     protected string GetFoldType()
