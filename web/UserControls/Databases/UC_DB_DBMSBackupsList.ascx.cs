@@ -207,6 +207,6 @@ left join CO_Products comkpro on comkpro.ProductID = bak.BackupCompressionSoftwa
 
     protected string GetFoldType()
     {
-        return 13.ToString();
+        return ((int)PublicData.FoldType.DatabaseBackups).ToString();
     }
 }

@@ -114,8 +114,8 @@ left join CL_ContactList cons on cons.ContactID = ser.SecondarySystemAdmin
 
     protected string GetFoldType()
     {
-        // Fold type 11 matches the value the view page passes to the documentation list.
-        return 11.ToString();
+        // The fold type the view page passes to the documentation list.
+        return ((int)PublicData.FoldType.ManageServers).ToString();
     }
 
     #endregion 方法
