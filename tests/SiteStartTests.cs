@@ -19,6 +19,16 @@ namespace Raltatix.Tests
         {
             Assert.True(site.SentToRegisterUser);
             Assert.Contains("Success: Added.", site.RegisterPage);
+            const string roles = "select r.Name from Sys_RoleAndUser ru, Sys_Roles r, Sys_Users u where r.ID = ru.RoleID and u.ID = ru.UserID and u.LoginName = ";
+            Assert.Equal("EnterpriseDBA", Rows(roles + "'administrator'").Rows[0][0]);
+
+            // A later visitor registers from the login page as a regular DBA.
+            var visitor = new SiteClient();
+            visitor.Get("Login.aspx");
+            visitor.Post("UC_UserLogin1$cmdRegister");
+            visitor.Post("cmdStore", F("txtLoginName", "reg" + tag, "txtLoginPassword", "p", "txtFirstName", "Reg"));
+            Assert.Contains("alert('Success: Added.')", visitor.Html);
+            Assert.Equal("RegularDBA", Rows(roles + "'reg" + tag + "'").Rows[0][0]);
         }
 
         [Fact]
@@ -57,6 +67,10 @@ namespace Raltatix.Tests
             Assert.Contains("href=\"Login.aspx\"", browser.Html);
             browser.Get("Content.aspx");
             Assert.EndsWith("/Timeout.aspx", browser.Url.AbsolutePath);
+            // So does a file upload (a jpeg picture) sent without a session.
+            var upload = new System.Net.Http.ByteArrayContent(new byte[] { 0xFF, 0xD8 });
+            upload.Headers.ContentType = new System.Net.Http.Headers.MediaTypeHeaderValue("image/pjpeg");
+            Assert.EndsWith("/Timeout.aspx", new System.Net.Http.HttpClient().PostAsync(SiteClient.BaseUrl + "Content.aspx?Page=System/UC_PersonalProfileList", upload).Result.RequestMessage.RequestUri.AbsolutePath);
         }
     
         [Fact]

@@ -30,15 +30,12 @@ namespace Raltatix.Web
                 HttpApplication app = (HttpApplication)source;
                 HttpContext context = app.Context;
 
-                if (context.Request.ContentType.ToUpper() != "IMAGE/PJPEG") // 非上载物理文件的请求
+                string strUrl = app.Request.Url.AbsolutePath.ToUpper();
+                if (app.Session["USER_LOING_SESSION"] == null &&
+                    Check(strUrl))
                 {
-                    string strUrl = app.Request.Url.AbsolutePath.ToUpper();
-                    if (app.Session["USER_LOING_SESSION"] == null &&
-                        Check(strUrl))
-                    {
-                        app.Response.Redirect("~/Timeout.aspx", true);
-                        app.Response.End();
-                    }
+                    app.Response.Redirect("~/Timeout.aspx", true);
+                    app.Response.End();
                 }
             }
             catch { }

@@ -115,7 +115,8 @@ public partial class RegisterUser : System.Web.UI.Page
                 if (iID > 0)
                 {
                     //设置用户角色
-                    Web_Sys_Users.SetRole(iID, PublicData.DefaultRoles.EnterpriseDBA.ToString(), PublicData.companyID);
+                    // Only the administrator asked for on an empty database is an enterprise DBA; other users register as regular DBAs.
+                    Web_Sys_Users.SetRole(iID, (user.LoginName == "administrator" ? PublicData.DefaultRoles.EnterpriseDBA : PublicData.DefaultRoles.RegularDBA).ToString(), PublicData.companyID);
                     {
                         txtLoginName.ReadOnly = true;
                         txtLoginName.CssClass = "noninput";

@@ -82,6 +82,10 @@ namespace Raltatix.Web
                     sys_user = null;
                 }
             }
+            else
+            {
+                sys_user = null;
+            }
         }
         private int _companyID;
         public bool Login(string userName, string password, int CompanyID)
