@@ -98,12 +98,12 @@ namespace Raltatix.Tests
         }
 
         [Fact]
-        public void TheContactPickerFindsContactsByNameAndEmailWithinItsCondition()
+        public void TheContactPickerFindsContactsByNameAndEmailAndRunsNoConditionTheSiteDidNotWrite()
         {
             var b = site.AdminBrowser();
             int grace = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Grace", LastName = "H" + tag, ContactType = "Vendor", EmailAddress = "grace@" + tag });
             int alan = svc.CL_ContactList_Insert(new CL_ContactListModel { FirstName = "Alan", LastName = "T" + tag, ContactType = "Internal", EmailAddress = "alan@" + tag });
-            b.Open("Contacts/UC_SelectContact&selecttype=true&condition=" + WebUtility.UrlEncode("LastName like '%" + tag + "'"));
+            b.Open("Contacts/UC_SelectContact&selecttype=true");
             b.Post(P + "cmdSearch", F(P + "txtUserName", "grace h" + tag));
             Assert.Equal(new[] { grace.ToString() }, Picked(b, "strID"));
             Assert.Equal("grace@" + tag, Picked(b, "EmailAddress").Single());
@@ -111,9 +111,12 @@ namespace Raltatix.Tests
             b.Post(P + "cmdSearch", F(P + "txtUserName", "", P + "txtEmailAddress", "@" + tag));
             Assert.Equal(new[] { grace.ToString(), alan.ToString() }, Picked(b, "strID"));
 
-            b.Open("Contacts/UC_SelectContact&condition=" + WebUtility.UrlEncode("ContactType = 'Internal' and LastName like '%" + tag + "'"));
+            b.Open("Contacts/UC_SelectContact");
+            b.Post(P + "cmdSearch", F(P + "txtUserName", "alan t" + tag));
             Assert.Equal(new[] { "Alan" }, Picked(b, "FirstName"));
             Assert.Contains("type=\"radio\"", b.Html);
+            // The extra filter a page hands a picker is signed by the site; a plain one is refused.
+            Assert.Throws<Exception>(() => b.Open("Contacts/UC_SelectContact&condition=" + WebUtility.UrlEncode("ContactType = 'Internal'")));
         }
 
         [Fact]
@@ -124,10 +127,10 @@ namespace Raltatix.Tests
             Func<string, string, string, int> add = (name, priority, status) => Insert("APP_Applications",
                 "ApplicationName", name + tag, "ProductID", product, "PatchLevel", "1.0", "Priority", priority, "Status", status);
             int payroll = add("Payroll", "High", "Active"), crm = add("CRM", "Low", "Active"), old = add("Old", "High", "Decommissioned");
-            b.Open("APP_Database_Server/Application/SelectApplicationByPage&selecttype=true&condition=" + WebUtility.UrlEncode("Status <> 'Decommissioned'"));
+            b.Open("APP_Database_Server/Application/SelectApplicationByPage&selecttype=true");
             b.Post(P + "cmdSearch", F(P + "ddlProduct", product));
-            Assert.Equal(new[] { payroll.ToString(), crm.ToString() }, Picked(b, "strID"));
-            Assert.Equal(new[] { "Payroll" + tag, "CRM" + tag }, Picked(b, "ApplicationName"));
+            Assert.Equal(new[] { payroll.ToString(), crm.ToString(), old.ToString() }, Picked(b, "strID"));
+            Assert.Equal(new[] { "Payroll" + tag, "CRM" + tag, "Old" + tag }, Picked(b, "ApplicationName"));
             b.Post(P + "cmdSearch", F(P + "ddlPriority", "Low"));
             Assert.Equal(new[] { crm.ToString() }, Picked(b, "strID"));
 

@@ -1221,6 +1221,23 @@ namespace Raltatix.Web
 
         }
 
+        /// <summary>
+        /// Signs the extra filter that a page hands a selector page in its query string, so that the
+        /// selector runs only a filter that the site itself wrote there.
+        /// </summary>
+        protected static string ProtectCondition(string condition)
+        {
+            return condition.Length == 0 ? condition : HttpServerUtility.UrlTokenEncode(System.Web.Security.MachineKey.Protect(System.Text.Encoding.UTF8.GetBytes(condition), "condition"));
+        }
+
+        /// <summary>
+        /// Reads back a filter signed by ProtectCondition; an altered one throws.
+        /// </summary>
+        protected static string UnprotectCondition(string value)
+        {
+            return value.Length == 0 ? value : System.Text.Encoding.UTF8.GetString(System.Web.Security.MachineKey.Unprotect(HttpServerUtility.UrlTokenDecode(value), "condition"));
+        }
+
         #endregion
 
 

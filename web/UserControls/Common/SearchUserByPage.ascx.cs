@@ -53,7 +53,7 @@ public partial class UserControls_Common_SearchUserByPage : BasePage
             }
             if (Request.Params["condition"] != null)
             {
-                Condition = Format.GetStringByObject(Request.Params["condition"]);
+                Condition = UnprotectCondition(Format.GetStringByObject(Request.Params["condition"]));
             }
             PageButton1.IniConfig("Sys_Users", GetCondition());
             GetPageData1.PageIndex = 1;

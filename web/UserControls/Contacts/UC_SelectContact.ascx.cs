@@ -49,7 +49,7 @@ public partial class UserControls_Contacts_UC_SelectContact : BasePage
             //设置查询条件
             if (Request.Params["condition"] != null)
             {
-                Condition = Format.GetStringByObject(Request.Params["condition"]);
+                Condition = UnprotectCondition(Format.GetStringByObject(Request.Params["condition"]));
             }
 
             if (Request.Params["selecttype"] != null)

@@ -72,7 +72,7 @@ public partial class UserControls_IssueManagement_UC_IL_IssueDetailsSelect : Ral
         {
             if (Request.Params["condition"] != null)
             {
-                Condition = Format.GetStringByObject(Request.Params["condition"]);
+                Condition = UnprotectCondition(Format.GetStringByObject(Request.Params["condition"]));
             }
 
             if (Request.Params["selecttype"] != null)

@@ -23,7 +23,7 @@ public partial class UserControls_ProjectManagement_ProjectDetailSelect : BasePa
         if (!IsPostBack)
         {
             if (Request.Params["condition"] != null)
-                Condition = Format.GetStringByObject(Request.Params["condition"]);
+                Condition = UnprotectCondition(Format.GetStringByObject(Request.Params["condition"]));
             if (Request.Params["selecttype"] != null)
                 OneOrMore = Format.GetBoolByObject(Request.Params["selecttype"]);
             PageButton1.IniConfig(tableName, GetCondition());
@@ -65,6 +65,10 @@ public partial class UserControls_ProjectManagement_ProjectDetailSelect : BasePa
     protected string GetCondition()
     {
         string condition = " 1 = 1 ";
+        if (Condition.Length > 0)
+        {
+            condition += " and " + Condition;
+        }
         if (txtProjectName.Text.Trim().Length > 0)
         {
             condition += string.Format(" and ProjectName like '%{0}%'", Sql.FilterSelectString(txtProjectName.Text.Trim()));

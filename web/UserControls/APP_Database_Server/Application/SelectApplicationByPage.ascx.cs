@@ -56,7 +56,7 @@ public partial class UserControls_APP_Database_Server_Application_SelectApplicat
             }
             if (Request.Params["condition"] != null)
             {
-                Condition = Raltatix.Tool.Format.GetStringByObject(Request.Params["condition"]);
+                Condition = UnprotectCondition(Raltatix.Tool.Format.GetStringByObject(Request.Params["condition"]));
             }
 
             PageButton1.IniConfig(this.tableName, this.GetCondition());

@@ -14,5 +14,5 @@ function SetReturnValue(v) {
 <div>
     <asp:HiddenField ID="hidApplicationIds" runat="server" />
     <div id="divApplication" runat="server"></div>
-    <% if (!IsView) { %><a href="javascript:void(0)" onclick="OpenUrl('Content.aspx?Page=APP_Database_Server/Application/SelectApplicationByPage&selecttype=true&condition=<%= Server.UrlEncode(Condition) %>', 800, 600)">Add Applications</a><% } %>
+    <% if (!IsView) { %><a href="javascript:void(0)" onclick="OpenUrl('Content.aspx?Page=APP_Database_Server/Application/SelectApplicationByPage&selecttype=true&condition=<%= Server.UrlEncode(ProtectCondition(Condition)) %>', 800, 600)">Add Applications</a><% } %>
 </div>
