@@ -113,8 +113,10 @@ namespace Raltatix.Tests
         public void AUserOpenedFromTheListIsEditedAndViewedWithTheBusinessUnitPicked()
         {
             var admin = site.AdminBrowser();
-            svc.InsertByText("insert into DB_BusinessUnits (Division, Department, [Group], Notes) values ('Ops5', 'Dba5', 'Day5', ''), ('Ops5', 'Dba5', 'Night5', '')");
+            svc.InsertByText("insert into DB_BusinessUnits (Division, Department, [Group], Notes) values ('Ops5', 'Dba5', 'Day5', ''), ('Ops5', 'Dba5', 'Night5', ''), ('Ops5', 'Dba5', 'O''Hara5', '')");
             admin.Open("Common/BusinessUnitsSelect");
+            Press(admin, "cmdSearch", "txtGroup", "Hara5");
+            Assert.Contains("&#39;Dba5&#39;,&#39;O\\u0027Hara5&#39;)", admin.Html);
             Press(admin, "cmdSearch", "txtGroup", "ight5");
             string[] unit = Regex.Matches(admin.Html, "ReturnToParent\\(([^)]*)\\)").Cast<Match>().Single().Groups[1].Value.Replace("&#39;", "").Split(',');
             Assert.Equal(new[] { "Ops5", "Dba5", "Night5" }, unit.Skip(1));
@@ -141,6 +143,9 @@ namespace Raltatix.Tests
             admin.Open("System/UC_PersonalProfileList");
             Press(admin, "cmdSearch", "txtLoginName", "administrator");
             Assert.Contains("onclick=\"javascript:alert(&#39;Error: System User Can Not Be Deleted.&#39;); return false;\"", admin.Html);
+            ClickDeleteLink(admin, 0);
+            Assert.Contains("Error: System User Can Not Be Deleted.", admin.Alerts());
+            Assert.Single(Rows("ID", "Sys_Users", "LoginName = 'administrator' and IsDelete = 0").Rows);
             Press(admin, "cmdSearch", "txtLoginName", "dan5");
             Assert.Contains("Are you sure to delete &quot;dan5&quot;?", admin.Html);
             ClickDeleteLink(admin, 0);

@@ -90,10 +90,10 @@ public partial class UserControls_Common_BusinessUnitsSelect : Raltatix.Web.Base
 
             DataRowView dr = (DataRowView)e.Row.DataItem;
 
-            string unitTypeID = Format.GetStringByObject(dr["UnitTypeID"]);
-            string divisionValue = Format.GetStringByObject(dr["Division"]);
-            string departmentValue = Format.GetStringByObject(dr["Department"]);
-            string groupValue = Format.GetStringByObject(dr["Group"]);
+            string unitTypeID = HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(dr["UnitTypeID"]));
+            string divisionValue = HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(dr["Division"]));
+            string departmentValue = HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(dr["Department"]));
+            string groupValue = HttpUtility.JavaScriptStringEncode(Format.GetStringByObject(dr["Group"]));
 
             e.Row.Attributes.Add("onclick", "ReturnToParent('" + unitTypeID + "','" + divisionValue + "','" + departmentValue + "','" + groupValue + "');RowClickByMouse(this);");
         }
