@@ -381,11 +381,7 @@ namespace nsoftware.BribeNex {
 			}
 		}
 
-		/// <summary>
-		/// Not part of the ipw80e interface and not called in this class. Its error handling
-		/// matches the other dispatchers.
-		/// </summary>
-		private void FireStatus(string HTTPVersion, int statusCode, string description) {
+		void nsoftware.core.ipw80e.b(string HTTPVersion, int statusCode, string description) {
 			if (OnStatus != null) {
 				WebuploadStatusEventArgs e = new WebuploadStatusEventArgs(HTTPVersion, statusCode, description);
 				try {

@@ -621,7 +621,7 @@ namespace nsoftware.core
       for (int i = 0; i < namespaces.af(); i++)
       {
         ipw80ef ns = (ipw80ef)namespaces.e(i);
-        buffer.c(" ");
+        buffer.c(" xmlns");
 
         if (!ns.b().Equals("xmlns"))
         {
@@ -650,7 +650,7 @@ namespace nsoftware.core
         {
           ipw80o attribute = (ipw80o)child.aov.c(j);
           string name = attribute.a().Length > 0 ? attribute.a() + ":" + attribute.d() : attribute.d();
-          buffer.c(" " + name + "=\"" + attribute.b() + "\"");
+          buffer.c(" " + name + "=\"" + Escape(attribute.b(), true) + "\"");
         }
 
         if ((child.c() == 0 && child.b().Length == 0))

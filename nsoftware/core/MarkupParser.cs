@@ -803,11 +803,12 @@ internal class MarkupParser : ipw80cn
         namespaceCountStack.d(namespaceCountStack.af() - 1);
         elementStack.d(elementStack.af() - 1);
         // Ends one prefix mapping for each namespace added since this element began. Each call
-        // reports the URI of the last namespace in the list.
+        // reports the prefix of the last namespace in the list and removes it.
         while((count > previousCount))
         {
             {
-                OnEndPrefixMapping(GetNamespace(GetNamespaceCount() - 1).a());
+                OnEndPrefixMapping(GetNamespace(GetNamespaceCount() - 1).b());
+                namespaces.d(GetNamespaceCount() - 1);
                 count--;
             }
         }

@@ -548,7 +548,7 @@ namespace nsoftware.core
             for (int x = 0; x < namespaces.af(); x++)
             {
                 ipw80ef y = (ipw80ef)namespaces.e(x);
-                bb.c(" ");
+                bb.c(" xmlns");
                 if (!y.b().Equals(defaultPrefix)) // Don't send out the default.
                 {
                     bb.c(":");

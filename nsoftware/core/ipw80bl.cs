@@ -504,8 +504,8 @@ internal class ipw80bl : ipw80t {
 	}
 
 	public string at() {
-		if(this.xml.f("")) {
-			this.xml.h("");
+		if(this.xml.f("/Envelope/Body/Fault/faultstring")) {
+			this.xml.h("/Envelope/Body/Fault/faultstring");
 			return this.xml.ab();
 		} 
 		return "";

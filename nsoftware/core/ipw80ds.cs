@@ -531,7 +531,7 @@ class ipw80ds : ICloneable
         while (attrIndex < child.aov.af()) {
           ipw80o  attr = (ipw80o)((ipw80o)child.aov.c(attrIndex));
           string  attrName = attr.a().Length > 0 ? attr.a() + ":" + attr.d() : attr.d();
-          writer.c("" + " " + attrName + "=\"" + attr.b() + "\"");
+          writer.c("" + " " + attrName + "=\"" + EscapeXml(attr.b(),true) + "\"");
           attrIndex++;
         }
         if (child.c() == 0 && child.b().Length == 0) {
@@ -622,7 +622,7 @@ class ipw80ds : ICloneable
   private int  TypeFromString(
     string  type
   ) {
-    if (ipw80fa.b(type,"text")) return 1;
+    if (ipw80fa.b(type,"html")) return 1;
     if (ipw80fa.b(type,"xhtml")) return 2;
 
     return 0;

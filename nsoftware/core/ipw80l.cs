@@ -219,10 +219,10 @@ namespace nsoftware.core
 			}
 		}
 		
-		private ipw80be GetItem(int index)
+		private ipw80bs GetItem(int index)
 		{
 			CheckItemIndex(index);
-			return (ipw80be) items.e(index);
+			return (ipw80bs) items.e(index);
 		}
 		
 		public void f(int format)
@@ -506,7 +506,7 @@ namespace nsoftware.core
 			for (int index = 0; index < channelAttributes.af(); index++)
 			{
 				ipw80ef attribute = c(index);
-				output.a(" ");
+				output.a(" xmlns");
 				bool hasPrefix = attribute.b().Length > 0;
 				if (hasPrefix){
 					output.a(":");

@@ -425,9 +425,9 @@ namespace nsoftware.core
 
 		public string ap()
 		{
-			remotePath = ipw80fk.eo;
 			if (cu())
 			{
+				remotePath = ipw80fk.eo;
 				SendCommand("PWD");
 				int i = 0;
 				while (i < fr.Length)

@@ -359,7 +359,7 @@ internal class ipw80bb {
   public ipw80bb() { }
   public ipw80bb(ipw80bb parent, string ns, string name, string prefix, string localName, j2cs.ipw80c attributes, j2cs.ipw80c namespaces, int start, int position) {
     aoo = parent; aos = ns ?? ""; aor = name ?? ""; aop = prefix ?? ""; aoq = localName ?? "";
-    aov = attributes ?? new j2cs.ipw80c(); aou = namespaces ?? new j2cs.ipw80c(); o = start; q = position;
+    aov = attributes ?? new j2cs.ipw80c(); aou = new j2cs.ipw80c(); if (namespaces != null) aou.AddRange(namespaces); o = start; q = position;
   }
   public string b() { return n.b(); }
   public void e(string text) { n.b(0); n.a(text ?? ""); }
@@ -829,6 +829,7 @@ internal interface ipw80e {
   void a(int p0);
   void b(int p0, string p1);
   void b(int p0);
+  void b(string p0, int p1, string p2);
   void c(int p0);
   void c(int p0, string p1);
 }
