@@ -28,8 +28,6 @@ namespace Raltatix.Web
             try
             {
                 HttpApplication app = (HttpApplication)source;
-                HttpContext context = app.Context;
-
                 string strUrl = app.Request.Url.AbsolutePath.ToUpper();
                 if (app.Session["USER_LOING_SESSION"] == null &&
                     Check(strUrl))

@@ -150,7 +150,7 @@ public class UserControls_UC_PersonalProfileList : BasePage
     /// <param name="e">The <see cref="System.Web.UI.WebControls.GridViewDeleteEventArgs"/> instance containing the event data.</param>
     protected void gvList_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
-        string name = Format.GetStringByObject(gvList.Rows[e.RowIndex].Cells[1].Text);
+        string name = gvList.Rows[e.RowIndex].Cells[1].Text;
         // The built-in "administrator" login is refused here as well as in the browser, whatever
         // letter case it uses.
         if (name.Length > 0 && name.Equals("administrator", StringComparison.OrdinalIgnoreCase))
