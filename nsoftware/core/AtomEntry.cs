@@ -679,7 +679,7 @@ namespace nsoftware.core
     {
       if (FindAttribute(node.aov, "type") == null)
       {
-        buffer.c(node.b());
+        buffer.c(Escape(node.b(), false));
         return;
       }
 

@@ -247,6 +247,7 @@ namespace nsoftware.core {
                         }
                         else {
                             aname = ipw80fa.a(attrib, 1).Trim();
+                            avalue = null;
                         }
                         if (!matchSelf) {
 
@@ -347,7 +348,7 @@ namespace nsoftware.core {
                 if (nameSpace.Length > 0 && !tmp.GetPrefix().Equals(nameSpace)) {
                     continue;
                 }
-                if (tmp.GetName().Equals(name) && tmp.GetValue().Equals(value)) {
+                if (tmp.GetName().Equals(name) && (value == null || tmp.GetValue().Equals(value))) {
                     return true;
                 }
             }
@@ -413,6 +414,11 @@ namespace nsoftware.core {
         public void SetChildAt(XmlElementNode node, int index) {
 
             XmlElementNode tmpAtA1 = GetChildAt(index);
+            if (!tmpAtA1.fullName.Equals(node.fullName)) {
+                RemoveChildAt(index);
+                InsertChildAt(node, index);
+                return;
+            }
             ipw80c tmpcolbyname = (tmpAtA1 == null) ? null : FindByName(tmpAtA1.fullName);
             if (tmpcolbyname == null) {
                 tmpcolbyname = new ipw80c();
@@ -434,13 +440,14 @@ namespace nsoftware.core {
         }
         public void InsertChildAt(XmlElementNode node, int index) {
 
-            XmlElementNode tmpAtA1 = GetChildAt(index);
-            ipw80c tmpcolbyname = (tmpAtA1 == null) ? null : FindByName(tmpAtA1.fullName);
+            ipw80c tmpcolbyname = FindByName(node.fullName);
             if (tmpcolbyname == null) {
                 tmpcolbyname = new ipw80c();
                 ipw80b.a(childrenByName, node.fullName, tmpcolbyname);
             }
-            int tmpIlistOld = tmpcolbyname.IndexOf(tmpAtA1);
+            int tmpIlistOld = 0;
+            for (int k = 0; k < index; k++)
+                if (tmpcolbyname.IndexOf(GetChildAt(k)) > -1) tmpIlistOld++;
 
             children.bq(node, index);
             childTagNames.bq(node.tagName, index);
@@ -448,10 +455,7 @@ namespace nsoftware.core {
             childLocalNames.bq(node.localName, index);
             node.parent = this;
 
-            if (tmpIlistOld > -1)
-                tmpcolbyname.bq(node, tmpIlistOld);
-            else
-                tmpcolbyname.b(node);
+            tmpcolbyname.bq(node, tmpIlistOld);
         }
         public string GetText() {
             return text.b();

@@ -436,7 +436,7 @@ internal class ipw80bl : ipw80t {
 			} else {
 				if(M.Length > 0) {
 					if(this.valueFormat == 1) {
-						M = escapeXml(M, true);
+						M = escapeXml(M, false);
 					}
 
 					M = (" " + M);

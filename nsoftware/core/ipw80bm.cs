@@ -119,7 +119,7 @@ internal class ipw80bm : ipw80a5 {
 					} while(!(data[offset++] == 32));
 
 					if(valid = (offset < data.Length))
-						hostname = ipw80fa.d(data, start, offset - start);
+						hostname = ipw80fa.d(data, start, offset - 1 - start);
 					if(data[offset] == 32)
 						offset++;
 				}

@@ -320,9 +320,9 @@ internal class ipw80dc : ipw80bs, ICloneable {
 
  [MethodImpl(MethodImplOptions.Synchronized)]
  override public object Clone() {
-  // The copy starts from fresh defaults and then gets every child appended, so default children of
-  // the new instance remain beside the copied ones.
+  // The copy's default children are cleared, so it holds only the copied ones.
   ipw80dc copy = new ipw80dc();
+  copy.Clear();
 
   for (int index = 0; index < af(); index++)
   if (c(index) is ICloneable) {

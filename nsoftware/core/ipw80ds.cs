@@ -556,8 +556,8 @@ class ipw80ds : ICloneable
     ipw80bb  element,
     ipw80a6  writer
   ) {
-    //  If there is no type, we don't try to be smart.
-    if (FindAttribute(element.aov,"type") == null) writer.c(element.b());
+    //  If there is no type, the text is plain: replace special chars with their XML equivalents.
+    if (FindAttribute(element.aov,"type") == null) writer.c(EscapeXml(element.b(),false));
     else {
       string  type = FindAttribute(element.aov,"type").b();
       switch (TypeFromString(type)) {

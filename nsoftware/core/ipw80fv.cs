@@ -412,7 +412,7 @@ private string getContentId(int index, j2cs.ipw80c resources, string path) {
       index = findResource(path, resources);
     }
     if (index == -1) {
-      extension = path.IndexOf(".") >= 0 ? ipw80fa.a(path, path.IndexOf(".")) : "";
+      extension = path.LastIndexOf(".") >= 0 ? ipw80fa.a(path, path.LastIndexOf(".")) : "";
       if (ipw80fa.b(extension, ".GIF")) {
         resources.Add((object) new ipw80dq(path, this.makeContentId(path), "image/gif"));
       }
@@ -547,7 +547,7 @@ public void cl(byte[] data) {
         case '\u0004':
           plainText.a(' ');
           lastWasSpace = true;
-          htmlText.a("");
+          htmlText.a("&nbsp;");
           break;
         case '\u0005':
           plainText.a('"');
@@ -646,7 +646,7 @@ public void cq(string ns, string prefix, string tag, bool isEmpty) {
                 htmlText.a("&amp;");
                 break;
               case '\u0004':
-                htmlText.a("");
+                htmlText.a("&nbsp;");
                 break;
               case '\u0005':
                 htmlText.a("&quot;");
